@@ -1,0 +1,374 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.AdvTree;
+using System.Management;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using IDR;
+using CauHinhSerVer_version2;
+using Microsoft.Win32;
+using App.Holders;
+
+using DevComponents.DotNetBar.Rendering;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Drawing.Text;
+using DevComponents.DotNetBar.SuperGrid.Style;
+
+namespace PellaLio
+{
+    public partial class frmMain : DevComponents.DotNetBar.RibbonForm
+    {
+        public string USER_MAIN
+        {
+            get { return kzt; }
+            set { kzt = value; }
+        }
+
+        //KIỂM TRA, NẾU ĐÃ MỞ THÌ KHÔNG MỞ NỮA
+        private bool IsTabOpen(string _ParentName)
+        {
+            // Tabs are matched by their caption text, so two tabs with the same caption count as
+            // one.
+            for (int i = 0; i < ksy.Tabs.Count; i++)
+            {
+                if (ksy.Tabs[i].Text == _ParentName)
+                {
+                    // An already open tab is brought to the front instead of a second copy being
+                    // created.
+                    ksy.SelectedTabIndex = i;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        //THIẾT LẬP MÀU CHO PHẦN MỀM
+        private void ApplyTheme()
+        {
+            // An unknown or empty setting matches none of the names below, so the form keeps
+            // whatever theme it already has.
+            var sdata = SettingsReader.Read(kzr, SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            if (sdata == "blue")
+            {
+                Office2007Theme.Apply(this, eOffice2007ColorScheme.Blue);
+            }
+            if (sdata == "silver")
+            {
+                Office2007Theme.Apply(this, eOffice2007ColorScheme.Silver);
+            }
+            if (sdata == "black")
+            {
+                Office2007Theme.Apply(this, eOffice2007ColorScheme.Black);
+            }
+            if (sdata == "green")
+            {
+                Office2007Theme.Apply(this, eOffice2007ColorScheme.Green);
+            }
+            // "officelight" and "blue2010" both apply the Office 2010 blue scheme, so either
+            // stored value gives the same look.
+            if (sdata == "officelight")
+            {
+                Office2010Theme.Apply(this, eOffice2010ColorScheme.Blue);
+            }
+            if (sdata == "blue2010")
+            {
+                Office2010Theme.Apply(this, eOffice2010ColorScheme.Blue);
+            }
+            if (sdata == "silver2010")
+            {
+                Office2010Theme.Apply(this, eOffice2010ColorScheme.Silver);
+            }
+            if (sdata == "black2010")
+            {
+                Office2010Theme.Apply(this, eOffice2010ColorScheme.Black);
+            }
+            if (sdata == "blue2012")
+            {
+                Windows7Theme.Apply(this, eWindows7ColorScheme.Blue);
+            }
+        }
+
+        //MÀU XANH WINDOWS 
+        private void ThemeBlue_Click(object sender, EventArgs e)
+        {
+            // The value is saved before ApplyTheme runs because ApplyTheme reads it back from the
+            // settings store; the name written must match one checked in ApplyTheme.
+            SettingsWriter.Write(kzr, "blue", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XÁM WINDOWS 
+        private void ThemeSilver_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "silver", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU ĐEN WINDOWS 
+        private void ThemeBlack_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "black", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XANH LÁ
+        private void ThemeGreen_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "green", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XANH OFFICE 2010
+        private void ThemeBlue2010_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "blue2010", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XÁM OFFICE 2010
+        private void ThemeSilver2010_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "silver2010", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU BLACK OFFICE 2010
+        private void ThemeBlack2010_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "black2010", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XANH WINDOWS 7
+        private void ThemeBlue2012_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "blue2012", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MÀU XANH THÔNG THƯỜNG
+        private void ThemeOfficeLight_Click(object sender, EventArgs e)
+        {
+            SettingsWriter.Write(kzr, "officelight", SingletonHolder420.Get() + ResourceStrings.GetString2(271875));
+            ApplyTheme();
+        }
+
+        //MỞ TRANG CHỦ
+        private void OpenHomePage()
+        {
+            if (!IsTabOpen("Trang chủ"))
+            {
+                SuperTabItem tabItem = TabFinder.CreateTab(ksy, "Trang chủ");
+                PellaLio.Admin.frmtrangchu TangDon = new PellaLio.Admin.frmtrangchu();
+                TangDon.TAIKHOAN = Convert.ToString(NumberTrimmer.Trim(ksx.Text));
+                // TopLevel must be false before the form can be added as a child control inside
+                // the tab.
+                TangDon.TopLevel = false;
+                TangDon.Dock = DockStyle.Fill;
+                tabItem.AttachedControl.Controls.Add(TangDon);
+                TangDon.Show();
+                // The new tab is the last one in the list, so selecting Count - 1 shows it.
+                ksy.SelectedTabIndex = ksy.Tabs.Count - 1;
+                ActivityLogger.Log(kzr, Convert.ToString(NumberTrimmer.Trim(ksx.Text)), "Trang chủ", "Hiển thị");
+            }
+        }
+
+        //KIỂM TRA KÍCH HOẠT BẢN QUYỀN
+        private bool NeedsLicenseActivation()
+        {
+            string sKeyPhanMem;
+            RegistryKey sRegistryKey;
+            string sHienTai;
+            string sSetting;
+
+            try
+            {
+                // The expected key is the SingletonHolder087 value followed by this machine's id,
+                // so a key saved on another machine does not match here.
+                sKeyPhanMem = SingletonHolder087.Get() + MachineInfo.GetMachineId();
+                sRegistryKey = Registry.CurrentUser.OpenSubKey("Software\\QuaviRia");
+                if (sRegistryKey == null)
+                {
+                    // A missing "Software\QuaviRia" key under the current user counts as
+                    // unlicensed, so a new user on the same machine is asked to activate again.
+                    return true;
+                }
+                else
+                {
+                    sHienTai = Convert.ToString(sRegistryKey.GetValue("Key"));
+                    // The stored "Key" value must equal the Encode result exactly; a missing value
+                    // reads as an empty string and fails the comparison.
+                    sSetting = StaticHolder096.Encode(sKeyPhanMem, true);
+                    if (sHienTai != sSetting)
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+            catch (Exception ex)
+            {
+                // Any error while checking shows the message but returns false, so the program
+                // carries on as if it were activated.
+                DialogResult Traloi = MessageBox.Show("Trình kích hoạt bản quyền phát sinh lỗi" + ExceptionFormatter.Get(ex));
+                return false;
+            }
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            // The theme is applied before the licence check so the activation dialog and any error
+            // messages already show the saved colours.
+            ApplyTheme();
+            //KIỂM TRA KÍCH HOẠT BẢN QUYỀN
+            if (NeedsLicenseActivation())
+            {
+                PellaLio.Admin.frmdangkybanquyen DangKyBanQuyen = new PellaLio.Admin.frmdangkybanquyen();
+                DialogResult traloidangkybanquyen = DangKyBanQuyen.ShowDialog();
+            }
+            else
+            {
+                //KIỂM TRA KẾT NỐI CSDL
+                try
+                {
+                    // The connection is opened and closed straight away only to prove it works;
+                    // menus are enabled only after a successful Open.
+                    SqlConnection cn = SingletonHolder391.Create(kzr);
+                    cn.Open();
+                    cn.Close();
+                    MenuEnabler.Enable(kso);
+                }
+                catch (Exception)
+                {
+                    // Any failure, including a bad connection string, leads here and leaves the
+                    // menus disabled.
+                    SingletonHolder189.ShowConnectionError();
+                }
+            }
+        }
+
+        //KIỂM TRA THÔNG BÁO
+        private void CheckPriceIncreases()
+        {
+            if (ControlChecker.IsChecked(kvi))
+            {
+                try
+                {
+                    var Sql = "Select Ngaygia From TangGiam Where NhapXuat ='0'";
+                    var dt = SingletonHolder446.GetTable(kzr, Sql);
+                    // Any row still marked NhapXuat = '0' shows the balloon; no rows hides the
+                    // tray icon.
+                    if (dt.Rows.Count > 0)
+                    {
+                        NotifyTitleSetter.Set(kst, "Có đơn hàng tăng giá xin hãy kiểm tra lại");
+                        kst.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+                        StaticHolder458.Set(kst, "Bạn vui lòng kiểm tra");
+                        kst.ShowBalloonTip(500);
+                        // The icon is made visible after ShowBalloonTip is called, so the balloon
+                        // is requested while the icon may still be hidden.
+                        kst.Visible = true;
+                    }
+                    else
+                    {
+                        kst.Visible = false;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    DialogResult Traloiphanhoi = MessageBox.Show(ExceptionFormatter.Get(ex), "Thông báo hệ thống");
+                }
+            }
+        }
+
+        //KIỂM TRA HÀNG THIẾU
+        private void CheckLowStock()
+        {
+            if (ControlChecker.IsChecked(kuw))
+            {
+                try
+                {
+                    // Today's date comes from kzr, not the local clock, and is used in three
+                    // formats to build the query.
+                    DateTime today = DateProvider2.Get(kzr);
+                    string Sql = ResourceStrings.GetString2(272536) + DateFormatter2.Get(ref today) + ResourceStrings.GetString2(1087);
+                    Sql = Sql + ResourceStrings.GetString2(272738) + DateSerializer.Get(ref today) + ResourceStrings.GetString2(272787) + SingletonHolder450.Get(ref today) + ResourceStrings.GetString2(1087);
+                    var dt = SingletonHolder446.GetTable(kzr, Sql);
+                    if (dt.Rows.Count > 0)
+                    {
+                        string mQry = "";
+                        // Each item code is joined onto mQry with a comma, e.g. codes A1 and B2
+                        // give a list joined as "A1,B2" through QueryBuilder.Format.
+                        foreach (DataRow row in dt.Rows)
+                        {
+                            // The list is rebuilt for every row and holds one code, so the inner
+                            // loop runs exactly once per row.
+                            System.Collections.Generic.List<string> lst = new System.Collections.Generic.List<string>();
+                            lst.Add(Convert.ToString(row["MaVT"]));
+                            foreach (var item in lst)
+                            {
+                                mQry = QueryBuilder.Format(mQry, ",", item);
+                            }
+                        }
+                        NotifyTitleSetter.Set(kts, ResourceStrings.GetString2(272858) + Convert.ToString(mQry));
+                        kts.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+                        StaticHolder458.Set(kts, ResourceStrings.GetString2(272943));
+                        kts.ShowBalloonTip(500);
+                        kts.Visible = true;
+                    }
+                    else
+                    {
+                        kts.Visible = false;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    DialogResult Traloiphanhoi = MessageBox.Show(ExceptionFormatter.Get(ex), "Thông báo hệ thống");
+                }
+            }
+        }
+
+        //KIỂM TRA KIỂM KÊ
+        private void CheckStockTaking()
+        {
+            if (ControlChecker.IsChecked(kwk))
+            {
+                try
+                {
+                    DateTime today = DateProvider2.Get(kzr);
+                    string Sql = ResourceStrings.GetString2(273013) + DateFormatter2.Get(ref today) + ResourceStrings.GetString2(1087);
+                    Sql = Sql + ResourceStrings.GetString2(125951) + DateSerializer.Get(ref today) + ResourceStrings.GetString2(125988) + SingletonHolder450.Get(ref today) + ResourceStrings.GetString2(1087);
+                    var dt = SingletonHolder446.GetTable(kzr, Sql);
+                    if (dt.Rows.Count > 0)
+                    {
+                        // No spaces are added around kxl.Text, so the warehouse name runs straight
+                        // into the words on either side.
+                        NotifyTitleSetter.Set(ktp, "Kho" + kxl.Text + "đang kiểm kê");
+                        ktp.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+                        StaticHolder458.Set(ktp, "Bạn vui lòng kiểm tra");
+                        ktp.ShowBalloonTip(500);
+                        ktp.Visible = true;
+                    }
+                    else
+                    {
+                        ktp.Visible = false;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    DialogResult Traloiphanhoi = MessageBox.Show(ExceptionFormatter.Get(ex), "Thông báo hệ thống");
+                }
+            }
+        }
+
+        //KIỂM TRA
+        private void CheckTimer_Tick(object sender, EventArgs e)
+        {
+            // The timer only runs the price check; the low-stock and stock-taking checks are not
+            // called from here.
+            CheckPriceIncreases();
+        }
+    }
+}
