@@ -1,0 +1,16 @@
+// Stand-in for Crystal Reports, written for PellaLio from its calls: the viewer control keeps its report and zoom.
+using System.Windows.Forms;
+
+namespace CrystalDecisions.Windows.Forms
+{
+    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+
+    public class CrystalReportViewer : UserControl
+    {
+        public object ReportSource { get; set; }
+        public int ActiveViewIndex { get; set; }
+        public ToolPanelViewType ToolPanelView { get; set; }
+        public int ZoomLevel { get; private set; } = 100;
+        public void Zoom(int zoomLevel) { ZoomLevel = zoomLevel; }
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: forms and message boxes.
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A plain Form; key presses that match a ButtonX's Shortcuts click that button.</summary>
+    public class OfficeForm : Form
+    {
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            ButtonX b = FindShortcut(this, (eShortcut)keyData);
+            if (b != null) { b.PerformClick(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        static ButtonX FindShortcut(Control parent, eShortcut key)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (!c.Visible || !c.Enabled) continue;
+                if (c is ButtonX b && b.Shortcuts.Contains(key)) return b;
+                if (c.HasChildren && !(c is Form)) { ButtonX found = FindShortcut(c, key); if (found != null) return found; }
+            }
+            return null;
+        }
+    }
+
+    public class RibbonForm : OfficeForm { }
+
+    public static class MessageBoxEx
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+    }
+}
