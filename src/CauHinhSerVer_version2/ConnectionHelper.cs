@@ -1,5 +1,4 @@
 // Six forms of PellaLio.Admin name ConnectionHelper without a using line for this namespace.
-global using ConnectionHelper = CauHinhSerVer_version2.ConnectionHelper;
 
 using System;
 using System.Data;

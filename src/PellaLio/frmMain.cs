@@ -24,7 +24,7 @@ namespace PellaLio
         public string USER_MAIN
         {
             get { return kzt; }
-            set { kzt = value; }
+            set { kzt = value; ksx.Text = value; }
         }
 
         //KIỂM TRA, NẾU ĐÃ MỞ THÌ KHÔNG MỞ NỮA
