@@ -1,5 +1,3 @@
-// Six forms of PellaLio.Admin name ConnectionHelper without a using line for this namespace.
-
 using System;
 using System.Data;
 using System.Data.SqlClient;
