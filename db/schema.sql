@@ -17,21 +17,20 @@ CREATE TABLE tbltaikhoan (
 
 -- Activity log written by the log helpers (ActivityLogger.Log, clsCauTrucBang.load_config_query,
 -- ConnectionHelper.LogActivity, ghi_nhat_ky): account, form, action. Not named by the first commit's SQL.
-CREATE TABLE NhatKyHoatDong (
+CREATE TABLE NHATKY_HOATDONG (
     ID INT IDENTITY(1,1) PRIMARY KEY,
-    TaiKhoan NVARCHAR(50) NULL,
-    TenForm NVARCHAR(200) NULL,
-    ThaoTac NVARCHAR(200) NULL,
-    ThoiGian DATETIME NOT NULL DEFAULT GETDATE()
+    TAIKHOAN NVARCHAR(100) NULL,
+    TENFORM NVARCHAR(200) NULL,
+    HANHDONG NVARCHAR(500) NULL,
+    THOIGIAN DATETIME NOT NULL DEFAULT GETDATE()
 );
 
 -- Error log written by the error helpers (ErrorLogger.GhiLogSoftware, DataProvider1.Error_LOG, ghilog_loi):
 -- message and detail. Not named by the first commit's SQL.
-CREATE TABLE NhatKyLoi (
+CREATE TABLE NHATKY_LOI (
     ID INT IDENTITY(1,1) PRIMARY KEY,
-    NoiDung NVARCHAR(4000) NULL,
-    ChiTiet NVARCHAR(4000) NULL,
-    ThoiGian DATETIME NOT NULL DEFAULT GETDATE()
+    NOIDUNG NVARCHAR(4000) NULL,
+    THOIGIAN DATETIME NOT NULL DEFAULT GETDATE()
 );
 
 -- seed: login account
