@@ -92,6 +92,8 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
         public bool DrawTitleBox { get; set; }
+        public bool DrawCornerHandle { get; set; }
+        public eDockSide DockSide { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     public enum eDotNetBarStyle { OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled, Office2010, StyleManagerControls, StyleManager }
-    public enum eButtonColor { Flat, OrangeWithBackground, BlueWithBackground, Office2007WithBackground, BlueOrb, OfficeMobile, BackwardShadow }
+    public enum eButtonColor { Flat, OrangeWithBackground, BlueWithBackground, Office2007WithBackground, BlueOrb, OfficeMobile, BackwardShadow, Magenta }
     public enum eColorSchemePart
     {
         None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, BarDockedBorder, ItemText,
@@ -38,5 +38,5 @@ namespace DevComponents.DotNetBar.Rendering
 
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { ShortDate, ShortTime, Custom }
+    public enum eDateTimePickerFormat { ShortDate, ShortTime, Time, Custom }
 }

@@ -19,6 +19,9 @@ namespace DevComponents.DotNetBar
         public event EventHandler Click;
         public event EventHandler TextChanged;
         public void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>The Windows Forms control that shows this item inside a RibbonBar (null: not shown).</summary>
+        internal virtual Control CreateView() => null;
     }
 
     public class SubItemsCollection : Collection<BaseItem>

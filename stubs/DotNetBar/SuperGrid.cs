@@ -172,7 +172,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 binding = true;
                 try { if (t == null) p.Rows.Clear(); else p.Load(t.Rows.Cast<DataRow>(), t); } finally { binding = false; }
             }
-            Show();
+            Fill();
         }
 
         internal void RaiseBound(GridPanel panel) => DataBindingComplete?.Invoke(this, new GridDataBindingCompleteEventArgs(panel));
@@ -180,10 +180,10 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal void RaiseCellChanged(GridPanel panel, GridRow row)
         {
             CellValueChanged?.Invoke(this, new GridCellValueChangedEventArgs(panel));
-            if (panel == PrimaryGrid && !binding) Show();
+            if (panel == PrimaryGrid && !binding) Fill();
         }
 
-        void Show()
+        void Fill()
         {
             GridPanel p = PrimaryGrid;
             view.Columns.Clear();
