@@ -13,7 +13,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>The path given to Load; nothing is read from it.</summary>
         public string FileName { get; private set; }
         public object DataSource { get; private set; }
-        public int RefreshCount { get; private set; }
         public PrintOptions PrintOptions { get; } = new PrintOptions();
         public Subreports Subreports { get; }
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
@@ -21,7 +20,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public List<PrintRequest> PrintRequests { get; } = new List<PrintRequest>();
 
         public virtual void Load(string filename) { FileName = filename; }
-        public virtual void Refresh() { RefreshCount++; }
+        public virtual void Refresh() { }
         public virtual void SetDataSource(object dataSource) { DataSource = dataSource; }
 
         public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
@@ -72,12 +71,10 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string Name { get; set; }
     }
 
-    /// <summary>Sections by index or name, made on first use.</summary>
+    /// <summary>Sections by index, made on first use.</summary>
     public class Sections
     {
         readonly List<Section> items = new List<Section>();
         public Section this[int index] { get { while (items.Count <= index) items.Add(new Section { Name = "Section" + (items.Count + 1) }); return items[index]; } }
-        public Section this[string name] { get { Section s = items.Find(x => x.Name == name); if (s == null) items.Add(s = new Section { Name = name }); return s; } }
-        public int Count => items.Count;
     }
 }

@@ -61,9 +61,8 @@ namespace DevComponents.DotNetBar.Controls
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
-        public object CheckValue { get => Checked ? CheckValueChecked : CheckValueUnchecked; set => Checked = Equals(value, CheckValueChecked); }
+        /// <summary>"Y" when checked, "N" when not, as in the real control's defaults.</summary>
+        public object CheckValue { get => Checked ? "Y" : "N"; set => Checked = Equals(value, "Y"); }
 
         /// <summary>With RadioButton, checking one box unchecks its RadioButton-style siblings.</summary>
         public eCheckBoxStyle CheckBoxStyle { get => checkBoxStyle; set { checkBoxStyle = value; AutoCheck = true; } }

@@ -8,10 +8,6 @@ namespace DevComponents.DotNetBar
         public string Class { get; set; } = "";
         public eCornerType CornerType { get; set; }
         public int CornerDiameter { get; set; }
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
-        public Color TextColor { get; set; }
         public Color DisabledBackColor { get; set; }
         public eColorSchemePart BackColorSchemePart { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }

@@ -7,16 +7,16 @@ namespace DevComponents.DotNetBar
     public enum eButtonColor { Flat, OrangeWithBackground, BlueWithBackground, Office2007WithBackground, BlueOrb, OfficeMobile, BackwardShadow, Magenta }
     public enum eColorSchemePart
     {
-        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, BarDockedBorder, ItemText,
+        PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, BarDockedBorder, ItemText,
         ItemBackground, ItemBorder, ItemPressedBackground, ItemPressedBackground2, CalendarBackground, ContainerBackground
     }
-    public enum eCornerType { Inherit, Square, Rounded, RoundedSmall }
-    public enum eStyleBorderType { None, Solid }
+    public enum eCornerType { Square, Rounded, RoundedSmall }
+    public enum eStyleBorderType { Solid }
     public enum eStyleTextAlignment { Near, Center, Far }
     public enum eGradientType { Linear }
-    public enum eCheckBoxStyle { CheckBox, RadioButton }
-    public enum eCircularProgressType { Line, Donut }
-    public enum eDockSide { None, Document }
+    public enum eCheckBoxStyle { CheckBox /* the default */, RadioButton }
+    public enum eCircularProgressType { Donut }
+    public enum eDockSide { Document }
 
     /// <summary>Keyboard shortcuts; each value is the matching Windows Forms key combination.</summary>
     public enum eShortcut

@@ -8,28 +8,18 @@ using DevComponents.DotNetBar.Rendering;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>A non-control element (tab, menu or ribbon entry) with a name, text and Click.</summary>
+    /// <summary>A non-control element (tab, progress item) with a name and text.</summary>
     public class BaseItem : Component
     {
-        string text = "";
         public string Name { get; set; } = "";
-        public virtual string Text { get => text; set { text = value; TextChanged?.Invoke(this, EventArgs.Empty); } }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public event EventHandler Click;
-        public event EventHandler TextChanged;
-        public void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
-
-        /// <summary>The Windows Forms control that shows this item inside a RibbonBar (null: not shown).</summary>
-        internal virtual Control CreateView() => null;
+        public virtual string Text { get; set; } = "";
     }
 
     public class SubItemsCollection : Collection<BaseItem>
     {
         readonly Action<BaseItem> added;
-        public SubItemsCollection(Action<BaseItem> added = null) { this.added = added; }
-        public void AddRange(BaseItem[] items) { foreach (BaseItem i in items) Add(i); }
-        protected override void InsertItem(int index, BaseItem item) { base.InsertItem(index, item); added?.Invoke(item); }
+        public SubItemsCollection(Action<BaseItem> added) { this.added = added; }
+        protected override void InsertItem(int index, BaseItem item) { base.InsertItem(index, item); added(item); }
     }
 
     public class CircularProgressItem : BaseItem
@@ -45,7 +35,7 @@ namespace DevComponents.DotNetBar
     public class SuperTabItem : BaseItem
     {
         internal TabPage Page;
-        public SuperTabControlPanel AttachedControl { get; set; } = new SuperTabControlPanel { Dock = DockStyle.Fill };
+        public SuperTabControlPanel AttachedControl { get; } = new SuperTabControlPanel { Dock = DockStyle.Fill };
         public override string Text { get => base.Text; set { base.Text = value; if (Page != null) Page.Text = value; } }
     }
 

@@ -9,10 +9,7 @@ namespace Microsoft.Reporting.WinForms
 {
     public delegate Stream CreateStreamCallback(string name, string extension, Encoding encoding, string mimeType, bool willSeek);
 
-    public class Warning
-    {
-        public string Message { get; set; }
-    }
+    public class Warning { }
 
     public class ReportDataSource
     {
