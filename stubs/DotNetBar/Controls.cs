@@ -82,9 +82,13 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>A Panel that shows its Text as a caption at the top.</summary>
+    /// <summary>A Panel that shows its Text as a caption strip at the top. As in the real control, the children's
+    /// coordinates start below the caption: once the panel is created they are moved down by its height.</summary>
     public class GroupPanel : Panel
     {
+        int padded, shifted;
+        bool created;
+
         public GroupPanel() { SetStyle(ControlStyles.ResizeRedraw, true); }
 
         public Color CanvasColor { get; set; }
@@ -98,13 +102,31 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
 
         [Browsable(true)]
-        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        public override string Text { get => base.Text; set { base.Text = value; Sync(); Invalidate(); } }
+
+        int TitleHeight => string.IsNullOrEmpty(Text) ? 0 : Font.Height + 4;
+
+        void Sync()
+        {
+            int want = TitleHeight;
+            if (want != padded) { Padding = new Padding(Padding.Left, Padding.Top + want - padded, Padding.Right, Padding.Bottom); padded = want; }
+            if (!created || want == shifted) return;
+            foreach (Control c in Controls) if (c.Dock == DockStyle.None) c.Top += want - shifted;
+            shifted = want;
+        }
+
+        protected override void OnCreateControl() { base.OnCreateControl(); created = true; Sync(); }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (shifted != 0 && e.Control.Dock == DockStyle.None) e.Control.Top += shifted;
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!string.IsNullOrEmpty(Text))
-                TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 2), ForeColor);
+            if (TitleHeight > 0) TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 2), ForeColor);
         }
     }
 
