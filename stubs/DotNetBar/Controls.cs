@@ -164,6 +164,8 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CircularProgress : Control
     {
+        public CircularProgress() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color ProgressColor { get; set; }
         public eDotNetBarStyle Style { get; set; }
@@ -175,7 +177,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         int value;
 
-        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true); }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color TextColor { get; set; }

@@ -6,6 +6,10 @@ namespace DevComponents.DotNetBar
     /// <summary>A plain Form; key presses that match a ButtonX's Shortcuts click that button.</summary>
     public class OfficeForm : Form
     {
+        public eDotNetBarStyle Style { get; set; }
+        /// <summary>Windows Forms has no close button of its own: hiding it hides the whole control box.</summary>
+        public bool CloseBox { get => ControlBox; set => ControlBox = value; }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             ButtonX b = FindShortcut(this, (eShortcut)keyData);
