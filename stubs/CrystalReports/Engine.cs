@@ -1,5 +1,4 @@
-// Stand-in for Crystal Reports, written for PellaLio from its calls: report documents that record what they are
-// given (file, data, print requests) and render nothing.
+// Stand-in for Crystal Reports, written for PellaLio from its calls: report documents that record file, data and print requests.
 using System.Collections.Generic;
 using System.ComponentModel;
 using CrystalDecisions.Shared;

@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: buttons, labels, text boxes and panels
-// as thin subclasses of the Windows Forms controls.
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: controls as thin Windows Forms subclasses.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

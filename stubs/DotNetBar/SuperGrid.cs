@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: the SuperGrid as plain row objects
-// (bound from a DataTable or a DataSet with relations) shown in a DataGridView.
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: SuperGrid rows bound from data, shown in a DataGridView.
 using System;
 using System.Collections;
 using System.Collections.Generic;

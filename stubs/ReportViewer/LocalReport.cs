@@ -1,5 +1,4 @@
-// Stand-in for ReportViewer (Microsoft.Reporting.WinForms), written for PellaLio from its calls: a local report that
-// records its path, data sources and render requests and produces no pages.
+// Stand-in for ReportViewer (Microsoft.Reporting.WinForms), written for PellaLio from its calls: a local report that records what it gets.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
