@@ -56,25 +56,23 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CheckBoxX : CheckBox
     {
-        eCheckBoxStyle checkBoxStyle;
-
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
         /// <summary>"Y" when checked, "N" when not, as in the real control's defaults.</summary>
         public object CheckValue { get => Checked ? "Y" : "N"; set => Checked = Equals(value, "Y"); }
 
         /// <summary>With RadioButton, checking one box unchecks its RadioButton-style siblings.</summary>
-        public eCheckBoxStyle CheckBoxStyle { get => checkBoxStyle; set { checkBoxStyle = value; AutoCheck = true; } }
+        public eCheckBoxStyle CheckBoxStyle { get; set; }
 
         protected override void OnClick(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
             base.OnClick(e);
         }
 
         protected override void OnCheckedChanged(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckBoxX x && x.CheckBoxStyle == eCheckBoxStyle.RadioButton) x.Checked = false;
             base.OnCheckedChanged(e);
