@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: buttons, labels, text boxes and panels
-// as thin subclasses of the Windows Forms controls.
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: controls as thin Windows Forms subclasses.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -57,53 +56,74 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CheckBoxX : CheckBox
     {
-        eCheckBoxStyle checkBoxStyle;
-
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
-        public object CheckValue { get => Checked ? CheckValueChecked : CheckValueUnchecked; set => Checked = Equals(value, CheckValueChecked); }
+        /// <summary>"Y" when checked, "N" when not, as in the real control's defaults.</summary>
+        public object CheckValue { get => Checked ? "Y" : "N"; set => Checked = Equals(value, "Y"); }
 
         /// <summary>With RadioButton, checking one box unchecks its RadioButton-style siblings.</summary>
-        public eCheckBoxStyle CheckBoxStyle { get => checkBoxStyle; set { checkBoxStyle = value; AutoCheck = true; } }
+        public eCheckBoxStyle CheckBoxStyle { get; set; }
 
         protected override void OnClick(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
             base.OnClick(e);
         }
 
         protected override void OnCheckedChanged(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckBoxX x && x.CheckBoxStyle == eCheckBoxStyle.RadioButton) x.Checked = false;
             base.OnCheckedChanged(e);
         }
     }
 
-    /// <summary>A Panel that shows its Text as a caption at the top.</summary>
+    /// <summary>A Panel that shows its Text as a caption strip at the top. As in the real control, the children's
+    /// coordinates start below the caption: once the panel is created they are moved down by its height.</summary>
     public class GroupPanel : Panel
     {
+        int padded, shifted;
+        bool created;
+
         public GroupPanel() { SetStyle(ControlStyles.ResizeRedraw, true); }
 
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
         public bool DrawTitleBox { get; set; }
+        public bool DrawCornerHandle { get; set; }
+        public eDockSide DockSide { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
 
         [Browsable(true)]
-        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        public override string Text { get => base.Text; set { base.Text = value; Sync(); Invalidate(); } }
+
+        int TitleHeight => string.IsNullOrEmpty(Text) ? 0 : Font.Height + 4;
+
+        void Sync()
+        {
+            int want = TitleHeight;
+            if (want != padded) { Padding = new Padding(Padding.Left, Padding.Top + want - padded, Padding.Right, Padding.Bottom); padded = want; }
+            if (!created || want == shifted) return;
+            foreach (Control c in Controls) if (c.Dock == DockStyle.None) c.Top += want - shifted;
+            shifted = want;
+        }
+
+        protected override void OnCreateControl() { base.OnCreateControl(); created = true; Sync(); }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (shifted != 0 && e.Control.Dock == DockStyle.None) e.Control.Top += shifted;
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!string.IsNullOrEmpty(Text))
-                TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 2), ForeColor);
+            if (TitleHeight > 0) TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 2), ForeColor);
         }
     }
 
@@ -141,6 +161,8 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CircularProgress : Control
     {
+        public CircularProgress() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color ProgressColor { get; set; }
         public eDotNetBarStyle Style { get; set; }
@@ -152,7 +174,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         int value;
 
-        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true); }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color TextColor { get; set; }

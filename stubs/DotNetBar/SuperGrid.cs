@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: the SuperGrid as plain row objects
-// (bound from a DataTable or a DataSet with relations) shown in a DataGridView.
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: SuperGrid rows bound from data, shown in a DataGridView.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -172,7 +171,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 binding = true;
                 try { if (t == null) p.Rows.Clear(); else p.Load(t.Rows.Cast<DataRow>(), t); } finally { binding = false; }
             }
-            Show();
+            Fill();
         }
 
         internal void RaiseBound(GridPanel panel) => DataBindingComplete?.Invoke(this, new GridDataBindingCompleteEventArgs(panel));
@@ -180,10 +179,10 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal void RaiseCellChanged(GridPanel panel, GridRow row)
         {
             CellValueChanged?.Invoke(this, new GridCellValueChangedEventArgs(panel));
-            if (panel == PrimaryGrid && !binding) Show();
+            if (panel == PrimaryGrid && !binding) Fill();
         }
 
-        void Show()
+        void Fill()
         {
             GridPanel p = PrimaryGrid;
             view.Columns.Clear();
