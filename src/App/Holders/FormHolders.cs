@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.Rendering;
 using PellaLio.Admin;
 
 namespace App.Holders
