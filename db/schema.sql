@@ -33,7 +33,9 @@ CREATE TABLE NHATKY_LOI (
     THOIGIAN DATETIME NOT NULL DEFAULT GETDATE()
 );
 
--- seed: login account
+-- seed: login account admin / admin; matkhau is the stored form the login compares
+-- (clsKetCautRuc.store_value of global_var.EncryptStringAES("admin")), computed once.
+INSERT INTO tbltaikhoan (tendangnhap, matkhau) VALUES (N'admin', N'EFkEm7z3OHslsjVmIPa2Rg==');
 
 -- ===== tables & areas: table map, table list, areas and districts, merge and lock =====
 

@@ -74,60 +74,6 @@ namespace App.Holders
         }
     }
 
-    internal static class UserCodeProvider
-    {
-        internal static string Get()
-        {
-            return PellaLio.Data.AdminLogin.UserCode;
-        }
-
-        internal static string GetUserCode()
-        {
-            return PellaLio.Data.AdminLogin.UserCode;
-        }
-
-        internal static string pun()
-        {
-            return PellaLio.Data.AdminLogin.UserCode;
-        }
-    }
-
-    internal static class UserNameProvider
-    {
-        internal static string Get()
-        {
-            return PellaLio.Data.AdminLogin.UserName;
-        }
-
-        internal static string GetUserName()
-        {
-            return PellaLio.Data.AdminLogin.UserName;
-        }
-
-        internal static string prp()
-        {
-            return PellaLio.Data.AdminLogin.UserName;
-        }
-    }
-
-    internal static class UserUnitProvider
-    {
-        internal static string Get()
-        {
-            return PellaLio.Data.AdminLogin.UserUnit;
-        }
-
-        internal static string GetUserUnit()
-        {
-            return PellaLio.Data.AdminLogin.UserUnit;
-        }
-
-        internal static string por()
-        {
-            return PellaLio.Data.AdminLogin.UserUnit;
-        }
-    }
-
     internal static class StaticHolder379
     {
         internal static void phr(StreamWriter writer, string text)

@@ -160,24 +160,6 @@ namespace App.Holders
         }
     }
 
-    internal static class StaticHolder049
-    {
-        internal static void LogError(ConnectionHelper helper, string message, string detail)
-        {
-            PellaLio.DataProvider1.Error_LOG(helper, message, detail);
-        }
-
-        internal static void ShowError(ConnectionHelper helper, string message, string detail)
-        {
-            PellaLio.DataProvider1.Error_LOG(helper, message, detail);
-        }
-
-        internal static void oie(ConnectionHelper helper, string message, string detail)
-        {
-            PellaLio.DataProvider1.Error_LOG(helper, message, detail);
-        }
-    }
-
     internal static class SingletonHolder380
     {
         internal static void Open(SqlConnection connection)

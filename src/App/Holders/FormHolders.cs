@@ -24,66 +24,6 @@ namespace App.Holders
         }
     }
 
-    internal static class StaticHolder446
-    {
-        internal static frmdatban_cashier_them Create()
-        {
-            return new frmdatban_cashier_them();
-        }
-
-        internal static frmdatban_cashier_them CreateAddForm()
-        {
-            return new frmdatban_cashier_them();
-        }
-
-        internal static frmdatban_cashier_them CreateBookingForm()
-        {
-            return new frmdatban_cashier_them();
-        }
-    }
-
-    internal static class StaticHolder408
-    {
-        internal static frmdatban_cashier_sua_main Create()
-        {
-            return new frmdatban_cashier_sua_main();
-        }
-
-        internal static frmdatban_cashier_sua_main CreateEditForm()
-        {
-            return new frmdatban_cashier_sua_main();
-        }
-
-        internal static frmdatban_cashier_sua_main CreateEditBookingForm()
-        {
-            return new frmdatban_cashier_sua_main();
-        }
-    }
-
-    // Redraws a table button after its booking dialog closed.
-    internal static class StaticHolder026
-    {
-        internal static void UpdateTableButton(Form form, string soban, Button button)
-        {
-            ThuThuat.Modules.DoiMauManHinhBan(form, soban, button);
-        }
-
-        internal static void RefreshTable(Form form, string soban, Button button)
-        {
-            ThuThuat.Modules.DoiMauManHinhBan(form, soban, button);
-        }
-
-        internal static void UpdateButton(Form form, string soban, Button button)
-        {
-            ThuThuat.Modules.DoiMauManHinhBan(form, soban, button);
-        }
-
-        internal static void RefreshTableButton(Form form, string soban, Button button)
-        {
-            ThuThuat.Modules.DoiMauManHinhBan(form, soban, button);
-        }
-    }
-
     internal static class MessageShower
     {
         internal static DialogResult Show(string text, string caption)
@@ -136,7 +76,7 @@ namespace App.Holders
 
     internal static class ControlChecker
     {
-        internal static bool IsChecked(CheckBox checkBox)
+        internal static bool IsChecked(ToolStripMenuItem checkBox)
         {
             return checkBox.Checked;
         }
@@ -211,15 +151,6 @@ namespace App.Holders
         internal static void Apply(Form form, eWindows7ColorScheme scheme)
         {
             RibbonPredefinedColorSchemes.ChangeWindows7ColorTable(form, scheme);
-        }
-    }
-
-    // A new invoice code, made from the current time.
-    internal static class InvoiceCodeGenerator
-    {
-        internal static string NewCode(Form form)
-        {
-            return CauHinhSerVer_version2.clsConvert.gantime(form);
         }
     }
 
