@@ -66,7 +66,7 @@ sealed class Server
     {
         string tmp = d.Path + ".new";
         foreach (var f in new[] { tmp, tmp + "-wal", tmp + "-shm", tmp + "-journal" }) File.Delete(f);
-        var s = new Session(this, null);
+        var s = new Session(this, null) { Creating = true };
         try
         {
             s.Open(d, tmp);
@@ -119,9 +119,11 @@ sealed class Session
 
     void Exec(string sql) { using var c = new SqliteCommand(sql, Conn); c.ExecuteNonQuery(); }
 
+    public bool Creating; // running the schema file: USE is ignored there
+
     public void Use(string name, TokenWriter w)
     {
-        if (name.Equals(DbName, StringComparison.OrdinalIgnoreCase) && Conn != null) return;
+        if (Creating || name.Equals(DbName, StringComparison.OrdinalIgnoreCase) && Conn != null) return;
         if (TranCount > 0) throw new SqlError(3902, "USE of another database inside a transaction is not supported by this stand-in.");
         var d = server.Db(name);
         string old = DbName ?? "master";
@@ -312,13 +314,32 @@ sealed class Session
 
     void OneRpc(string proc, List<(string name, byte status, SqlType type, object value)> ps, TokenWriter w, bool more)
     {
+        try { OneRpcBody(proc, ps, w, more); }
+        catch (SqlError e)
+        {
+            w.Message(true, e.Number, e.Class, e.Message, "localhost", "", 1);
+            w.Done(0xFE, (ushort)(TokenWriter.Error | (more ? TokenWriter.More : 0)), 0, 0);
+        }
+    }
+
+    void OneRpcBody(string proc, List<(string name, byte status, SqlType type, object value)> ps, TokenWriter w, bool more)
+    {
         string name = proc.Split('.').Last().Trim('[', ']');
         var run = new Runner(this, w, true);
         Frame frame; long status = 0;
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             if (ps.Count == 0 || ps[0].value is not string stmt) throw new SqlError(214, "Procedure expects parameter '@statement' of type 'ntext/nchar/nvarchar'.");
-            frame = run.RunBatch(stmt, ps.Skip(2).Select(p => (p.name, p.type, p.value)));
+            // a parameter declared in @params but sent without a value (status "default") was not supplied
+            var given = ps.Skip(2).Where(p => (p.status & 2) == 0).ToList();
+            if (ps.Count > 1 && ps[1].value is string decl)
+            {
+                var toks = Lexer.Lex(decl);
+                foreach (var (a, _) in Parser.SplitArgs(toks, 0, toks.Count))
+                    if (toks[a].Kind == K.Var && !given.Any(p => p.name.Equals(toks[a].Text, StringComparison.OrdinalIgnoreCase)))
+                        throw new SqlError(8178, $"The parameterized query '({decl}){stmt}' expects the parameter '{toks[a].Text}', which was not supplied.");
+            }
+            frame = run.RunBatch(stmt, given.Select(p => (p.name, p.type, p.value)));
         }
         else
         {
@@ -340,24 +361,25 @@ sealed class Session
     {
         var r = new TdsReader(data); r.SkipAllHeaders();
         ushort type = r.U16();
+        string Name() => r.More ? r.Ucs2(r.U8() / 2) : ""; // names here carry their length in bytes
         switch (type)
         {
-            case 5: r.U8(); Begin(w, r.BVarChar()); break;
+            case 5: r.U8(); Begin(w, Name()); break;
             case 7:
             {
-                r.BVarChar(); byte flags = r.More ? r.U8() : (byte)0;
+                Name(); byte flags = r.More ? r.U8() : (byte)0;
                 Commit(w);
-                if ((flags & 1) != 0) { r.U8(); Begin(w, r.More ? r.BVarChar() : ""); }
+                if ((flags & 1) != 0) { r.U8(); Begin(w, Name()); }
                 break;
             }
             case 8:
             {
-                string name = r.BVarChar(); byte flags = r.More ? r.U8() : (byte)0;
+                string name = Name(); byte flags = r.More ? r.U8() : (byte)0;
                 Rollback(w, name.Length == 0 ? null : name);
-                if ((flags & 1) != 0) { r.U8(); Begin(w, r.More ? r.BVarChar() : ""); }
+                if ((flags & 1) != 0) { r.U8(); Begin(w, Name()); }
                 break;
             }
-            case 9: Save(r.BVarChar()); break;
+            case 9: Save(Name()); break;
             default: throw new SqlError(8509, "Distributed transactions are not supported by this stand-in.");
         }
         w.Done(0xFD, 0, 0, 0);

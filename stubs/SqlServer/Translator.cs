@@ -528,6 +528,7 @@ sealed class Translator
         if (kind == "SELECT") SelectList(0);
         if (kind == "INSERT") Insert();
         if (kind == "DELETE" && !(t.Count > 1 && t[1].Is("FROM"))) t.Insert(1, new Tok(K.Word, "FROM"));
+        if (kind == "UPDATE") UpdateTargets();
         result.Sql.Add(Emit(0, t.Count));
         return result;
     }
@@ -721,6 +722,21 @@ sealed class Translator
         }
         cols.Add(new Tok(K.Op, ")"));
         t.InsertRange(next, cols);
+    }
+
+    /// <summary>UPDATE ... SET t.col = ...: SQLite wants the bare column name on the left.</summary>
+    void UpdateTargets()
+    {
+        int depth = 0; bool inSet = false;
+        for (int j = 1; j < t.Count; j++)
+        {
+            if (t[j].IsOp("(")) depth++; else if (t[j].IsOp(")")) depth--;
+            if (depth != 0) continue;
+            if (t[j].Is("SET")) inSet = true;
+            else if (t[j].IsAny("FROM", "WHERE")) inSet = false;
+            else if (inSet && (t[j - 1].Is("SET") || t[j - 1].IsOp(",")) && j + 3 < t.Count && t[j].IsName && t[j + 1].IsOp(".") && t[j + 2].IsName && t[j + 3].IsOp("="))
+                t.RemoveRange(j, 2);
+        }
     }
 
     // ------------------------------------------------------------ type inference
