@@ -84,6 +84,13 @@ sealed class Server
             }
             if (s.TranCount > 0) s.Commit(new TokenWriter());
         }
+        catch (SqlError e)
+        {
+            s.Close();
+            foreach (var f in new[] { tmp, tmp + "-wal", tmp + "-shm", tmp + "-journal" }) File.Delete(f);
+            Console.Error.WriteLine(e.Message);
+            throw;
+        }
         finally { s.Close(); }
         d.Invalidate();
         File.Move(tmp, d.Path);

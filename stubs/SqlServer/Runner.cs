@@ -505,7 +505,11 @@ sealed class Runner : ISqlContext
         if (m.StartsWith("FOREIGN KEY constraint failed")) return new SqlError(547, "The statement conflicted with a FOREIGN KEY constraint.", 16, true);
         if ((x = Regex.Match(m, @"^CHECK constraint failed: (.+)$")).Success) return new SqlError(547, $"The statement conflicted with the CHECK constraint \"{x.Groups[1].Value}\".", 16, true);
         if (m.Contains("String or binary data would be truncated")) return new SqlError(8152, "String or binary data would be truncated.", 16, true);
-        if (Regex.IsMatch(m, @"has \d+ columns but \d+ values were supplied|\d+ values for \d+ columns|all VALUES must have the same number"))
+        if ((x = Regex.Match(m, @"^(\d+) values for (\d+) columns$")).Success)
+            return int.Parse(x.Groups[1].Value) < int.Parse(x.Groups[2].Value)
+                ? new SqlError(109, "There are more columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.")
+                : new SqlError(110, "There are fewer columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.");
+        if (Regex.IsMatch(m, @"has \d+ columns but \d+ values were supplied|all VALUES must have the same number"))
             return new SqlError(213, "Column name or number of supplied values does not match table definition.");
         if ((x = Regex.Match(m, @"^(?:table|view|index) (?:""|\[)?(.+?)(?:""|\])? already exists$")).Success)
             return new SqlError(2714, $"There is already an object named '{x.Groups[1].Value}' in the database.");

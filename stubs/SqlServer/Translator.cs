@@ -975,6 +975,22 @@ sealed class Translator
                 else if (depth == 0 && t[k].Is("BETWEEN")) { var (a, b) = LeftOperand(k); return TypeOf(a, b); }
             }
         }
+        if (j > 0 && t[j - 1].Is("WHEN"))
+        {
+            // simple CASE: CASE operand WHEN 'x' ...
+            int depth = 0, ends = 0;
+            for (int k = j - 2; k >= 0; k--)
+            {
+                if (t[k].IsOp(")")) depth++;
+                else if (t[k].IsOp("(")) { if (depth == 0) break; depth--; }
+                else if (depth == 0 && t[k].Is("END")) ends++;
+                else if (depth == 0 && t[k].Is("CASE") && ends-- == 0)
+                {
+                    if (k + 1 < t.Count && !t[k + 1].Is("WHEN")) { var (a, b) = RightOperand(k); return TypeOf(a, b); }
+                    break;
+                }
+            }
+        }
         if (j > 0 && (t[j - 1].IsOp("(") || t[j - 1].IsOp(",")))
         {
             int depth = 0;
