@@ -106,7 +106,7 @@ sealed class Session
     public int TranCount; public bool NoCount; public string DateFormat = "mdy";
     public readonly HashSet<string> IdentityInsert = new(StringComparer.OrdinalIgnoreCase);
     readonly HashSet<string> savepoints = new(StringComparer.OrdinalIgnoreCase), attached = new(StringComparer.OrdinalIgnoreCase);
-    long tranId; byte[] tranDesc = new byte[8];
+    long tranId; byte[] tranDesc = new byte[8]; string loginDb;
 
     public Session(Server server, TcpClient client) { this.server = server; this.client = client; Spid = server.NewSpid(); }
 
@@ -199,8 +199,7 @@ sealed class Session
                 byte status;
                 (type, status, data) = io.Read();
                 var w = new TokenWriter();
-                if ((status & 0x08) != 0) Reset(preserveTran: false);
-                else if ((status & 0x10) != 0) Reset(preserveTran: true);
+                if ((status & 0x18) != 0) Reset(preserveTran: (status & 0x08) == 0, w);
                 try
                 {
                     switch (type)
@@ -256,6 +255,7 @@ sealed class Session
         r.Pos = 8; int packetSize = r.I32();
         string database = Field(68);
         if (string.IsNullOrEmpty(database)) database = "master";
+        loginDb = database;
         var w = new TokenWriter();
         try { Use(database, w); }
         catch (SqlError e)
@@ -277,10 +277,12 @@ sealed class Session
         return true;
     }
 
-    void Reset(bool preserveTran)
+    /// <summary>A pooled connection is reused: back to the state right after login.</summary>
+    void Reset(bool preserveTran, TokenWriter w)
     {
         if (!preserveTran && TranCount > 0) { try { Exec("ROLLBACK"); } catch (SqliteException) { } TranCount = 0; savepoints.Clear(); }
         NoCount = false; DateFormat = "mdy"; IdentityInsert.Clear();
+        if (TranCount == 0 && !loginDb.Equals(DbName, StringComparison.OrdinalIgnoreCase)) Use(loginDb, w);
     }
 
     void Batch(byte[] data, TokenWriter w)
