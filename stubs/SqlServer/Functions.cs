@@ -197,7 +197,7 @@ static class Dates
             if (m.Groups[g + 3].Success)
             {
                 string f = m.Groups[g + 3].Value;
-                ticks = s_frac(f, m.Value.Contains(':' + f) && !m.Value.Contains('.' + f));
+                ticks = Frac(f, m.Value.Contains(':' + f) && !m.Value.Contains('.' + f));
             }
             if (m.Groups[g + 4].Success) ampm = m.Groups[g + 4].Value;
         }
@@ -212,7 +212,7 @@ static class Dates
         return new DateTime(year, month, day, h, mi, sec).AddTicks(ticks);
     }
     // ".5" is half a second; ":5" after the seconds is 5 milliseconds, as SQL Server reads them
-    static long s_frac(string f, bool millis) =>
+    static long Frac(string f, bool millis) =>
         millis ? long.Parse(f, Inv) * TimeSpan.TicksPerMillisecond : long.Parse(f.PadRight(7, '0')[..7], Inv);
 
     public static DateTime ParseStyle(string s, int? style, string dateFormat)

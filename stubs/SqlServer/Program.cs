@@ -211,9 +211,11 @@ sealed class Session
                         default: return;
                     }
                 }
-                catch (SqlError e)
+                catch (Exception e) when (e is not IOException)
                 {
-                    w.Message(true, e.Number, e.Class, e.Message, "localhost", "", 1);
+                    var err = e as SqlError ?? new SqlError(50000, "The SQL Server stand-in failed on this request: " + e.Message);
+                    if (e is not SqlError) Console.Error.WriteLine($"session {Spid}: {e}");
+                    w.Message(true, err.Number, err.Class, err.Message, "localhost", "", 1);
                     w.Done(0xFD, TokenWriter.Error, 0, 0);
                 }
                 io.Write(0x04, w.ToArray());

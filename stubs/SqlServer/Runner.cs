@@ -100,7 +100,7 @@ sealed class Runner : ISqlContext
         {
             foreach (var st in Parser.ParseBatch(sql)) { Run(st); if (f.Returned) break; }
         }
-        catch (SqlError e) { Error(e); }
+        catch (Exception e) { Error(Unexpected(e)); }
         s.NoCount = f.NoCount;
         return f;
     }
@@ -123,7 +123,15 @@ sealed class Runner : ISqlContext
             var frame = Call(p, bound);
             return (frame, frame.Return);
         }
-        catch (SqlError e) { Error(e); return (null, 0); }
+        catch (Exception e) { Error(Unexpected(e)); return (null, 0); }
+    }
+
+    SqlError Unexpected(Exception e)
+    {
+        if (e is SqlError x) return x;
+        if (e is SqliteException q) return Map(q);
+        Console.Error.WriteLine($"session {s.Spid}: {e}");
+        return new SqlError(50000, "The SQL Server stand-in failed on this statement: " + e.Message);
     }
 
     void Error(SqlError e)
@@ -294,12 +302,10 @@ sealed class Runner : ISqlContext
     void RebuildTriggers(string table)
     {
         var ti = s.Db.Table(s.Conn, table); if (ti == null) return;
-        bool isView;
-        using (var c = new SqliteCommand("SELECT type FROM sqlite_master WHERE name = @n", s.Conn))
-        { c.Parameters.AddWithValue("@n", ti.Name); isView = c.ExecuteScalar() as string == "view"; }
-        if (isView) return;
+        string lit = ti.Name.Replace("'", "''");
+        using (var c = new SqliteCommand($"SELECT type FROM sqlite_master WHERE name = '{lit}'", s.Conn))
+            if (c.ExecuteScalar() as string == "view") return;
         var sets = new List<string>(); var checks = new List<string>(); string ident = null;
-        bool rowidIdentity = false;
         foreach (var col in ti.Cols)
         {
             var ty = col.Type; if (ty == null) continue;
@@ -310,12 +316,10 @@ sealed class Runner : ISqlContext
                 checks.Add($"SELECT RAISE(ABORT, 'String or binary data would be truncated.') WHERE length(NEW.{q}) > {ty.Length};");
             if (col.Identity)
             {
-                using var c = new SqliteCommand($"SELECT pk FROM pragma_table_info('{ti.Name.Replace("'", "''")}') WHERE name = @c", s.Conn);
+                // an identity that is not the INTEGER PRIMARY KEY (rowid) takes the rowid of its row
+                using var c = new SqliteCommand($"SELECT pk = 1 AND type = 'INTEGER' FROM pragma_table_info('{lit}') WHERE name = @c", s.Conn);
                 c.Parameters.AddWithValue("@c", col.Name);
-                using var c2 = new SqliteCommand($"SELECT type FROM pragma_table_info('{ti.Name.Replace("'", "''")}') WHERE name = @c", s.Conn);
-                c2.Parameters.AddWithValue("@c", col.Name);
-                rowidIdentity = Convert.ToInt64(c.ExecuteScalar()) == 1 && (c2.ExecuteScalar() as string) == "INTEGER";
-                if (!rowidIdentity) ident = $"{q} = coalesce({q}, NEW.rowid)";
+                if (Convert.ToInt64(c.ExecuteScalar()) == 0) ident = $"{q} = coalesce({q}, NEW.rowid)";
             }
         }
         string name = ti.Name.Replace("]", "");
@@ -514,7 +518,8 @@ sealed class Runner : ISqlContext
         if ((x = Regex.Match(m, @"^(?:table|view|index) (?:""|\[)?(.+?)(?:""|\])? already exists$")).Success)
             return new SqlError(2714, $"There is already an object named '{x.Groups[1].Value}' in the database.");
         if ((x = Regex.Match(m, "^near \"(.*)\": syntax error$")).Success) return new SqlError(102, $"Incorrect syntax near '{x.Groups[1].Value}'.");
-        if (m.Contains("incomplete input")) return new SqlError(102, "Incorrect syntax near the end of the statement.");
+        if (m.Contains("incomplete input") || m.Contains("no tables specified")) return new SqlError(102, "Incorrect syntax near the end of the statement.");
+        if ((x = Regex.Match(m, "^unrecognized token: \"(.*)\"$")).Success) return new SqlError(102, $"Incorrect syntax near '{x.Groups[1].Value}'.");
         if ((x = Regex.Match(m, @"^no such function: (.+)$")).Success) return new SqlError(195, $"'{x.Groups[1].Value}' is not a recognized built-in function name.");
         if (m.Contains("database is locked")) return new SqlError(1222, "Lock request time out period exceeded.");
         return new SqlError(50000, m);

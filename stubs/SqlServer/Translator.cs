@@ -586,7 +586,7 @@ sealed class Translator
         }
     }
 
-    static readonly HashSet<string> Hints = new(StringComparer.OrdinalIgnoreCase) {
+    static readonly HashSet<string> TableHints = new(StringComparer.OrdinalIgnoreCase) {
         "NOLOCK","READUNCOMMITTED","ROWLOCK","UPDLOCK","HOLDLOCK","READPAST","PAGLOCK","TABLOCK","TABLOCKX","XLOCK",
         "READCOMMITTED","REPEATABLEREAD","SERIALIZABLE","NOWAIT","FORCESEEK" };
 
@@ -595,7 +595,7 @@ sealed class Translator
     {
         for (int j = 0; j < t.Count; j++)
         {
-            if (t[j].IsOp("(") && j + 1 < t.Count && t[j + 1].Kind == K.Word && Hints.Contains(t[j + 1].Text))
+            if (t[j].IsOp("(") && j + 1 < t.Count && t[j + 1].Kind == K.Word && TableHints.Contains(t[j + 1].Text))
             {
                 int c = Match(j); int from = j > 0 && t[j - 1].Is("WITH") ? j - 1 : j;
                 t.RemoveRange(from, c - from + 1); j = from - 1; continue;
