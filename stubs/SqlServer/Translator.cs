@@ -16,7 +16,8 @@
 //  DML: SELECT [DISTINCT] [TOP n | TOP (expr)] ... FROM/JOIN (INNER, LEFT/RIGHT/FULL [OUTER], CROSS), comma joins,
 //   WHERE, GROUP BY, HAVING, ORDER BY, UNION [ALL], subqueries, EXISTS, IN, BETWEEN, LIKE, CASE, alias = expr,
 //   'string' aliases; SELECT @v = expr, ... (assignment); INSERT [INTO] t [(cols)] VALUES (...),(...) | SELECT ...;
-//   UPDATE t SET ... [FROM ...] WHERE ...; DELETE [FROM] t WHERE ...; table hints WITH (NOLOCK) etc. are dropped.
+//   UPDATE t SET [t.]col = ... [FROM other WHERE t.k = other.k] (t itself not repeated in FROM) ...; DELETE [FROM] t
+//   WHERE ...; table hints WITH (NOLOCK) etc. are dropped.
 //  Functions: GETDATE GETUTCDATE SYSDATETIME CURRENT_TIMESTAMP ISNULL COALESCE NULLIF IIF CAST CONVERT(type, x[, style])
 //   (styles 0/100 1/101 3/103 102 104 105 106 107 108 110 111 112 114 120 121 126) DATEADD DATEDIFF DATEPART YEAR MONTH
 //   DAY LEN SUBSTRING LEFT RIGHT CHARINDEX UPPER LOWER LTRIM RTRIM REPLACE REPLICATE SPACE CONCAT ROUND ABS FLOOR
@@ -29,8 +30,10 @@
 //  Semantics kept from SQL Server: case-insensitive text comparison that ignores trailing spaces; '+' on strings
 //   concatenates; 'True'/'False' strings become bit 1/0; datetime strings are read in the session's DATEFORMAT (mdy,
 //   us_english) and stored as 'yyyy-MM-dd HH:mm:ss.fff'; strings compared with numbers/dates are converted first.
-// Not supported (refused): WHILE, TRY/CATCH, cursors, #temp tables and table variables, SELECT INTO, CTEs (WITH),
-//  window functions, OUTPUT clauses, MERGE, dynamic EXEC('...'), user functions, triggers, CREATE DATABASE.
+//  A parameter declared for sp_executesql but sent without a value (C# null) fails with error 8178, as on SQL Server.
+// Not supported (refused): WHILE, GOTO, TRY/CATCH, cursors, #temp tables and table variables, SELECT INTO, INSERT ...
+//  EXEC, CTEs (WITH), window functions, OUTPUT clauses, MERGE, dynamic EXEC('...'), user functions, triggers,
+//  ALTER TABLE ADD CONSTRAINT / ALTER COLUMN, CREATE DATABASE (USE is ignored inside the schema file).
 using System.Globalization;
 using System.Text;
 
@@ -1015,7 +1018,7 @@ sealed class Translator
         "TABLE","REFERENCES","KEY","UNIQUE","CHECK","DEFAULT","INDEX","VIEW","UNION","ALL","ANY","SOME","BETWEEN","LIKE",
         "IS","CASE","END","SET","DISTINCT","HAVING","ADD" };
     static readonly HashSet<string> AfterTable = new(StringComparer.OrdinalIgnoreCase) {
-        "INTO","TABLE","REFERENCES","ON","INDEX","UPDATE","FROM","JOIN","VIEW","EXISTS" };
+        "INTO","TABLE","REFERENCES","INDEX","UPDATE","FROM","JOIN","VIEW" };
 
     string Emit(int a, int b)
     {
