@@ -363,5 +363,33 @@ static class Functions
         F("tds_ceiling", a => a[0] is null ? null : a[0] is long ? a[0] : Math.Ceiling(Values.ToDouble(a[0], SqlType.Float)));
         F("tds_trunc", a => a[0] is null ? null : (long)Math.Truncate(Values.ToDouble(a[0], SqlType.Float)));
         F("tds_newid", _ => Guid.NewGuid().ToString().ToUpperInvariant());
+        // T-SQL LIKE: case-insensitive for all letters, % _ [abc] [a-z] [^a], optional ESCAPE
+        F("like", a => a[0] == null || a[1] == null ? null : Like(S(a[0]), a.Length > 2 ? S(a[2]) : null).IsMatch(S(a[1])) ? 1L : 0L);
+    }
+
+    static readonly Dictionary<string, Regex> likes = new();
+    static Regex Like(string pattern, string escape)
+    {
+        string key = escape + "\0" + pattern;
+        lock (likes)
+        {
+            if (likes.TryGetValue(key, out var r)) return r;
+            var sb = new StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                char c = pattern[i];
+                if (escape != null && escape.Length == 1 && c == escape[0] && i + 1 < pattern.Length) sb.Append(Regex.Escape(pattern[++i].ToString()));
+                else if (c == '%') sb.Append(".*");
+                else if (c == '_') sb.Append('.');
+                else if (c == '[' && pattern.IndexOf(']', i + 1) is var end and > 0)
+                {
+                    string set = pattern.Substring(i + 1, end - i - 1); i = end;
+                    bool not = set.StartsWith('^'); if (not) set = set[1..];
+                    sb.Append('[').Append(not ? "^" : "").Append(set.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                }
+                else sb.Append(Regex.Escape(c.ToString()));
+            }
+            return likes[key] = new Regex(sb.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+        }
     }
 }
