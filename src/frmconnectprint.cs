@@ -22,6 +22,7 @@ namespace PellaLio.Admin
         private SqlCommand Cmd;
         private SqlConnection MyCon1;
         private SqlCommand Cmd1;
+        public string TAIKHOAN;
         public frmconnectprint()
 		{
 			InitializeComponent();
@@ -270,9 +271,10 @@ namespace PellaLio.Admin
             SqlTransaction sqlTran = MyCon.BeginTransaction();
             try
             {
-                string sql = "update dm_nguoidung set TenMayIn = @TenMayIn";
+                string sql = "update dm_nguoidung set TenMayIn = @TenMayIn where TenDangnhap = @TenDangnhap";
                 Cmd = new SqlCommand(sql, MyCon, sqlTran);
                 Cmd.Parameters.AddWithValue("@TenMayIn", cbMayIn.Text);
+                Cmd.Parameters.AddWithValue("@TenDangnhap", TAIKHOAN ?? "");
                 int rs = Cmd.ExecuteNonQuery();
                 sqlTran.Commit();
                 DialogResult dialogResult = MessageBox.Show("Chọn máy in mặc định thành công !");
@@ -294,14 +296,15 @@ namespace PellaLio.Admin
         }
         private void Ghi_Bao_Cao()
         {
-            MyCon1 = ConnectionHelper.GetConnection(f1);
+            MyCon1 = ConnectionHelper.Comongketnoi(f1);
             MyCon1.Open();
             SqlTransaction sqlTran = MyCon1.BeginTransaction();
             try
             {
-                string sql = "update dm_nguoidung set TenMayIn = @TenMayIn";
+                string sql = "update dm_nguoidung set TenMayIn = @TenMayIn where TenDangnhap = @TenDangnhap";
                 Cmd1 = new SqlCommand(sql, MyCon1, sqlTran);
                 Cmd1.Parameters.AddWithValue("@TenMayIn", cbMayIn.Text);
+                Cmd1.Parameters.AddWithValue("@TenDangnhap", TAIKHOAN ?? "");
                 int rs = Cmd1.ExecuteNonQuery();
                 sqlTran.Commit();
               }

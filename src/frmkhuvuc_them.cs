@@ -163,7 +163,7 @@ namespace PellaLio.Admin
             this.btncancle.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btncancle.TabIndex = 4;
             this.btncancle.Text = "Hủy";
-            this.btncancle.Click += new System.EventHandler(this.btncancle_Click);
+            this.btncancle.Click += (s, ev) => this.Close();
             // 
             // labelX1
             // 
@@ -262,7 +262,7 @@ namespace PellaLio.Admin
         }
         public string makv_new()
         {
-            string sql_query = PellaLio.WcfNhanSu.getDataName(KN, "_makv", "db_Kho_DM_KhuVuc");
+            string sql_query = PellaLio.WcfNhanSu.getDataName(KN, "makv", "db_Kho_DM_KhuVuc");
 
             // The last argument is passed along with the query; its width, 2 letters and 11
             // digits, matches the other codes this form shows.
@@ -519,9 +519,9 @@ namespace PellaLio.Admin
             }
             else
             {
-                // The "Hủy" button does not cancel: when the first condition holds it saves to the
-                // main database only, otherwise it saves to the KetNoi_f7 database first and then
-                // the main one, and the form stays open for another entry.
+                // Not wired (the "Hủy" button closes the form): when the first condition holds it
+                // saves to the main database only, otherwise it saves to the KetNoi_f7 database
+                // first and then the main one, and the form stays open for another entry.
                 if (PellaLio.WcfNhanSu.check_ketnoi(KN) && !PellaLio.WcfNhanSu.check_f7(KN))
                 {
                     connectAndInsert();

@@ -80,8 +80,8 @@ namespace PellaLio.Admin
                 checked
                 {
                     num = Conversion.Val(vLogin.TrimStart(parms));
-                    string sql = "insert into dm_nguoidung( TenDangnhap, MatKhau, ThoiGian, HoTen,  MaTaiKhoan)";
-                    sql = sql + "values(@MatKhau, @TenDangNhap, @ThoiGian, @MaSo)";
+                    string sql = "insert into dm_nguoidung( TenDangnhap, MatKhau, ThoiGian, MaTaiKhoan)";
+                    sql = sql + "values(@TenDangNhap, @MatKhau, @ThoiGian, @MaSo)";
                     Cmd = new SqlCommand(sql, MyCon, sqlTran);
                     Cmd.Parameters.AddWithValue("@MatKhau", TBMKTaiKhoan.Text);
                     Cmd.Parameters.AddWithValue("@TenDangNhap", TBTaiKhoan.Text);

@@ -72,8 +72,8 @@ namespace PellaLio.Admin
                         SqlString += "VALUES(";
                         // Quotes are doubled so user text cannot end the SQL literal early.
                         SqlString += "'" + textBoxBAN_PHIM.Text.Replace("'", "''") + "',";
-                        SqlString += "'" + textBoxPHIM.Text.Replace("'", "''") + "',";
-                        SqlString += "0)";
+                        SqlString += "'" + textBoxPHIM.Text.Replace("'", "''") + "'";
+                        SqlString += ")";
                         clsKetNoi.UPDATE_DELETE(SqlString);
                         // The form resets only after a successful insert. On error the typed
                         // values stay so the user can correct them.
@@ -102,7 +102,7 @@ namespace PellaLio.Admin
                 try
                 {
                     String SqlString = "INSERT INTO BANPHIM_NHOM(BAN_PHIM,PHIM) ";
-                    SqlString += "VALUES('" + textBoxBAN_PHIM.Text.Replace("'", "''") + "','" + textBoxPHIM.Text.Replace("'", "''") + "',0)";
+                    SqlString += "VALUES('" + textBoxBAN_PHIM.Text.Replace("'", "''") + "','" + textBoxPHIM.Text.Replace("'", "''") + "')";
                     clsKetNoi.UPDATE_DELETE(SqlString);
                     // The dialog closes only after the insert succeeds. On failure it stays open
                     // with the input intact.

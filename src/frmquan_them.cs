@@ -298,7 +298,7 @@ namespace PellaLio.Admin
                 DataTable dt = kn.toTable(sql);
                 cbo_khuvuc.DataSource = dt;
                 cbo_khuvuc.DisplayMember = "tenkhuvuc";
-                cbo_khuvuc.ValueMember = "tenkhuvuc";
+                cbo_khuvuc.ValueMember = "makhuvuc";
             }
             catch (System.Exception ex)
             {
@@ -361,7 +361,7 @@ namespace PellaLio.Admin
                 ocmd = new SqlCommand(sqlcommand, ocnn, transaction);
                 ocmd.Parameters.AddWithValue("@id", txt_makh.Text);
                 ocmd.Parameters.AddWithValue("@manhansu", txt_manv.Text);
-                // SelectedValue holds the tenkhuvuc column, because loadkhuvuc sets ValueMember to
+                // SelectedValue holds the makhuvuc column, because loadkhuvuc sets ValueMember to
                 // it. With nothing selected, Convert.ToString gives an empty string.
                 ocmd.Parameters.AddWithValue("@makhuvuc", Convert.ToString(cbo_khuvuc.SelectedValue));
                 ocmd.Parameters.AddWithValue("@chucvu", txt_chucvu.Text);

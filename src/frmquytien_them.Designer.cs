@@ -44,7 +44,7 @@ namespace PellaLio.Admin
             this.btnnhaplai.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.btnnhaplai.TabIndex = 38;
             this.btnnhaplai.Text = "Nhập lại";
-            this.btnnhaplai.Click += new System.EventHandler(this.btnluu_sua_Click);
+            this.btnnhaplai.Click += (s, ev) => this.PG_nhaplai();
             // labelX3
             this.labelX3.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX3.Location = new System.Drawing.Point(13, 51);

@@ -79,8 +79,8 @@ namespace PellaLio.Admin
 
 
         /// <summary>
-        /// Wired to the "Nhập lại" button. It runs the same insert as btnluu_Click but closes the
-        /// dialog instead of clearing it.
+        /// Not wired ("Nhập lại" clears the boxes). It runs the same insert as btnluu_Click but
+        /// closes the dialog instead of clearing it.
         /// </summary>
         private void btnluu_sua_Click(object sender, EventArgs e)
         {

@@ -171,14 +171,14 @@ namespace TimekeeperSoft.Admin
             this.label3.Text = "STT:";
             this.txtgiovao2.Border.Class = "TextBoxBorder";
             this.txtgiovao2.Border.CornerType = eCornerType.Square;
-            this.txtgiovao2.Location = new System.Drawing.Point(0x164, 0x2c);
+            this.txtgiovao2.Location = new System.Drawing.Point(0x1bc, 0x2c);
             this.txtgiovao2.Name = "txtgiovao2";
             this.txtgiovao2.Size = new System.Drawing.Size(0x55, 20);
             this.txtgiovao2.TabIndex = 17;
             this.txtgiovao2.KeyPress += new KeyPressEventHandler(this.KeyPressGiovao2);
             this.txtgiora2.Border.Class = "TextBoxBorder";
             this.txtgiora2.Border.CornerType = eCornerType.Square;
-            this.txtgiora2.Location = new System.Drawing.Point(0x164, 0x5c);
+            this.txtgiora2.Location = new System.Drawing.Point(0x1bc, 0x5c);
             this.txtgiora2.Name = "txtgiora2";
             this.txtgiora2.Size = new System.Drawing.Size(0x55, 20);
             this.txtgiora2.TabIndex = 18;
@@ -219,7 +219,7 @@ namespace TimekeeperSoft.Admin
             this.cbbdanhsachthietbiden.Size = new System.Drawing.Size(0x12a, 0x15);
             this.cbbdanhsachthietbiden.Style = eDotNetBarStyle.Office2007;
             this.cbbdanhsachthietbiden.TabIndex = 0x19;
-            base.ClientSize = new System.Drawing.Size(0x13b, 200);
+            base.ClientSize = new System.Drawing.Size(0x258, 200);
             base.Controls.Add(this.cbbdanhsachthietbiden);
             base.Controls.Add(this.lblhengio);
             base.Controls.Add(this.txtgiora2);
@@ -321,9 +321,9 @@ namespace TimekeeperSoft.Admin
                     // yields an empty string, so the call still runs with an empty @ccphu.
                     string str3 = string.Concat("EXEC \tprocLoadLamviec @ccphu = '", EscapeSql(Convert.ToString(this.cbbdanhsachthietbiden.SelectedValue)), "'");
                     string format = str3;
-                    string[] textArray3 = new string[] { format, " , @timeFrom = '", EscapeSql(this.dtpgiovao.Text), "' , @timeto = '", EscapeSql(this.dtpgiora.Text), "' , @timeto = '", EscapeSql(this.txtgiora.Text), "' , @timeto = '", EscapeSql(this.txtgiora2.Text), "'" };
+                    string[] textArray3 = new string[] { format, " , @timeFrom = '", EscapeSql(this.dtpgiovao.Text), "' , @timeto = '", EscapeSql(this.dtpgiora.Text), "' , @giora = '", EscapeSql(this.txtgiora.Text), "' , @giora2 = '", EscapeSql(this.txtgiora2.Text), "'" };
                     format = string.Concat(textArray3);
-                    string[] textArray4 = new string[] { format, " , @timeFrom = '", EscapeSql(this.txtgiovao.Text), "' , @timeto = '", EscapeSql(this.txtgiovao2.Text), "'" };
+                    string[] textArray4 = new string[] { format, " , @giovao = '", EscapeSql(this.txtgiovao.Text), "' , @giovao2 = '", EscapeSql(this.txtgiovao2.Text), "'" };
                     format = string.Concat(textArray4);
                     // The masked boxes are read with literals included, so their text keeps the
                     // colons.
@@ -388,9 +388,8 @@ namespace TimekeeperSoft.Admin
 
         private void KeyPressSua(object e, KeyPressEventArgs s)
         {
-            // The allowed separator here is '1', not ':'. Since digits already pass, every
-            // non-digit, non-letter key is rejected.
-            char ch = '1';
+            // Same rule, applied to txtgiora2's own text.
+            char ch = ':';
             if (!char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
             {
                 if ((s.KeyChar != ch) || (this.txtgiora2.Text.IndexOf(ch.ToString()) != -1))
