@@ -557,7 +557,6 @@ CREATE TABLE [LOGIN] (
 );
 
 -- frmngoaite_them adds users (ThoiGian sent as 'dd/MM/yyyy' text); frmconnectprint sets TenMayIn.
--- Slip for others: the INSERT at frmngoaite_them.cs:83 lists 5 columns and sends 4 values.
 CREATE TABLE dm_nguoidung (
     TenDangnhap NVARCHAR(50) NULL,
     MatKhau NVARCHAR(100) NULL,
@@ -568,7 +567,6 @@ CREATE TABLE dm_nguoidung (
 );
 
 -- frmnguoidung_nhom_them: keyboard groups.
--- Slip for others: the INSERTs at frmnguoidung_nhom_them.cs:71 and :104 list 2 columns and send 3 values.
 CREATE TABLE BANPHIM_NHOM (
     BAN_PHIM NVARCHAR(50) NULL,
     PHIM NVARCHAR(50) NULL
@@ -756,8 +754,6 @@ GO
 -- frmthemgiolamviec: stores the working hours of device @ccphu and returns nothing.
 -- @timeFrom/@timeto: the device's in/out time (dtpgiovao, dtpgiora); @giovao_tu/@giovao_den: the check-in window
 -- (txtgiovao, txtgiovao2); @giora_tu/@giora_den: the check-out window (txtgiora, txtgiora2).
--- The first commit's call passes @timeFrom twice and @timeto four times, which SQL Server refuses (a slip for
--- others to mend with these names).
 CREATE PROCEDURE procLoadLamviec
     @ccphu NVARCHAR(20),
     @timeFrom NVARCHAR(10),

@@ -321,9 +321,9 @@ namespace TimekeeperSoft.Admin
                     // yields an empty string, so the call still runs with an empty @ccphu.
                     string str3 = string.Concat("EXEC \tprocLoadLamviec @ccphu = '", EscapeSql(Convert.ToString(this.cbbdanhsachthietbiden.SelectedValue)), "'");
                     string format = str3;
-                    string[] textArray3 = new string[] { format, " , @timeFrom = '", EscapeSql(this.dtpgiovao.Text), "' , @timeto = '", EscapeSql(this.dtpgiora.Text), "' , @giora = '", EscapeSql(this.txtgiora.Text), "' , @giora2 = '", EscapeSql(this.txtgiora2.Text), "'" };
+                    string[] textArray3 = new string[] { format, " , @timeFrom = '", EscapeSql(this.dtpgiovao.Text), "' , @timeto = '", EscapeSql(this.dtpgiora.Text), "' , @giora_tu = '", EscapeSql(this.txtgiora.Text), "' , @giora_den = '", EscapeSql(this.txtgiora2.Text), "'" };
                     format = string.Concat(textArray3);
-                    string[] textArray4 = new string[] { format, " , @giovao = '", EscapeSql(this.txtgiovao.Text), "' , @giovao2 = '", EscapeSql(this.txtgiovao2.Text), "'" };
+                    string[] textArray4 = new string[] { format, " , @giovao_tu = '", EscapeSql(this.txtgiovao.Text), "' , @giovao_den = '", EscapeSql(this.txtgiovao2.Text), "'" };
                     format = string.Concat(textArray4);
                     // The masked boxes are read with literals included, so their text keeps the
                     // colons.
