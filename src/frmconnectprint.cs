@@ -113,7 +113,15 @@ namespace PellaLio.Admin
 
         void frmconnectprint_Load(object sender, EventArgs e)
         {
-            ComboBox_Binding();
+            // WMI may be missing (Mono has no provider): the list stays empty and a name can still be typed.
+            try
+            {
+                ComboBox_Binding();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Kết nối máy in");
+            }
         }
 
         /// <summary>
