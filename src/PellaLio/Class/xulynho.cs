@@ -10,5 +10,11 @@ namespace PellaLio.Class
         {
             return ex.Message;
         }
+
+        /// <summary>True when the local server answers.</summary>
+        public static bool hangio_check(ConnectionHelper kn)
+        {
+            return kn.checkOffline();
+        }
     }
 }
