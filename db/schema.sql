@@ -491,8 +491,8 @@ CREATE TABLE TB_the (
     sdt_thevip NVARCHAR(20) NOT NULL DEFAULT N'0'
 );
 
--- frmloaithevip_sua: VIP card types by Mathe. Tenthe and Ghichu (the name and note that the form's text boxes
--- hold) are guessed; the code writes them into mucgiam and Anh. SP_SEL_S004_T_DMLOAITHE lists this table.
+-- frmloaithevip_sua: VIP card types by Mathe; it writes the name to Tenthe, the discount ("Mức giảm") to mucgiam
+-- and the note to Ghichu. SP_SEL_S004_T_DMLOAITHE lists this table.
 CREATE TABLE ThongTin_Tiepnhan (
     Mathe NVARCHAR(20) NULL,
     Tenthe NVARCHAR(100) NULL,

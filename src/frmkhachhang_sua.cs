@@ -605,6 +605,7 @@ namespace PellaLio.Admin
 			this.Controls.Add(this.txtdiachikh);
 			this.Controls.Add(this.txttenkh);
 			this.Controls.Add(this.txtmakh);
+			this.groupPanel1.SendToBack();
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.Name = "frmkhachhang_sua";

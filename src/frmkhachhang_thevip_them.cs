@@ -60,13 +60,14 @@ namespace PellaLio.Admin
             InitializeComponent();
         }
         /// <summary>
-        /// Gets the largest makh from dmkhachhang through ClsDungChung; a null result becomes "0".
+        /// The code after the largest makh in dmkhachhang (through ClsDungChung; no card yet gives 1).
         /// </summary>
         public string makh_new()
         {
             string strf = "";
             strf = ClsDungChung.GetMaxValue(clsKetNoi, "makh", "dmkhachhang");
             strf = ClsDungChung.GetValueIsNull(clsKetNoi, strf, "0");
+            strf = (Convert.ToInt64(strf) + 1).ToString();
             return strf;
         }
         void loaithe()

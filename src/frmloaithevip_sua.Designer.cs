@@ -173,6 +173,7 @@ namespace PellaLio.Admin
             this.Controls.Add(this.txtcap);
             this.Controls.Add(this.txttenthe);
             this.Controls.Add(this.txtmathe);
+            this.groupPanel1.SendToBack();
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.DoubleBuffered = true;
             this.Name = "frmloaithevip_sua";

@@ -35,9 +35,9 @@ namespace PellaLio.Admin
                 {
                     string cmd = "";
                     cmd = cmd + "update ThongTin_Tiepnhan set ";
-                    cmd = cmd + " mucgiam=@tenthe";
-                    cmd = cmd + ", dk_thanhtoan=@cap";
-                    cmd = cmd + ", Anh=@ghichu";
+                    cmd = cmd + " Tenthe=@tenthe";
+                    cmd = cmd + ", mucgiam=@cap";
+                    cmd = cmd + ", Ghichu=@ghichu";
                     cmd = cmd + " where Mathe=@mathe";
                     this.cmd_sua = new SqlCommand(cmd, cnsua, transaction);
                     this.cmd_sua.Parameters.AddWithValue("@tenthe", txttenthe.Text);
@@ -85,9 +85,9 @@ namespace PellaLio.Admin
                 {
                     string cmd = "";
                     cmd = cmd + "update ThongTin_Tiepnhan set ";
-                    cmd = cmd + " mucgiam=@tenthe";
-                    cmd = cmd + ", dk_thanhtoan=@cap";
-                    cmd = cmd + ", Anh=@ghichu";
+                    cmd = cmd + " Tenthe=@tenthe";
+                    cmd = cmd + ", mucgiam=@cap";
+                    cmd = cmd + ", Ghichu=@ghichu";
                     cmd = cmd + " where Mathe=@mathe";
                     this.cmd_TiepNhan = new SqlCommand(cmd, cntiepnhan, transaction);
                     this.cmd_TiepNhan.Parameters.AddWithValue("@tenthe", txttenthe.Text);
@@ -156,10 +156,10 @@ namespace PellaLio.Admin
             }
             else
             {
-                // When either check fails, both databases get the update, the second one first.
+                // When both checks pass, both databases get the update, the second one first.
                 // Each uses its own transaction and both catch blocks only show a message, so one
                 // write can commit while the other rolls back.
-                if ((xulynho.hangio_check(kn) == false || ctdg.CheckNetIsAvailable(kn) == false))
+                if ((xulynho.hangio_check(kn) == true && ctdg.CheckNetIsAvailable(kn) == true))
                 {
                     SUATIEPNHAN_Transmagnetic();
                     SUATIEPNHAN();

@@ -284,7 +284,7 @@ namespace PellaLio.Admin
             if (ConnectionChecker.Check(Mkn) == true)
             {
                 //**Kiem tra ktra coi nhap vao server hay mayloh
-                if (ConnectionOpenChecker.Check(Mkn) == true)
+                if (ConnectionOpenChecker.Check(Mkn) == false)
                 {
                     luulaiconggiuc();
                 }
@@ -314,7 +314,7 @@ namespace PellaLio.Admin
             if (ConnectionChecker.Check(Mkn) == true)
             {
                 //**Kiem tra ktra coi nhap vao server hay mayloh
-                if (ConnectionOpenChecker.Check(Mkn) == true)
+                if (ConnectionOpenChecker.Check(Mkn) == false)
                 {
                     luulaikhongdong();
                 }

@@ -225,7 +225,6 @@ namespace PellaLio.Admin
             this.btntimkiem.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.btntimkiem.TabIndex = 21;
             this.btntimkiem.Text = "&Tìm";
-            this.btntimkiem.Click += new System.EventHandler(this.btnThem__Click);
             // 
             // lblTenPhongDuThau
             // 
