@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.Editors.DateTimeAdv;
+using PellaLio.Admin;
+using Xunit;
+
+namespace PellaLio.Tests
+{
+    /// <summary>Customers, VIP cards and card types, gifts and birthdays (issue 11).</summary>
+    [Collection("db")]
+    public class CustomerTests
+    {
+        private readonly ServerFixture db;
+
+        public CustomerTests(ServerFixture db)
+        {
+            this.db = db;
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            return Reflect.Get<T>(form, name);
+        }
+
+        private static List<string> Click(Form form, string button, Action<Form> onForm = null)
+        {
+            return UiDriver.Run(() => Field<Button>(form, button).PerformClick(), null, onForm);
+        }
+
+        /// <summary>Runs a statement or query on the central database (GetConnectQT).</summary>
+        private object Central(string sql)
+        {
+            using (SqlConnection cn = new SqlConnection(db.ConnectionString.Replace("Catalog=PellaLio;", "Catalog=PellaLioQT;")))
+            using (SqlCommand cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void EditCustomer()
+        {
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, PHAI, MANHANVIEN, MAKHUVUC, MAQUAN) values (N'KH101', N'Lan', N'Nữ', N'NV1', N'KV1', N'Q1')");
+            db.Exec("insert into [LOGIN] (USERNAME, MANHANVIEN) values (N'thungan', N'NV1')");
+            db.Exec("insert into KHU_VUC (MAKHUVUC, NAME) values (N'KV1', N'Quận trung tâm')");
+            db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'KV1')");
+            using (frmkhachhang_sua f = new frmkhachhang_sua())
+            {
+                f.txtmakh.Text = "KH101";
+                f.Show();
+                Point save = f.btnluu_them.Location + new Size(5, 5);
+                Assert.Same(f.btnluu_them, f.GetChildAtPoint(save));
+                f.txttenkh.Text = "Nguyễn Văn Minh";
+                f.txtsodienthoai.Text = "0909123456";
+                f.chk_nam.Checked = true;
+                f.dt_ngaysinh.Value = new DateTime(1990, 3, 15);
+                Assert.Empty(Click(f, "btnluu_them"));
+                Assert.Equal("Nguyễn Văn Minh", db.Scalar("select TENKH from KHACH_HANG where MAKHACH = N'KH101'"));
+                Assert.Equal("Nam", db.Scalar("select PHAI from KHACH_HANG where MAKHACH = N'KH101'"));
+                Assert.Equal("Q1", db.Scalar("select MAQUAN from KHACH_HANG where MAKHACH = N'KH101'"));
+                Assert.Equal(new DateTime(1990, 3, 15), db.Scalar("select NGAYSINH from KHACH_HANG where MAKHACH = N'KH101'"));
+                Assert.True(f.IsDisposed || !f.Visible);
+            }
+        }
+
+        [Fact]
+        public void IssueVipCards()
+        {
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, DIEN_THOAI) values (N'KH201', N'Hùng', N'0911000111')");
+            db.Exec("insert into ThongTin_Tiepnhan (Mathe, Tenthe, mucgiam) values (N'VIP1', N'Vàng', 10)");
+            using (frmkhachhang_thevip_them f = new frmkhachhang_thevip_them())
+            {
+                f.Show();
+                int code = int.Parse(f.txtmakh_the.Text);
+                Assert.Equal(Convert.ToInt32(db.Scalar("select isnull(max(makh), 0) + 1 from dmkhachhang")), code);
+                // The customer comes from the picker that a double click on the code box opens.
+                UiDriver.Run(() => Reflect.Call(f, "btnchon_Click", f.txtmakh, EventArgs.Empty), null, picker =>
+                {
+                    DataGridView grid = Field<DataGridView>(picker, "grdkhachhang");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["MAKHACH"].Value == "KH201").Cells[0];
+                    Field<Button>(picker, "btnchon").PerformClick();
+                });
+                Assert.Equal("Hùng", f.txttenkh.Text);
+                f.txtmasothe.Text = "0001";
+                f.txtthoihan.Text = "12";
+                Assert.Empty(Click(f, "btnluu"));
+                Assert.Equal("KH201", db.Scalar("select makhachhang from dmkhachhang where makh = " + code));
+                Assert.Equal("0001", db.Scalar("select masothe from TB_the where makh_the = N'" + code + "'"));
+                Assert.Equal((code + 1).ToString(), f.txtmakh_the.Text);
+
+                f.txtmakh.Text = "KH201";
+                f.txtmasothe.Text = "0002";
+                f.txtthoihan.Text = "6";
+                Assert.Empty(Click(f, "btnluu"));
+                Assert.Equal("0002", db.Scalar("select masothe from dmkhachhang where makh = " + (code + 1)));
+            }
+        }
+
+        [Fact]
+        public void EditVipCard()
+        {
+            db.Exec("insert into TB_the (ngaykichhoat, makh_the, makh, mathe, masothe, thoihan) values (N'2024-01-15', N'T900', N'KH301', N'Vàng', N'111', N'6')");
+            using (frmkhachhang_thevip_sua f = new frmkhachhang_thevip_sua())
+            {
+                f.txtmakh_the.Text = "T900";
+                f.txtmakh.Text = "KH301";
+                f.txtmasothe.Text = "222";
+                f.txtthoihan.Text = "12";
+                f.Show();
+                Assert.Empty(Click(f, "btndong"));
+                Assert.Equal("222", db.Scalar("select masothe from TB_the where makh_the = N'T900'"));
+                Assert.Equal("12", db.Scalar("select thoihan from TB_the where makh_the = N'T900'"));
+                Assert.Equal("15/01/2024, 00:00:00", db.Scalar("select ngaykichhoat from TB_the where makh_the = N'T900'"));
+            }
+        }
+
+        [Fact]
+        public void EditCardTypeOnBothServers()
+        {
+            string row = "insert into ThongTin_Tiepnhan (Mathe, Tenthe, mucgiam, Ghichu) values (N'VIP9', N'Bạc', 5, N'')";
+            db.Exec(row);
+            Central(row);
+            using (frmloaithevip_sua f = new frmloaithevip_sua())
+            {
+                f.txtmathe.Text = "VIP9";
+                f.txttenthe.Text = "Bạch kim";
+                f.txtcap.Text = "15";
+                f.txtghichu.Text = "khách thân thiết";
+                f.Show();
+                Assert.Same(f.txttenthe, f.GetChildAtPoint(f.txttenthe.Location + new Size(5, 5)));
+                Assert.Empty(Click(f, "btncapnhat"));
+                Assert.Equal("Bạch kim", db.Scalar("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
+                Assert.Equal(15.0, Convert.ToDouble(db.Scalar("select mucgiam from ThongTin_Tiepnhan where Mathe = N'VIP9'")));
+                Assert.Equal("khách thân thiết", db.Scalar("select Ghichu from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
+                Assert.Equal("Bạch kim", Central("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
+            }
+        }
+
+        [Fact]
+        public void RecordGift()
+        {
+            db.Exec("insert into DM_DONVITINH (TENDONVITINH) values (N'Hop')");
+            using (frmquatang_them f = new frmquatang_them())
+            {
+                f.Show();
+                Field<Control>(f, "txtTENDONVINHAN").Text = "Cong ty An Phat";
+                Field<Control>(f, "txtSOLUONG").Text = "3";
+                Field<Control>(f, "txtDIENGIAI").Text = "Qua Tet";
+                Field<ComboBox>(f, "CBODONVITINH").Text = "Hop";
+                int before = Convert.ToInt32(db.Scalar("select count(*) from DM_QT"));
+                Assert.Empty(Click(f, "btntimkiem"));
+                Assert.Equal(before, Convert.ToInt32(db.Scalar("select count(*) from DM_QT")));
+                Assert.Empty(Click(f, "BtnAdd"));
+                Assert.Equal(3.0, Convert.ToDouble(db.Scalar("select SOLUONG from DM_QT where TENDONVINHAN = 'Cong ty An Phat' and TENDONVITINH = 'Hop'")));
+            }
+        }
+
+        [Fact]
+        public void BirthdayListFromReminder()
+        {
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH401', N'Mai', '19900315')");
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH402', N'Tuấn', '19850402')");
+            List<string> codes = null;
+            using (frmnhacsinhnhat f = new frmnhacsinhnhat())
+            {
+                f.Show();
+                UiDriver.Run(() => Reflect.Call(f, "notifyIcon1_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), null, list =>
+                {
+                    Field<DateTimeInput>(list, "dt_tungay").Value = new DateTime(2024, 3, 10);
+                    Field<DateTimeInput>(list, "dt_denngay").Value = new DateTime(2024, 3, 20);
+                    Field<Button>(list, "btnxem").PerformClick();
+                    DataTable rows = (DataTable)Field<DataGridView>(list, "grdsinhnhat").DataSource;
+                    codes = rows.Rows.Cast<DataRow>().Select(r => (string)r["MAKHACH"]).ToList();
+                    list.Close();
+                });
+            }
+            Assert.Contains("KH401", codes);
+            Assert.DoesNotContain("KH402", codes);
+        }
+
+        [Fact]
+        public void BirthdayReminderStampsCustomer()
+        {
+            db.Exec("insert into danhsachkhachhang (makhachhang) values (N'501')");
+            frmnhacsinhnhat f = new frmnhacsinhnhat();
+            f.Show();
+            f.txtso.Text = "501";
+            Assert.Single(Click(f, "btnluu"));
+            Assert.True(f.IsDisposed);
+            Assert.NotEqual(DBNull.Value, db.Scalar("select ngaysandk from danhsachkhachhang where makhachhang = N'501'"));
+        }
+    }
+}
