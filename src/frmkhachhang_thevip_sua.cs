@@ -219,7 +219,7 @@ namespace PellaLio.Admin
         #endregion
         private void cmbloaithe_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Each selection change rebinds the combo box to every row of TB_the, replacing the
+            // Opening the list rebinds the combo box to every row of TB_the, replacing the
             // list loaded for this card.
             load_loaithe();
         }
@@ -325,7 +325,7 @@ namespace PellaLio.Admin
             this.cmbloaithe.Size = new System.Drawing.Size(340, 23);
             this.cmbloaithe.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbloaithe.TabIndex = 18;
-            this.cmbloaithe.SelectedIndexChanged += new System.EventHandler(this.cmbloaithe_SelectedIndexChanged);
+            this.cmbloaithe.DropDown += new System.EventHandler(this.cmbloaithe_SelectedIndexChanged);
             // 
             // PanelEx1
             // 

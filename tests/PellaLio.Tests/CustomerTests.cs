@@ -164,8 +164,8 @@ namespace PellaLio.Tests
         [Fact]
         public void BirthdayListFromReminder()
         {
-            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH401', N'Mai', '19900315')");
-            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH402', N'Tuấn', '19850402')");
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH401', N'Mai', '1990-03-15')");
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, NGAYSINH) values (N'KH402', N'Tuấn', '1985-04-02')");
             List<string> codes = null;
             using (frmnhacsinhnhat f = new frmnhacsinhnhat())
             {
