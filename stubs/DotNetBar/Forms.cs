@@ -23,6 +23,9 @@ namespace DevComponents.DotNetBar
             }
             return null;
         }
+
+        /// <summary>Look only.</summary>
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class RibbonForm : OfficeForm { }
