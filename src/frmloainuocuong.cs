@@ -81,11 +81,11 @@ namespace PellaLio.Admin
                 lenh = String.Concat(Fields);
 
                 cmnd = clsMain.CreateCommand(lenh, conn, SqlTranss);
-                // Column mapping: the generated code goes to mamonmoi, txtMaKHcu to
-                // tennuongdatmoi, and txtDienGiai to tencu.
+                // Column mapping: the generated code goes to mamonmoi, txtDienGiai to
+                // tennuongdatmoi, and the old name txtMaKHcu to tencu.
                 cmnd.Parameters.AddWithValue("@mamonmoi", txtMaKHMoi.Text);
-                cmnd.Parameters.AddWithValue("@tennuongdatmoi", txtMaKHcu.Text);
-                cmnd.Parameters.AddWithValue("@tencu", txtDienGiai.Text);
+                cmnd.Parameters.AddWithValue("@tennuongdatmoi", txtDienGiai.Text);
+                cmnd.Parameters.AddWithValue("@tencu", txtMaKHcu.Text);
                 int countRow = clsMain.ExecuteNonQuery(cmnd);
 
                 ClassThietBi.CommitTran(SqlTranss);
@@ -132,8 +132,8 @@ namespace PellaLio.Admin
 
                 cmnd = ClassThietBi.CreateCommand(lenh, conn, SqlTranss);
                 cmnd.Parameters.AddWithValue("@mamonmoi", txtMaKHMoi.Text);
-                cmnd.Parameters.AddWithValue("@tennuongdatmoi", txtMaKHcu.Text);
-                cmnd.Parameters.AddWithValue("@tencu", txtDienGiai.Text);
+                cmnd.Parameters.AddWithValue("@tennuongdatmoi", txtDienGiai.Text);
+                cmnd.Parameters.AddWithValue("@tencu", txtMaKHcu.Text);
                 int countRow = ClassThietBi.ExecuteNonQuery(cmnd);
 
                 ClassThietBi.CommitTran(SqlTranss);

@@ -81,7 +81,7 @@ namespace PellaLio.Admin
         //cập nhật, sữa
         void upd_data()
         {
-            conn = clsKetCautRuc.Get_Data_conn_Admin(KN);
+            conn = KN.connection_xacnhan();
             clsKetCautRuc.OpenConnection(conn);
             SqlTransaction chuoigiaodich = conn.BeginTransaction();
 
@@ -335,6 +335,7 @@ namespace PellaLio.Admin
             this.Controls.Add(this.noteTextBox);
             this.Controls.Add(this.txttenloai);
             this.Controls.Add(this.txtmaloai);
+            this.groupPanel1.SendToBack();
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "frmloaithucdon_sua";

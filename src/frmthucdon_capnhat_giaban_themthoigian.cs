@@ -77,13 +77,10 @@ namespace PellaLio.Admin
         }
 
         /// <summary>
-        /// Copies the picker's display text into txtmonan on every change, including the change
-        /// made in Load. Whatever txtmonan holds when OK is pressed is what the update matches
-        /// against.
+        /// Leaves txtmonan as typed: it holds the dish code that the update matches against.
         /// </summary>
         private void GioDatHangTruoc_ValueChanged(object sender, EventArgs e)
         {
-            txtmonan.Text = GioDatHangTruoc.Text;
         }
 
         /// <summary>

@@ -309,7 +309,7 @@ namespace PellaLio.Admin
             this.dt_end.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.F4;
             this.dt_end.ButtonDropDown.Visible = true;
             this.dt_end.CustomFormat = "yyyy-MM-dd";
-            this.dt_end.Format = DevComponents.Editors.eDateTimePickerFormat.ShortTime;
+            this.dt_end.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dt_end.IsPopupCalendarOpen = false;
             this.dt_end.Location = new System.Drawing.Point(314, 54);
             // 
@@ -359,7 +359,7 @@ namespace PellaLio.Admin
             this.dt_start.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.F4;
             this.dt_start.ButtonDropDown.Visible = true;
             this.dt_start.CustomFormat = "yyyy-MM-dd";
-            this.dt_start.Format = DevComponents.Editors.eDateTimePickerFormat.ShortTime;
+            this.dt_start.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dt_start.IsPopupCalendarOpen = false;
             this.dt_start.Location = new System.Drawing.Point(187, 54);
             // 

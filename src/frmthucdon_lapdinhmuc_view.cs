@@ -321,13 +321,13 @@ namespace PellaLio.Admin
         /// </summary>
         void LoadDinhMuc()
         {
-            string SQL = "SELECT NVL(mama_goc,' ') AS 'MÃ NGUYÊN LIỆU', ";
+            string SQL = "SELECT ISNULL(mama_goc,' ') AS 'MÃ NGUYÊN LIỆU', ";
             // Correlated lookup of the ingredient name for each row. If no ingredient matches
-            // mama_goc, the subquery returns null rather than the ' ' from nvl, because nvl only
+            // mama_goc, the subquery returns null rather than the ' ' from ISNULL, because ISNULL only
             // covers a found row.
-            SQL = SQL + "(SELECT nvl(tenma,' ') FROM thucdon_nhom_nguyenlieu WHERE mama = a.mama_goc) AS 'TÊN NGUYÊN LIỆU', ";
+            SQL = SQL + "(SELECT ISNULL(tenma,' ') FROM thucdon_nhom_nguyenlieu WHERE mama = a.mama_goc) AS 'TÊN NGUYÊN LIỆU', ";
             // Same pattern for the formula name, looked up by maloaian in thucdon_loaiif_morong.
-            SQL = SQL + "maloaian AS 'MÃ LOẠI ĐIỂM', (SELECT nvl(tenmaloai,' ') FROM thucdon_loaiif_morong WHERE id = maloaian) AS 'CÔNG THỨC TÍNH', ";
+            SQL = SQL + "maloaian AS 'MÃ LOẠI ĐIỂM', (SELECT ISNULL(tenmaloai,' ') FROM thucdon_loaiif_morong WHERE id = maloaian) AS 'CÔNG THỨC TÍNH', ";
             SQL = SQL + "soluong AS 'SỐ LƯỢNG' from  thucdon_dinhluong a WHERE datrutonkho = 1  and  mama = " + QuoteSql(txtmama.Text) + " order by thutukhac ASC ";
             System.Data.DataTable tbl = _kn.GetDataTable(SQL);
             // When nothing matches, the grid is unbound instead of bound to an empty table, so no

@@ -66,10 +66,10 @@ namespace PellaLio.Admin
                 string sql;
                 // Only active categories (HIENTHI=1) with CODE=8 and an empty CUAHANGBAN are
                 // listed.
-                sql = "SELECT MALOAI,CASE WHEN 1= 1 THEN '3.LOẠI MÓN'n ELSE '3.LOẠI MÓN' END as TENLOAI,CASE WHEN 1=1 THEN 50 END as SORTLEVEL  FROM dbo.DM_LOAI " +
+                sql = "SELECT MALOAI,CASE WHEN 1= 1 THEN N'3.LOẠI MÓN' ELSE '3.LOẠI MÓN' END as TENLOAI,CASE WHEN 1=1 THEN 50 END as SORTLEVEL  FROM dbo.DM_LOAI " +
                 "where CODE=8 and CUAHANGBAN='' and HIENTHI=1 " +
                 "GROUP BY MALOAI,CASE WHEN 1=1 THEN 50 END" +
-                " union all SELECT MALOAI,CASE WHEN 1= 2 THEN '3.LOẠI MÓN'n ELSE CASE WHEN LEVEL=2 THEN '      '+TENLOAI " +
+                " union all SELECT MALOAI,CASE WHEN 1= 2 THEN N'3.LOẠI MÓN' ELSE CASE WHEN LEVEL=2 THEN '      '+TENLOAI " +
                 "when Level=1 then REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(TENLOAI,'A','A') ,'1','1'),'2','2') ,'3','3') ,'4','4')  END END as TENLOAI," +
                 "CASE WHEN 1=2 THEN 50 END as SORTLEVEL FROM dbo.DM_LOAI where CODE=8 and CUAHANGBAN='' and HIENTHI=1 " +
                 "GROUP BY MALOAI, CASE WHEN 1=2 THEN 50 END,CASE WHEN LEVEL=2 THEN '      '+TENLOAI " +
@@ -93,7 +93,7 @@ namespace PellaLio.Admin
             try
             {
                 string sql;
-                sql = "select MALOAI  ,CASE WHEN 1= 1 THEN '3.LOẠI MÓN' ELSE '3.LOẠI MÓN' END as TENLOAI,CASE WHEN 1=1 THEN '50' END as SORTLEVEL  FROM dbo.DM_LOAI " +
+                sql = "SELECT * FROM (select MALOAI  ,CASE WHEN 1= 1 THEN '3.LOẠI MÓN' ELSE '3.LOẠI MÓN' END as TENLOAI,CASE WHEN 1=1 THEN '50' END as SORTLEVEL  FROM dbo.DM_LOAI " +
                 "where CODE='8' and CUAHANGBAN='' and HIENTHI='1' " +
                 "GROUP BY MALOAI,CASE WHEN 1=1 THEN '50' END" +
                 " union all select MALOAI,CASE WHEN 1= 2 THEN '3.LOẠI MÓN' ELSE CASE WHEN LEVEL=2 THEN '      '+TENLOAI " +
@@ -101,7 +101,7 @@ namespace PellaLio.Admin
                 "CASE WHEN 1=2 THEN '50' END as SORTLEVEL FROM dbo.DM_LOAI where CODE='8' and CUAHANGBAN='' and HIENTHI='1' " +
                 "GROUP BY MALOAI, CASE WHEN 1=2 THEN '50' END,CASE WHEN LEVEL=2 THEN '      '+TENLOAI " +
                 "when Level=1 then REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(TENLOAI,'A','A') ,'1','1'),'2','2') ,'3','3') ,'4','4')  END " +
-                " where MAMA='" + txtmama.Text.Replace("'", "''") + "'";
+                ") t where MALOAI IN (SELECT MALOAI FROM dbo.DM_MA where MAMA='" + txtmama.Text.Replace("'", "''") + "')";
 
                 DataTable dt = clsncdth.gdlHungDT_Tuan(ketNoi, sql);
                 cmbloaima.DataSource = dt;
@@ -139,7 +139,7 @@ namespace PellaLio.Admin
             try
             {
                 string sql;
-                sql = "SELECT MADV,TENDV FROM dbo.DONVITINH  where MAMA='" + txtmama.Text.Replace("'", "''") + "'";
+                sql = "SELECT MADV,TENDV FROM dbo.DONVITINH  where MADV IN (SELECT MADV FROM dbo.DM_MA where MAMA='" + txtmama.Text.Replace("'", "''") + "')";
                 DataTable dt = clsncdth.gdlHungDT_Tuan(ketNoi, sql);
                 cmbdvt.DataSource = dt;
                 cmbdvt.DisplayMember = "TENDV";
@@ -176,7 +176,7 @@ namespace PellaLio.Admin
             try
             {
                 string sql;
-                sql = "SELECT NCU,TENNCU FROM dbo.NGUONCUNGCAP  where MAMA='" + txtmama.Text.Replace("'", "''") + "'";
+                sql = "SELECT NCU,TENNCU FROM dbo.NGUONCUNGCAP  where NCU IN (SELECT NCU FROM dbo.DM_MA where MAMA='" + txtmama.Text.Replace("'", "''") + "')";
 
                 DataTable dt = clsncdth.gdlHungDT_Tuan(ketNoi, sql);
                 cmbNguoncungcap.DataSource = dt;
@@ -274,7 +274,7 @@ namespace PellaLio.Admin
                         "and MAKHUYENMAI not IN (SELECT MAKHUYENMAI FROM CUAHANG_KHUYENMAI )" +
                         " union all Select null as MAKHUYENMAI,N'Không khuyến mại hoặc thuế VAT tại chổ' as TENKHUYENMAI" +
                          " union all Select '' as MAKHUYENMAI,'' as TENKHUYENMAI" +
-                         " where MAMA='" + txtmama.Text.Replace("'", "''") + "'";
+                         " from dbo.DM_MA where MAMA='" + txtmama.Text.Replace("'", "''") + "'";
 
                 DataTable dt = clsncdth.gdlHungDT_Tuan( ketNoi,sql);
                 cmbKhuyenmai.DataSource = dt;
@@ -588,7 +588,7 @@ namespace PellaLio.Admin
             // 
             // Button1
             // 
-            this.Button1.AccessibilityRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.Button1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.Button1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.Button1.Location = new System.Drawing.Point(310, 220);
             this.Button1.Name = "Button1";
@@ -743,7 +743,7 @@ namespace PellaLio.Admin
             // 
             // Button7
             // 
-            this.Button7.AccessibilityRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.Button7.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.Button7.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.Button7.Location = new System.Drawing.Point(366, 168);
             this.Button7.Name = "Button7";
@@ -779,7 +779,7 @@ namespace PellaLio.Admin
             // 
             // Button3
             // 
-            this.Button3.AccessibilityRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.Button3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.Button3.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.Button3.Location = new System.Drawing.Point(366, 64);
             this.Button3.Name = "Button3";
@@ -791,7 +791,7 @@ namespace PellaLio.Admin
             // 
             // Button10
             // 
-            this.Button10.AccessibilityRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.Button10.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.Button10.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.Button10.Location = new System.Drawing.Point(366, 90);
             this.Button10.Name = "Button10";

@@ -131,7 +131,7 @@ namespace PellaLio.Admin
             this.buttonXHUY.Style = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
             this.buttonXHUY.TabIndex = 7;
             this.buttonXHUY.Text = "XÓA NHẬP LIỆU";
-            this.buttonXHUY.Click += new System.EventHandler(this.buttonXUPDATE_Click);
+            this.buttonXHUY.Click += new System.EventHandler(this.buttonXHUY_Click);
             // labelXngay
             this.labelXngay.BackgroundStyle.Class = "";
             this.labelXngay.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;

@@ -251,7 +251,7 @@ namespace PellaLio.Admin
                 double gtdv = Convert.ToDouble(txtGIAVON.Text.Trim());
                 double gtnv = Convert.ToDouble(txtGIABAN.Text.Trim());
                 
-                String maxMaNV = link.source.MATHUCDON;
+                String maxMaNV = txtFHANTHUCDON.Text;
 
                 String sqlStrThem = " INSERT INTO dbo.thucdon  ( " +
                     link.source.MATHUCDON + ",  " +link.source.TENTHUCDON+ ",  " +link.source.FASTHUCDON+ ",  " +
@@ -319,7 +319,7 @@ namespace PellaLio.Admin
                 double gtdv = Convert.ToDouble(txtGIAVON.Text.Trim());
                 double gtnv = Convert.ToDouble(txtGIABAN.Text.Trim());
 
-                String maxMaNV = link.source.MATHUCDON;
+                String maxMaNV = txtFHANTHUCDON.Text;
 
                 String sqlStrSua = " INSERT INTO dbo.thucdon  ( " +
                     link.source.MATHUCDON + ",  " + link.source.TENTHUCDON + ",  " + link.source.FASTHUCDON + ",  " +
@@ -381,6 +381,14 @@ namespace PellaLio.Admin
             frmthucdon_nhom_them DVT = new frmthucdon_nhom_them();
             DialogResult result = DVT.ShowDialog();
             data_MABANG();
+        }
+
+        /// <summary>
+        /// "XÓA NHẬP LIỆU": clears the inputs.
+        /// </summary>
+        private void buttonXHUY_Click(object sender, EventArgs e)
+        {
+            xoaNHAP();
         }
     }
 }
