@@ -329,32 +329,39 @@ CREATE TABLE tenuongdatcu (
     tencu NVARCHAR(200) NULL
 );
 
--- frmthucdon_lapdinhmuc_capnhat_add: norm lines of a dish (quantity sent as text).
+-- frmthucdon_lapdinhmuc_capnhat_add: norm lines of a dish (quantity sent as text), in the order entered.
 CREATE TABLE tbl_CTTDQL (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
     MATD NVARCHAR(20) NULL,
     MAMH NVARCHAR(20) NULL,
     SLDM FLOAT NULL,
     TINHTRANG NVARCHAR(1) NOT NULL DEFAULT '0'
 );
 
--- frmthucdon_lapdinhmuc_view: ingredients of a dish, with the ingredient and formula names.
-CREATE TABLE thucdon_dinhluong (
-    mama NVARCHAR(20) NULL,
-    mama_goc NVARCHAR(20) NULL,
-    maloaian INT NULL,
-    soluong FLOAT NULL,
-    datrutonkho BIT NOT NULL DEFAULT 1,
-    thutukhac INT NULL
-);
-
+-- Ingredients (mama, tenma): frmthucdon_lapdinhmuc_view shows their names; frmhanghoa_timkiem searches them by
+-- name for frmthucdon_lapdinhmuc_capnhat_add and hands back code, name and unit (dvt).
 CREATE TABLE thucdon_nhom_nguyenlieu (
     mama NVARCHAR(20) NULL,
-    tenma NVARCHAR(200) NULL
+    tenma NVARCHAR(200) NULL,
+    dvt NVARCHAR(50) NULL
 );
 
 CREATE TABLE thucdon_loaiif_morong (
     id INT IDENTITY(1,1) PRIMARY KEY,
     tenmaloai NVARCHAR(200) NULL
+);
+GO
+
+-- frmthucdon_lapdinhmuc_view: the norm lines of a dish, which frmthucdon_lapdinhmuc_capnhat_add enters into
+-- tbl_CTTDQL; every line is taken from stock (datrutonkho = 1), none has a formula (maloaian).
+CREATE VIEW thucdon_dinhluong AS
+SELECT MATD AS mama, MAMH AS mama_goc, CAST(NULL AS INT) AS maloaian, SLDM AS soluong, 1 AS datrutonkho, ID AS thutukhac
+FROM tbl_CTTDQL;
+GO
+
+-- frmthucdon_them: the colours a menu item can be shown in.
+CREATE TABLE DM_MAUSAC (
+    MAUSAC NVARCHAR(50) NOT NULL PRIMARY KEY
 );
 
 -- frmthucdon_giaidoan_phamviapdung_them: scopes that a pricing phase can apply to (LockedBy '0' = open).

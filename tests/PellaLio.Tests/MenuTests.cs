@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors.DateTimeAdv;
+using PellaLio.Admin;
+using Xunit;
+
+namespace PellaLio.Tests
+{
+    /// <summary>Issue 9: the menu catalogue forms (menu items, groups, categories, units, drinks, phases, norms).</summary>
+    [Collection("db")]
+    public class MenuTests
+    {
+        private readonly ServerFixture db;
+
+        public MenuTests(ServerFixture db)
+        {
+            this.db = db;
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Set(object form, string name, string text)
+        {
+            Get<Control>(form, name).Text = text;
+        }
+
+        /// <summary>Clicks the button and returns the message boxes it showed.</summary>
+        private static List<string> Click(object form, string name, Action<Form> onForm = null)
+        {
+            return UiDriver.Run(Get<ButtonX>(form, name).PerformClick, onForm: onForm);
+        }
+
+        private static List<string> Open(Form form)
+        {
+            return UiDriver.Run(form.Show);
+        }
+
+        /// <summary>First value of a query on the central server's database.</summary>
+        private object CentralScalar(string sql)
+        {
+            using (SqlConnection cn = new SqlConnection(db.ConnectionString.Replace("Initial Catalog=PellaLio;", "Initial Catalog=PellaLioQT;")))
+            using (SqlCommand cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private void CentralExec(string sql)
+        {
+            using (SqlConnection cn = new SqlConnection(db.ConnectionString.Replace("Initial Catalog=PellaLio;", "Initial Catalog=PellaLioQT;")))
+            using (SqlCommand cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AddMenuItemStoresItWithItsCodeAndRefusesOneWithNoName()
+        {
+            db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L9', N'Đồ uống')");
+            db.Exec("INSERT INTO THUCDON_NHOM(MA_TD_NHOM, Ten, Hienthi) VALUES(N'Bar', N'Bar', 1)");
+            using (frmthucdon_them form = new frmthucdon_them { TAIKHOAN_them = "admin" })
+            {
+                Assert.Empty(Open(form));
+                string code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
+                Get<ComboBoxEx>(form, "cbnLOAIHANGHOA").SelectedValue = "L9";
+                Set(form, "txtVioTri", "CF");
+                Set(form, "txtGIAVON", "10000");
+                Set(form, "txtGIABAN", "25000");
+
+                Assert.Single(Click(form, "buttonXADD"));
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+
+                Set(form, "txtTENTHUCDON", "Cà phê sữa");
+                Set(form, "txtVioTri", "CF");
+                Assert.Empty(Click(form, "buttonXADD"));
+                Assert.Equal("Cà phê sữa", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                Assert.Equal(code, db.Scalar("SELECT VITRI FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                Assert.Equal("L9", db.Scalar("SELECT MAHANGHOA FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                Assert.NotEqual(code, Get<TextBoxX>(form, "txtFHANTHUCDON").Text);
+
+                Set(form, "txtTENTHUCDON", "Trà");
+                Assert.Empty(Click(form, "buttonXHUY"));
+                Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
+                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+            }
+        }
+
+        [Fact]
+        public void EditMenuItemKeepsCategoryUnitAndSupplier()
+        {
+            db.Exec("INSERT INTO DM_LOAI(MALOAI, TENLOAI, [LEVEL], CODE, CUAHANGBAN, HIENTHI) VALUES(N'LM1', N'Món chính', 1, 8, N'', 1)");
+            db.Exec("INSERT INTO DONVITINH(MADV, TENDV) VALUES(N'DV1', N'Đĩa')");
+            db.Exec("INSERT INTO NGUONCUNGCAP(NCU, TENNCU) VALUES(N'NCC1', N'Chợ')");
+            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, MALOAI, MADV, NCU) VALUES(N'M01', N'Cơm', N'LM1', N'DV1', N'NCC1')");
+            using (frmthucdon_sua form = new frmthucdon_sua { TAIKHOAN_sua = "admin" })
+            {
+                form.txtmama.Text = "M01";
+                form.txttenma.Text = "Cơm rang";
+                form.txttenkhac.Text = "Fried rice";
+                form.txtphantramthue.Text = "10";
+                form.txtphantrampv.Text = "5";
+                Assert.Empty(Open(form));
+                Assert.Empty(Click(form, "Button1"));
+            }
+            Assert.Equal("Cơm rang", db.Scalar("SELECT TENMA FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal("LM1", db.Scalar("SELECT MALOAI FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal("DV1", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal("NCC1", db.Scalar("SELECT NCU FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal("admin", db.Scalar("SELECT NSD FROM DM_MA WHERE MAMA = N'M01'"));
+        }
+
+        [Fact]
+        public void AddMenuGroup()
+        {
+            using (frmthucdon_nhom_them form = new frmthucdon_nhom_them())
+            {
+                Open(form);
+                Set(form, "txt_Ten", "Món nướng");
+                Assert.Empty(Click(form, "btnTHEM"));
+            }
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT Hienthi FROM THUCDON_NHOM WHERE Ten = N'Món nướng'")));
+        }
+
+        [Fact]
+        public void EditMenuCategoryOnBothServers()
+        {
+            db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L1', N'Lẩu')");
+            CentralExec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L1', N'Lẩu')");
+            using (frmloaithucdon_sua form = new frmloaithucdon_sua())
+            {
+                form.txtmaloai.Text = "L1";
+                form.txttenloai.Text = "Lẩu nấm";
+                form.noteTextBox.Text = "mùa đông";
+                Open(form);
+                Assert.Empty(Click(form, "btgluu"));
+            }
+            Assert.Equal("Lẩu nấm", db.Scalar("SELECT tenloai FROM tblloaithucdon WHERE mamoi = N'L1'"));
+            Assert.Equal("Lẩu nấm", CentralScalar("SELECT tenloai FROM tblloaithucdon WHERE mamoi = N'L1'"));
+        }
+
+        [Fact]
+        public void AddUnitOnBothServers()
+        {
+            using (frmdonvitinh_them form = new frmdonvitinh_them())
+            {
+                Open(form);
+                Set(form, "txtmadonvitinh", "Lon");
+                Assert.Empty(Click(form, "btngmoisua"));
+                Assert.Equal("", Get<TextBoxX>(form, "txtmadonvitinh").Text);
+            }
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM DONVITINH WHERE MaDonVi = N'Lon'")));
+            Assert.Equal(1, Convert.ToInt32(CentralScalar("SELECT COUNT(*) FROM DONVITINH WHERE MaDonVi = N'Lon'")));
+        }
+
+        [Fact]
+        public void RenameDrinkRecordsOldAndNewName()
+        {
+            using (frmloainuocuong form = new frmloainuocuong())
+            {
+                Open(form);
+                Assert.Equal("KH0001", Get<TextBoxX>(form, "txtMaKHMoi").Text);
+                Set(form, "txtMaKHcu", "Coca");
+                Set(form, "txtDienGiai", "Coca Cola");
+                Assert.Empty(Click(form, "btnSua"));
+            }
+            Assert.Equal("Coca Cola", db.Scalar("SELECT tennuongdatmoi FROM tenuongdatcu WHERE tencu = N'Coca'"));
+            Assert.Equal("KH0001", db.Scalar("SELECT mamonmoi FROM tenuongdatcu WHERE tencu = N'Coca'"));
+        }
+
+        [Fact]
+        public void SetDishPreOrderTime()
+        {
+            db.Exec("INSERT INTO thucdon_tungban(mama) VALUES(N'MT1')");
+            using (frmthucdon_capnhat_giaban_themthoigian form = new frmthucdon_capnhat_giaban_themthoigian())
+            {
+                Open(form);
+                Set(form, "txtmonan", "MT1");
+                Get<DateTimeInput>(form, "GioDatHangTruoc").Value = DateTime.Today.AddHours(14).AddMinutes(5);
+                Assert.Empty(Click(form, "btndongy"));
+            }
+            Assert.Equal("14:05:00", db.Scalar("SELECT GioDatHangTruoc FROM thucdon_tungban WHERE mama = N'MT1'"));
+        }
+
+        [Fact]
+        public void AddPricingPhaseAndItsScope()
+        {
+            using (frmthucdon_giaidoan_them form = new frmthucdon_giaidoan_them())
+            {
+                Open(form);
+                Set(form, "txttengd", "Hè 2024");
+                Get<DateTimeInput>(form, "dt_start").Value = new DateTime(2024, 6, 1);
+                Get<DateTimeInput>(form, "dt_end").Value = new DateTime(2024, 8, 31);
+                Assert.Empty(Click(form, "btnsaveds"));
+            }
+            int phase = Convert.ToInt32(db.Scalar("SELECT Id_TDGiaiDoanApDung FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'"));
+            Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(db.Scalar("SELECT NgayBatDau FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+            Assert.Equal(new DateTime(2024, 8, 31), Convert.ToDateTime(db.Scalar("SELECT NgayKetThuc FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+
+            db.Exec("INSERT INTO _plTDToChuc(Tentochuc, LockedBy) VALUES(N'Tầng 2', '0')");
+            int scope = Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM _plTDToChuc WHERE Tentochuc = N'Tầng 2'"));
+            using (frmthucdon_giaidoan_phamviapdung_them form = new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = phase.ToString() })
+            {
+                Assert.Empty(Open(form));
+                Get<ComboBoxEx>(form, "cbonganh").SelectedValue = scope;
+                Assert.Empty(Click(form, "btnsave"));
+            }
+            Assert.Equal(scope, Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM plTDGiaiDoanApDungPhamVi WHERE Id_TDGiaiDoanApDung = " + phase)));
+        }
+
+        [Fact]
+        public void AddNormLineAndSeeItInNormsView()
+        {
+            db.Exec("INSERT INTO thucdon_nhom_nguyenlieu(mama, tenma, dvt) VALUES(N'NL1', N'Đường', N'kg')");
+            using (frmthucdon_lapdinhmuc_capnhat_add form = new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = "TD9" })
+            {
+                Open(form);
+                form.txttenmathang.Text = "Đư";
+                MethodInfo keyDown = form.GetType().GetMethod("txttenmathang_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                UiDriver.Run(() => keyDown.Invoke(form, new object[] { form.txttenmathang, new KeyEventArgs(Keys.Down) }),
+                    onForm: search => Get<ButtonX>(search, "btnchon").PerformClick());
+                Assert.Equal("NL1", form.txtmamathang.Text);
+                Assert.Equal("kg", form.txtquycach.Text);
+                form.txtsoluong.Text = "2";
+                Assert.Empty(Click(form, "btnthem"));
+            }
+            using (frmthucdon_lapdinhmuc_view view = new frmthucdon_lapdinhmuc_view())
+            {
+                view.txtmama.Text = "TD9";
+                Assert.Empty(Open(view));
+                DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("NL1", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("Đường", grid.Rows[0].Cells[1].Value);
+                Assert.Equal(2.0, Convert.ToDouble(grid.Rows[0].Cells[4].Value));
+            }
+        }
+    }
+}
