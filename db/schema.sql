@@ -338,14 +338,6 @@ CREATE TABLE tbl_CTTDQL (
     TINHTRANG NVARCHAR(1) NOT NULL DEFAULT '0'
 );
 
--- Ingredients (mama, tenma): frmthucdon_lapdinhmuc_view shows their names; frmhanghoa_timkiem searches them by
--- name for frmthucdon_lapdinhmuc_capnhat_add and hands back code, name and unit (dvt).
-CREATE TABLE thucdon_nhom_nguyenlieu (
-    mama NVARCHAR(20) NULL,
-    tenma NVARCHAR(200) NULL,
-    dvt NVARCHAR(50) NULL
-);
-
 CREATE TABLE thucdon_loaiif_morong (
     id INT IDENTITY(1,1) PRIMARY KEY,
     tenmaloai NVARCHAR(200) NULL
@@ -353,7 +345,9 @@ CREATE TABLE thucdon_loaiif_morong (
 GO
 
 -- frmthucdon_lapdinhmuc_view: the norm lines of a dish, which frmthucdon_lapdinhmuc_capnhat_add enters into
--- tbl_CTTDQL; every line is taken from stock (datrutonkho = 1), none has a formula (maloaian).
+-- tbl_CTTDQL (MAMH = the goods id that frmhanghoa_timkiem hands back); every line is taken from stock
+-- (datrutonkho = 1), none has a formula (maloaian). The ingredient names come from thucdon_nhom_nguyenlieu,
+-- a view over the goods (after DMHangHoa below).
 CREATE VIEW thucdon_dinhluong AS
 SELECT MATD AS mama, MAMH AS mama_goc, CAST(NULL AS INT) AS maloaian, SLDM AS soluong, 1 AS datrutonkho, ID AS thutukhac
 FROM tbl_CTTDQL;
@@ -438,6 +432,13 @@ CREATE TABLE DMHangHoa (
     NgaySua NVARCHAR(30) NULL,
     NguoiSua NVARCHAR(100) NULL
 );
+GO
+
+-- frmthucdon_lapdinhmuc_view: the ingredients of the norm lines are goods, by id.
+CREATE VIEW thucdon_nhom_nguyenlieu AS
+SELECT CAST(id AS NVARCHAR(20)) AS mama, TenHangHoa AS tenma
+FROM DMHangHoa;
+GO
 
 -- frmquycach_them: packing specs, reached as [THONGTINCHUNG].[dbo].[tb_quycach].
 CREATE TABLE tb_quycach (

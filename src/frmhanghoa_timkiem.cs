@@ -3,19 +3,20 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CauHinhSerVer_version2;
+using DevComponents.DotNetBar;
 
 namespace PellaLio.Admin
 {
     /// <summary>
-    /// Search for an ingredient by name (thucdon_nhom_nguyenlieu). The opener puts the typed text in txttimten and
-    /// sets GetData; choosing a row hands its code, name and unit to GetData and closes the form.
+    /// Looks up goods by name. The opener puts the typed text in txttimten and sets GetData; the
+    /// chosen row (double click or Enter) is handed back as code, name and packing spec, and the
+    /// dialog closes.
     /// </summary>
-    public partial class frmhanghoa_timkiem : DevComponents.DotNetBar.OfficeForm
+    public partial class frmhanghoa_timkiem : OfficeForm
     {
         public delegate void GetString(string mama, string tenma, string dvtma);
-
         public GetString GetData;
-        private readonly ConnectionHelper kn = new ConnectionHelper();
+        private ConnectionHelper ketNoi = new ConnectionHelper();
 
         public frmhanghoa_timkiem()
         {
@@ -26,10 +27,13 @@ namespace PellaLio.Admin
         {
             try
             {
-                using (SqlConnection con = kn.GetConnection())
-                using (SqlDataAdapter da = new SqlDataAdapter("SELECT mama, tenma, dvt FROM thucdon_nhom_nguyenlieu WHERE tenma LIKE @ten ORDER BY tenma", con))
+                string sql = "select h.id as MaHang, h.TenHangHoa, q.Name as QuyCach from DMHangHoa h "
+                    + "left join QuyCachDongGoi q on q.Id = h.IdQuyCach where h.TenHangHoa like @ten order by h.TenHangHoa";
+                using (SqlConnection con = ketNoi.GetConnection())
+                using (SqlCommand cmd = new SqlCommand(sql, con))
+                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 {
-                    da.SelectCommand.Parameters.AddWithValue("@ten", "%" + txttimten.Text + "%");
+                    cmd.Parameters.AddWithValue("@ten", "%" + txttimten.Text + "%");
                     DataTable dt = new DataTable();
                     da.Fill(dt);
                     dgvhanghoa.DataSource = dt;
@@ -37,19 +41,21 @@ namespace PellaLio.Admin
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "Lỗi");
+                MessageBox.Show(ex.Message, "Thông báo");
             }
         }
 
-        private void Chon()
+        private void ChonHang()
         {
             if (dgvhanghoa.CurrentRow == null)
             {
                 return;
             }
-            DataRowView row = (DataRowView)dgvhanghoa.CurrentRow.DataBoundItem;
-            GetData?.Invoke(Convert.ToString(row["mama"]), Convert.ToString(row["tenma"]), Convert.ToString(row["dvt"]));
-            DialogResult = DialogResult.OK;
+            DataGridViewRow r = dgvhanghoa.CurrentRow;
+            if (GetData != null)
+            {
+                GetData(Convert.ToString(r.Cells["MaHang"].Value), Convert.ToString(r.Cells["TenHangHoa"].Value), Convert.ToString(r.Cells["QuyCach"].Value));
+            }
             Close();
         }
 
@@ -63,14 +69,26 @@ namespace PellaLio.Admin
             TimKiem();
         }
 
-        private void btnchon_Click(object sender, EventArgs e)
+        private void txttimten_KeyDown(object sender, KeyEventArgs e)
         {
-            Chon();
+            if (e.KeyCode == Keys.Down)
+            {
+                dgvhanghoa.Focus();
+            }
         }
 
-        private void dgvhanghoa_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvhanghoa_DoubleClick(object sender, EventArgs e)
         {
-            Chon();
+            ChonHang();
+        }
+
+        private void dgvhanghoa_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                ChonHang();
+            }
         }
     }
 }

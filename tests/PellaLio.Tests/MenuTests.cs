@@ -222,15 +222,17 @@ namespace PellaLio.Tests
         [Fact]
         public void AddNormLineAndSeeItInNormsView()
         {
-            db.Exec("INSERT INTO thucdon_nhom_nguyenlieu(mama, tenma, dvt) VALUES(N'NL1', N'Đường', N'kg')");
+            db.Exec("INSERT INTO QuyCachDongGoi(Name) VALUES(N'kg')");
+            db.Exec("INSERT INTO DMHangHoa(TenHangHoa, IdQuyCach) VALUES(N'Đường', (SELECT MAX(Id) FROM QuyCachDongGoi))");
+            string goods = Convert.ToString(db.Scalar("SELECT id FROM DMHangHoa WHERE TenHangHoa = N'Đường'"));
             using (frmthucdon_lapdinhmuc_capnhat_add form = new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = "TD9" })
             {
                 Open(form);
                 form.txttenmathang.Text = "Đư";
                 MethodInfo keyDown = form.GetType().GetMethod("txttenmathang_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
                 UiDriver.Run(() => keyDown.Invoke(form, new object[] { form.txttenmathang, new KeyEventArgs(Keys.Down) }),
-                    onForm: search => Get<ButtonX>(search, "btnchon").PerformClick());
-                Assert.Equal("NL1", form.txtmamathang.Text);
+                    onForm: search => search.GetType().GetMethod("ChonHang", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null));
+                Assert.Equal(goods, form.txtmamathang.Text);
                 Assert.Equal("kg", form.txtquycach.Text);
                 form.txtsoluong.Text = "2";
                 Assert.Empty(Click(form, "btnthem"));
@@ -241,7 +243,7 @@ namespace PellaLio.Tests
                 Assert.Empty(Open(view));
                 DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
                 Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("NL1", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(goods, grid.Rows[0].Cells[0].Value);
                 Assert.Equal("Đường", grid.Rows[0].Cells[1].Value);
                 Assert.Equal(2.0, Convert.ToDouble(grid.Rows[0].Cells[4].Value));
             }
