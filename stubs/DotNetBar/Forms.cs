@@ -27,9 +27,6 @@ namespace DevComponents.DotNetBar
             }
             return null;
         }
-
-        /// <summary>Look only.</summary>
-        public eDotNetBarStyle Style { get; set; }
     }
 
     public class RibbonForm : OfficeForm { }
