@@ -38,9 +38,10 @@ namespace PellaLio.Tests
             return UiDriver.Run(Get<ButtonX>(form, name).PerformClick, onForm: onForm);
         }
 
+        /// <summary>Shows the form (left open) and returns the message boxes its Load showed.</summary>
         private static List<string> Open(Form form)
         {
-            return UiDriver.Run(form.Show);
+            return UiDriver.Run(form.Show, onForm: f => { });
         }
 
         /// <summary>First value of a query on the central server's database.</summary>
