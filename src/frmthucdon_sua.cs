@@ -394,7 +394,7 @@ namespace PellaLio.Admin
         /// </summary>
         private void Button7_Click(object sender, EventArgs e)
         {
-            frmthucdon_nhom_them frm = new frmthucdon_nhom_them();
+            frmnhacungcap_them frm = new frmnhacungcap_them();
             DialogResult gland_Result = frm.ShowDialog();
             glsLoad_ncu();
         }
