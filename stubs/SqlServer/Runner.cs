@@ -100,7 +100,7 @@ sealed class Runner : ISqlContext
         {
             foreach (var st in Parser.ParseBatch(sql)) { Run(st); if (f.Returned) break; }
         }
-        catch (SqlError e) { Error(e); }
+        catch (Exception e) { Error(Unexpected(e)); }
         s.NoCount = f.NoCount;
         return f;
     }
@@ -123,7 +123,15 @@ sealed class Runner : ISqlContext
             var frame = Call(p, bound);
             return (frame, frame.Return);
         }
-        catch (SqlError e) { Error(e); return (null, 0); }
+        catch (Exception e) { Error(Unexpected(e)); return (null, 0); }
+    }
+
+    SqlError Unexpected(Exception e)
+    {
+        if (e is SqlError x) return x;
+        if (e is SqliteException q) return Map(q);
+        Console.Error.WriteLine($"session {s.Spid}: {e}");
+        return new SqlError(50000, "The SQL Server stand-in failed on this statement: " + e.Message);
     }
 
     void Error(SqlError e)
@@ -294,12 +302,10 @@ sealed class Runner : ISqlContext
     void RebuildTriggers(string table)
     {
         var ti = s.Db.Table(s.Conn, table); if (ti == null) return;
-        bool isView;
-        using (var c = new SqliteCommand("SELECT type FROM sqlite_master WHERE name = @n", s.Conn))
-        { c.Parameters.AddWithValue("@n", ti.Name); isView = c.ExecuteScalar() as string == "view"; }
-        if (isView) return;
+        string lit = ti.Name.Replace("'", "''");
+        using (var c = new SqliteCommand($"SELECT type FROM sqlite_master WHERE name = '{lit}'", s.Conn))
+            if (c.ExecuteScalar() as string == "view") return;
         var sets = new List<string>(); var checks = new List<string>(); string ident = null;
-        bool rowidIdentity = false;
         foreach (var col in ti.Cols)
         {
             var ty = col.Type; if (ty == null) continue;
@@ -310,12 +316,10 @@ sealed class Runner : ISqlContext
                 checks.Add($"SELECT RAISE(ABORT, 'String or binary data would be truncated.') WHERE length(NEW.{q}) > {ty.Length};");
             if (col.Identity)
             {
-                using var c = new SqliteCommand($"SELECT pk FROM pragma_table_info('{ti.Name.Replace("'", "''")}') WHERE name = @c", s.Conn);
+                // an identity that is not the INTEGER PRIMARY KEY (rowid) takes the rowid of its row
+                using var c = new SqliteCommand($"SELECT pk = 1 AND type = 'INTEGER' FROM pragma_table_info('{lit}') WHERE name = @c", s.Conn);
                 c.Parameters.AddWithValue("@c", col.Name);
-                using var c2 = new SqliteCommand($"SELECT type FROM pragma_table_info('{ti.Name.Replace("'", "''")}') WHERE name = @c", s.Conn);
-                c2.Parameters.AddWithValue("@c", col.Name);
-                rowidIdentity = Convert.ToInt64(c.ExecuteScalar()) == 1 && (c2.ExecuteScalar() as string) == "INTEGER";
-                if (!rowidIdentity) ident = $"{q} = coalesce({q}, NEW.rowid)";
+                if (Convert.ToInt64(c.ExecuteScalar()) == 0) ident = $"{q} = coalesce({q}, NEW.rowid)";
             }
         }
         string name = ti.Name.Replace("]", "");
@@ -505,12 +509,17 @@ sealed class Runner : ISqlContext
         if (m.StartsWith("FOREIGN KEY constraint failed")) return new SqlError(547, "The statement conflicted with a FOREIGN KEY constraint.", 16, true);
         if ((x = Regex.Match(m, @"^CHECK constraint failed: (.+)$")).Success) return new SqlError(547, $"The statement conflicted with the CHECK constraint \"{x.Groups[1].Value}\".", 16, true);
         if (m.Contains("String or binary data would be truncated")) return new SqlError(8152, "String or binary data would be truncated.", 16, true);
-        if (Regex.IsMatch(m, @"has \d+ columns but \d+ values were supplied|\d+ values for \d+ columns|all VALUES must have the same number"))
+        if ((x = Regex.Match(m, @"^(\d+) values for (\d+) columns$")).Success)
+            return int.Parse(x.Groups[1].Value) < int.Parse(x.Groups[2].Value)
+                ? new SqlError(109, "There are more columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.")
+                : new SqlError(110, "There are fewer columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.");
+        if (Regex.IsMatch(m, @"has \d+ columns but \d+ values were supplied|all VALUES must have the same number"))
             return new SqlError(213, "Column name or number of supplied values does not match table definition.");
         if ((x = Regex.Match(m, @"^(?:table|view|index) (?:""|\[)?(.+?)(?:""|\])? already exists$")).Success)
             return new SqlError(2714, $"There is already an object named '{x.Groups[1].Value}' in the database.");
         if ((x = Regex.Match(m, "^near \"(.*)\": syntax error$")).Success) return new SqlError(102, $"Incorrect syntax near '{x.Groups[1].Value}'.");
-        if (m.Contains("incomplete input")) return new SqlError(102, "Incorrect syntax near the end of the statement.");
+        if (m.Contains("incomplete input") || m.Contains("no tables specified")) return new SqlError(102, "Incorrect syntax near the end of the statement.");
+        if ((x = Regex.Match(m, "^unrecognized token: \"(.*)\"$")).Success) return new SqlError(102, $"Incorrect syntax near '{x.Groups[1].Value}'.");
         if ((x = Regex.Match(m, @"^no such function: (.+)$")).Success) return new SqlError(195, $"'{x.Groups[1].Value}' is not a recognized built-in function name.");
         if (m.Contains("database is locked")) return new SqlError(1222, "Lock request time out period exceeded.");
         return new SqlError(50000, m);

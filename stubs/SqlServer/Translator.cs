@@ -16,7 +16,8 @@
 //  DML: SELECT [DISTINCT] [TOP n | TOP (expr)] ... FROM/JOIN (INNER, LEFT/RIGHT/FULL [OUTER], CROSS), comma joins,
 //   WHERE, GROUP BY, HAVING, ORDER BY, UNION [ALL], subqueries, EXISTS, IN, BETWEEN, LIKE, CASE, alias = expr,
 //   'string' aliases; SELECT @v = expr, ... (assignment); INSERT [INTO] t [(cols)] VALUES (...),(...) | SELECT ...;
-//   UPDATE t SET ... [FROM ...] WHERE ...; DELETE [FROM] t WHERE ...; table hints WITH (NOLOCK) etc. are dropped.
+//   UPDATE t SET [t.]col = ... [FROM other WHERE t.k = other.k] (t itself not repeated in FROM) ...; DELETE [FROM] t
+//   WHERE ...; table hints WITH (NOLOCK) etc. are dropped.
 //  Functions: GETDATE GETUTCDATE SYSDATETIME CURRENT_TIMESTAMP ISNULL COALESCE NULLIF IIF CAST CONVERT(type, x[, style])
 //   (styles 0/100 1/101 3/103 102 104 105 106 107 108 110 111 112 114 120 121 126) DATEADD DATEDIFF DATEPART YEAR MONTH
 //   DAY LEN SUBSTRING LEFT RIGHT CHARINDEX UPPER LOWER LTRIM RTRIM REPLACE REPLICATE SPACE CONCAT ROUND ABS FLOOR
@@ -29,8 +30,10 @@
 //  Semantics kept from SQL Server: case-insensitive text comparison that ignores trailing spaces; '+' on strings
 //   concatenates; 'True'/'False' strings become bit 1/0; datetime strings are read in the session's DATEFORMAT (mdy,
 //   us_english) and stored as 'yyyy-MM-dd HH:mm:ss.fff'; strings compared with numbers/dates are converted first.
-// Not supported (refused): WHILE, TRY/CATCH, cursors, #temp tables and table variables, SELECT INTO, CTEs (WITH),
-//  window functions, OUTPUT clauses, MERGE, dynamic EXEC('...'), user functions, triggers, CREATE DATABASE.
+//  A parameter declared for sp_executesql but sent without a value (C# null) fails with error 8178, as on SQL Server.
+// Not supported (refused): WHILE, GOTO, TRY/CATCH, cursors, #temp tables and table variables, SELECT INTO, INSERT ...
+//  EXEC, CTEs (WITH), window functions, OUTPUT clauses, MERGE, dynamic EXEC('...'), user functions, triggers,
+//  ALTER TABLE ADD CONSTRAINT / ALTER COLUMN, CREATE DATABASE (USE is ignored inside the schema file).
 using System.Globalization;
 using System.Text;
 
@@ -528,6 +531,7 @@ sealed class Translator
         if (kind == "SELECT") SelectList(0);
         if (kind == "INSERT") Insert();
         if (kind == "DELETE" && !(t.Count > 1 && t[1].Is("FROM"))) t.Insert(1, new Tok(K.Word, "FROM"));
+        if (kind == "UPDATE") UpdateTargets();
         result.Sql.Add(Emit(0, t.Count));
         return result;
     }
@@ -585,7 +589,7 @@ sealed class Translator
         }
     }
 
-    static readonly HashSet<string> Hints = new(StringComparer.OrdinalIgnoreCase) {
+    static readonly HashSet<string> TableHints = new(StringComparer.OrdinalIgnoreCase) {
         "NOLOCK","READUNCOMMITTED","ROWLOCK","UPDLOCK","HOLDLOCK","READPAST","PAGLOCK","TABLOCK","TABLOCKX","XLOCK",
         "READCOMMITTED","REPEATABLEREAD","SERIALIZABLE","NOWAIT","FORCESEEK" };
 
@@ -594,7 +598,7 @@ sealed class Translator
     {
         for (int j = 0; j < t.Count; j++)
         {
-            if (t[j].IsOp("(") && j + 1 < t.Count && t[j + 1].Kind == K.Word && Hints.Contains(t[j + 1].Text))
+            if (t[j].IsOp("(") && j + 1 < t.Count && t[j + 1].Kind == K.Word && TableHints.Contains(t[j + 1].Text))
             {
                 int c = Match(j); int from = j > 0 && t[j - 1].Is("WITH") ? j - 1 : j;
                 t.RemoveRange(from, c - from + 1); j = from - 1; continue;
@@ -721,6 +725,21 @@ sealed class Translator
         }
         cols.Add(new Tok(K.Op, ")"));
         t.InsertRange(next, cols);
+    }
+
+    /// <summary>UPDATE ... SET t.col = ...: SQLite wants the bare column name on the left.</summary>
+    void UpdateTargets()
+    {
+        int depth = 0; bool inSet = false;
+        for (int j = 1; j < t.Count; j++)
+        {
+            if (t[j].IsOp("(")) depth++; else if (t[j].IsOp(")")) depth--;
+            if (depth != 0) continue;
+            if (t[j].Is("SET")) inSet = true;
+            else if (t[j].IsAny("FROM", "WHERE")) inSet = false;
+            else if (inSet && (t[j - 1].Is("SET") || t[j - 1].IsOp(",")) && j + 3 < t.Count && t[j].IsName && t[j + 1].IsOp(".") && t[j + 2].IsName && t[j + 3].IsOp("="))
+                t.RemoveRange(j, 2);
+        }
     }
 
     // ------------------------------------------------------------ type inference
@@ -959,6 +978,22 @@ sealed class Translator
                 else if (depth == 0 && t[k].Is("BETWEEN")) { var (a, b) = LeftOperand(k); return TypeOf(a, b); }
             }
         }
+        if (j > 0 && t[j - 1].Is("WHEN"))
+        {
+            // simple CASE: CASE operand WHEN 'x' ...
+            int depth = 0, ends = 0;
+            for (int k = j - 2; k >= 0; k--)
+            {
+                if (t[k].IsOp(")")) depth++;
+                else if (t[k].IsOp("(")) { if (depth == 0) break; depth--; }
+                else if (depth == 0 && t[k].Is("END")) ends++;
+                else if (depth == 0 && t[k].Is("CASE") && ends-- == 0)
+                {
+                    if (k + 1 < t.Count && !t[k + 1].Is("WHEN")) { var (a, b) = RightOperand(k); return TypeOf(a, b); }
+                    break;
+                }
+            }
+        }
         if (j > 0 && (t[j - 1].IsOp("(") || t[j - 1].IsOp(",")))
         {
             int depth = 0;
@@ -983,7 +1018,7 @@ sealed class Translator
         "TABLE","REFERENCES","KEY","UNIQUE","CHECK","DEFAULT","INDEX","VIEW","UNION","ALL","ANY","SOME","BETWEEN","LIKE",
         "IS","CASE","END","SET","DISTINCT","HAVING","ADD" };
     static readonly HashSet<string> AfterTable = new(StringComparer.OrdinalIgnoreCase) {
-        "INTO","TABLE","REFERENCES","ON","INDEX","UPDATE","FROM","JOIN","VIEW","EXISTS" };
+        "INTO","TABLE","REFERENCES","INDEX","UPDATE","FROM","JOIN","VIEW" };
 
     string Emit(int a, int b)
     {
