@@ -531,5 +531,46 @@ namespace PellaLio.Admin
                 return false;
             }
         }
+
+        private bool daTaoBang;
+
+        /// <summary>
+        /// Writes one record, ended by "END", to sheet "Sheet1" (frmbaocaodoanhthu_tungmonan's
+        /// export). The first call of an instance carries the column names and creates the sheet;
+        /// each later call carries one row of values. Fields are split on ',' and '|'; a column
+        /// with no name gets Excel's own name for it (F and its position).
+        /// </summary>
+        public bool Excel_Insert(string line)
+        {
+            if (line.EndsWith("END"))
+                line = line.Substring(0, line.Length - 3);
+            string[] fields = line.Split(',', '|');
+            try
+            {
+                OleDbConMaster = Connect();
+                if (!daTaoBang)
+                {
+                    string sql = "CREATE TABLE [Sheet1] (";
+                    for (int i = 0; i < fields.Length; i++)
+                        sql += (i > 0 ? ", [" : "[") + (fields[i] == "" ? "F" + (i + 1) : fields[i]) + "] TEXT";
+                    cmdLibary = new OleDbCommand(sql + ")", OleDbConMaster);
+                }
+                else
+                {
+                    cmdLibary = new OleDbCommand("INSERT INTO [Sheet1] VALUES (" + string.Join(", ", Array.ConvertAll(fields, f => "?")) + ")", OleDbConMaster);
+                    foreach (string f in fields)
+                        cmdLibary.Parameters.AddWithValue("?", f);
+                }
+                daTaoBang = true;
+                cmdLibary.ExecuteNonQuery();
+                OleDbConMaster.Close();
+                return true;
+            }
+            catch (OleDbException)
+            {
+                OleDbConMaster.Close();
+                return false;
+            }
+        }
     } //end of class clExcel
 }

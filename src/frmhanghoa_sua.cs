@@ -84,7 +84,7 @@ namespace PellaLio.Admin
             this.btnThemKho.Size = new Size(0x3e, 40);
             this.btnThemKho.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnThemKho.TabIndex = 0x3b;
-            this.btnThemKho.Text = "Lưu";
+            this.btnThemKho.Text = "Thêm kho hàng";
             this.btnThemKho.Click += new System.EventHandler(this.btnThemKho_Click);
             // 
             // timer1
@@ -100,7 +100,7 @@ namespace PellaLio.Admin
             this.btnThemLoaiMH.Size = new Size(0xf9, 40);
             this.btnThemLoaiMH.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnThemLoaiMH.TabIndex = 0x3c;
-            this.btnThemLoaiMH.Text = "Thêm quy cách";
+            this.btnThemLoaiMH.Text = "Thêm loại mặt hàng";
             this.btnThemLoaiMH.Click += new System.EventHandler(this.btnThemLoaiMH_Click);
             // 
             // btnThemQuyCach
@@ -112,7 +112,7 @@ namespace PellaLio.Admin
             this.btnThemQuyCach.Size = new Size(0xf9, 40);
             this.btnThemQuyCach.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnThemQuyCach.TabIndex = 0x3d;
-            this.btnThemQuyCach.Text = "Thêm loại mặt hàng";
+            this.btnThemQuyCach.Text = "Thêm quy cách";
             this.btnThemQuyCach.Click += new System.EventHandler(this.btnThemQuyCach_Click);
             // 
             // chk_tonkho
@@ -240,7 +240,7 @@ namespace PellaLio.Admin
             this.btnLuu.Size = new Size(0x3e, 40);
             this.btnLuu.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnLuu.TabIndex = 0x47;
-            this.btnLuu.Text = "Thoát";
+            this.btnLuu.Text = "Lưu";
             this.btnLuu.Click += new System.EventHandler(this.btnLuu_Click);
             // 
             // labelX4
@@ -332,8 +332,8 @@ namespace PellaLio.Admin
                 string sql = "Select Id,'vang' as Text,Name from NhomKho order by Id";
                 DataTable dtInput = this.ketNoi.Select(sql);
                 cboKho.DataSource = dtInput;
-                cboKho.DisplayMember = "--- Chọn kho ---";
-                cboKho.ValueMember = "";
+                cboKho.DisplayMember = "Name";
+                cboKho.ValueMember = "Id";
             }
             catch (Exception ex)
             {
@@ -346,11 +346,11 @@ namespace PellaLio.Admin
             {
                 string Id = txtid.Text;
                 string sql = " Select c.*, k.Id as Vid,k.Name as VName from NhomKho c left join DMHangHoa "
-                    + "t on t.Idkho=c.id inner join NhomKho k on c.Id=t.Idkho where c.Id = @id";
+                    + "t on t.Idkho=c.id inner join NhomKho k on c.Id=t.Idkho where t.Id = @id";
                 DataTable dtInput = this.SelectById(sql, Id);
                 cboKho.DataSource = dtInput;
-                cboKho.DisplayMember = "--- Chọn kho ---";
-                cboKho.ValueMember = "";
+                cboKho.DisplayMember = "Name";
+                cboKho.ValueMember = "Id";
             }
             catch (Exception ex)
             {
@@ -364,8 +364,8 @@ namespace PellaLio.Admin
                 string sql = "Select * from LoaiMH order by id";
                 DataTable dtInput = this.ketNoi.Select(sql);
                 cboLoaiMH.DataSource = dtInput;
-                cboLoaiMH.DisplayMember = "-- Phân loại --";
-                cboLoaiMH.ValueMember = "";
+                cboLoaiMH.DisplayMember = "Name";
+                cboLoaiMH.ValueMember = "Id";
             }
             catch (Exception ex)
             {
@@ -377,11 +377,11 @@ namespace PellaLio.Admin
             try
             {
                 string Id = txtid.Text;
-                string sql = "select p.*, b.Id as VId, B.Name as VName from LoaiMH p left join Dmhanghoa c on c.IdloaiMH=p.Id inner join LoaiMH b on b.Id=p.Id where p.id=b.Id and p.id = @id";
+                string sql = "select p.*, b.Id as VId, B.Name as VName from LoaiMH p left join Dmhanghoa c on c.IdloaiMH=p.Id inner join LoaiMH b on b.Id=p.Id where p.id=b.Id and c.id = @id";
                 DataTable dtInput = this.SelectById(sql, Id);
                 cboLoaiMH.DataSource = dtInput;
-                cboLoaiMH.DisplayMember = "-- Phân loại --";
-                cboLoaiMH.ValueMember = "";
+                cboLoaiMH.DisplayMember = "Name";
+                cboLoaiMH.ValueMember = "Id";
             }
             catch (Exception ex)
             {
@@ -398,8 +398,8 @@ namespace PellaLio.Admin
                 string sql = "select * from QuyCachDongGoi";
                 DataTable dtInput = this.ketNoi.Select(sql);
                 cboQuyCach.DataSource = dtInput;
-                cboQuyCach.DisplayMember = "--- Chọn quy cách đóng gói ---";
-                cboQuyCach.ValueMember = "";
+                cboQuyCach.DisplayMember = "Name";
+                cboQuyCach.ValueMember = "Id";
             }
             catch (Exception ex)
             {
@@ -419,8 +419,8 @@ namespace PellaLio.Admin
                         + "on p.Id=c.IdQuyCach inner join QuyCachDongGoi b on b.Id=p.Id where p.id=b.Id and c.id = @id";
                 DataTable dtInput = this.SelectById(sql, Id);
                 cboQuyCach.DataSource = dtInput;
-                cboQuyCach.DisplayMember = "--- Chọn quy cách đóng gói ---";
-                cboQuyCach.ValueMember = "";
+                cboQuyCach.DisplayMember = "Name";
+                cboQuyCach.ValueMember = "Id";
             }
             catch (Exception ex)
             {

@@ -95,7 +95,7 @@ public class frmloaimathang_them : OfficeForm
 		labelX1.Name = "_LabelX1";
 		labelX1.Size = new System.Drawing.Size(118, 14);
 		labelX1.TabIndex = 0;
-		labelX1.Text = "MAHANG (*)";
+		labelX1.Text = "DVTINH (*)";
 		labelX2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 		labelX2.Location = new System.Drawing.Point(6, 54);
 		labelX2.Name = "_LabelX2";
@@ -175,7 +175,7 @@ public class frmloaimathang_them : OfficeForm
 		labelX4.Name = "_LabelX4";
 		labelX4.Size = new System.Drawing.Size(123, 14);
 		labelX4.TabIndex = 0;
-		labelX4.Text = "DVTINH (*)";
+		labelX4.Text = "MAHANG (*)";
 		textBoxX3.Border.Class = "";
 		textBoxX3.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 		textBoxX3.Location = new System.Drawing.Point(144, 76);
@@ -193,6 +193,7 @@ public class frmloaimathang_them : OfficeForm
 		base.Controls.Add(buttonX2);
 		base.Controls.Add(labelX4);
 		base.Controls.Add(textBoxX3);
+		groupPanel1.SendToBack();
 		base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 		base.MinimizeBox = false;
 		base.Name = "frmmathang_them";
