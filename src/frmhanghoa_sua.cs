@@ -137,7 +137,7 @@ namespace PellaLio.Admin
             this.cboKho.Size = new Size(490, 0x15);
             this.cboKho.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.cboKho.TabIndex = 0x37;
-            this.cboKho.SelectedIndexChanged += new System.EventHandler(this.cboKho_SelectedIndexChanged);
+            this.cboKho.DropDown += new System.EventHandler(this.cboKho_SelectedIndexChanged);
             // 
             // cboLoaiMH
             // 
@@ -151,7 +151,7 @@ namespace PellaLio.Admin
             this.cboLoaiMH.Size = new Size(490, 0x15);
             this.cboLoaiMH.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.cboLoaiMH.TabIndex = 0x38;
-            this.cboLoaiMH.SelectedIndexChanged += new System.EventHandler(this.cboLoaiMH_SelectedIndexChanged);
+            this.cboLoaiMH.DropDown += new System.EventHandler(this.cboLoaiMH_SelectedIndexChanged);
             // 
             // cboQuyCach
             // 
@@ -165,7 +165,7 @@ namespace PellaLio.Admin
             this.cboQuyCach.Size = new Size(0x1df, 0x15);
             this.cboQuyCach.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.cboQuyCach.TabIndex = 0x39;
-            this.cboQuyCach.SelectedIndexChanged += new System.EventHandler(this.cboQuyCach_SelectedIndexChanged);
+            this.cboQuyCach.DropDown += new System.EventHandler(this.cboQuyCach_SelectedIndexChanged);
             // 
             // groupPanel1
             // 
@@ -486,8 +486,8 @@ namespace PellaLio.Admin
             this.FillComboBlanhSanXuat();
         }
         /// <summary>
-        /// Any selection change reloads the full list, replacing the rows loaded for this record on
-        /// form load.
+        /// Opening the list reloads the full list, replacing the rows loaded for this record on form
+        /// load.
         /// </summary>
         private void cboLoaiMH_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using PellaLio.Admin;
+using Xunit;
+
+namespace PellaLio.Tests
+{
+    /// <summary>Goods and stock forms: warehouses, item types, packing specs, goods, tables of type 'B'.</summary>
+    [Collection("db")]
+    public class GoodsTests
+    {
+        private readonly ServerFixture db;
+
+        public GoodsTests(ServerFixture db)
+        {
+            this.db = db;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Raises a protected On... event method of a control, as the user's action would.</summary>
+        private static void Raise(Control c, string method)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static List<string> Click(Form form, string button)
+        {
+            return UiDriver.Run(() => Field<Button>(form, button).PerformClick());
+        }
+
+        private int Id(string sql)
+        {
+            return Convert.ToInt32(db.Scalar(sql));
+        }
+
+        [Fact]
+        public void AddWarehouse()
+        {
+            using (frmkhohang_them f = new frmkhohang_them { fullname = "thukho" })
+            {
+                f.Show();
+                Field<TextBox>(f, "txtmakho").Text = "KHO-T1";
+                Field<TextBox>(f, "txttenkho").Text = "Kho bếp";
+                Field<TextBox>(f, "txtdiachi").Text = "Tầng 1";
+                Assert.Empty(Click(f, "btnok"));
+                Assert.Equal("Kho bếp", db.Scalar("select TENKHOHANG from KHOHANG where MAKHOHANG = N'KHO-T1'"));
+                Assert.Equal(1, Id("select count(*) from CHUNGTU where MANGUOINHAP = N'thukho'"));
+            }
+        }
+
+        [Fact]
+        public void AddItemType()
+        {
+            using (frmloaimathang_them f = new frmloaimathang_them())
+            {
+                f.Show();
+                string code = Field<TextBox>(f, "textBoxX3").Text;
+                Assert.NotEqual("", code);
+                Field<TextBox>(f, "textBoxX2").Text = "Nước ngọt";
+                Field<TextBox>(f, "textBoxX1").Text = "Chai";
+                Assert.Empty(Click(f, "buttonX1"));
+                Assert.Equal("Chai", db.Scalar("select DVTINH from LoaiMH where MAHANG = N'" + code + "' and Name = N'Nước ngọt'"));
+                Assert.NotEqual(code, Field<TextBox>(f, "textBoxX3").Text);
+            }
+        }
+
+        [Fact]
+        public void AddPackingSpec()
+        {
+            using (frmquycach_them f = new frmquycach_them())
+            {
+                f.Show();
+                f.txttenquycach.Text = "Thùng 24 lon";
+                f.txtghichu.Text = "bia";
+                Assert.Empty(Click(f, "btnthemdanhmuc"));
+                Assert.Equal("bia", db.Scalar("select ghichu from [THONGTINCHUNG].[dbo].[tb_quycach] where ten = N'Thùng 24 lon'"));
+            }
+        }
+
+        [Fact]
+        public void EditGoodsStoresCodes()
+        {
+            db.Exec("insert into NhomKho(Name) values (N'Kho cũ')");
+            int kho1 = Id("select max(Id) from NhomKho");
+            db.Exec("insert into NhomKho(Name) values (N'Kho mới')");
+            int kho2 = Id("select max(Id) from NhomKho");
+            db.Exec("insert into LoaiMH(Name) values (N'Loại cũ')");
+            int loai1 = Id("select max(Id) from LoaiMH");
+            db.Exec("insert into LoaiMH(Name) values (N'Loại mới')");
+            int loai2 = Id("select max(Id) from LoaiMH");
+            db.Exec("insert into QuyCachDongGoi(Name) values (N'Gói')");
+            int qc1 = Id("select max(Id) from QuyCachDongGoi");
+            db.Exec("insert into QuyCachDongGoi(Name) values (N'Hộp')");
+            int qc2 = Id("select max(Id) from QuyCachDongGoi");
+            db.Exec("insert into DMHangHoa(TenHangHoa, IdloaiMH, IdQuyCach, Idkho) values (N'Đường', " + loai1 + ", " + qc1 + ", " + kho1 + ")");
+            int id = Id("select max(id) from DMHangHoa");
+
+            using (frmhanghoa_sua f = new frmhanghoa_sua { fullname = "quanly" })
+            {
+                f.txtid.Text = id.ToString();
+                f.txttenhanghoa.Text = "Đường cát";
+                f.Show();
+                ComboBox kho = Field<ComboBox>(f, "cboKho"), loai = Field<ComboBox>(f, "cboLoaiMH"), qc = Field<ComboBox>(f, "cboQuyCach");
+                // The lists open on this product's own values.
+                Assert.Equal(kho1, Convert.ToInt32(kho.SelectedValue));
+                Assert.Equal(loai1, Convert.ToInt32(loai.SelectedValue));
+                Assert.Equal(qc1, Convert.ToInt32(qc.SelectedValue));
+                Raise(kho, "OnDropDown");
+                kho.SelectedValue = kho2;
+                Raise(loai, "OnDropDown");
+                loai.SelectedValue = loai2;
+                Raise(qc, "OnDropDown");
+                qc.SelectedValue = qc2;
+                f.chk_tonkho.Checked = true;
+                Assert.Empty(Click(f, "btnLuu"));
+            }
+            Assert.Equal(kho2, Id("select Idkho from DMHangHoa where id = " + id));
+            Assert.Equal(loai2, Id("select IdloaiMH from DMHangHoa where id = " + id));
+            Assert.Equal(qc2, Id("select IdQuyCach from DMHangHoa where id = " + id));
+            Assert.Equal("Đường cát", db.Scalar("select TenHangHoa from DMHangHoa where id = " + id));
+            Assert.Equal("quanly", db.Scalar("select NguoiSua from DMHangHoa where id = " + id));
+        }
+
+        [Fact]
+        public void SearchGoodsHandsBackChosenItem()
+        {
+            db.Exec("insert into QuyCachDongGoi(Name) values (N'Bao 50kg')");
+            int qc = Id("select max(Id) from QuyCachDongGoi");
+            db.Exec("insert into DMHangHoa(TenHangHoa, IdQuyCach) values (N'Bột mì số 8', " + qc + ")");
+            int id = Id("select max(id) from DMHangHoa");
+            string[] chosen = null;
+            using (frmhanghoa_timkiem f = new frmhanghoa_timkiem())
+            {
+                f.txttimten.Text = "mì số 8";
+                f.GetData = (ma, ten, dvt) => chosen = new[] { ma, ten, dvt };
+                f.Show();
+                DataGridView grid = Field<DataGridView>(f, "dgvhanghoa");
+                Assert.Equal(1, grid.RowCount);
+                Raise(grid, "OnDoubleClick");
+                Assert.False(f.Visible);
+            }
+            Assert.Equal(new[] { id.ToString(), "Bột mì số 8", "Bao 50kg" }, chosen);
+        }
+
+        [Fact]
+        public void TablesAddUpdateFlagsAndSearch()
+        {
+            using (SalesCatalogForm f = new SalesCatalogForm())
+            {
+                f.Show();
+                Field<CheckBox>(f, "chk_themmoi").Checked = true;
+                f.txtmaban.Text = "BT-901";
+                f.txttenban.Text = "Bàn sân vườn 901";
+                Field<CheckBox>(f, "chk_bancogianhan").Checked = true;
+                Assert.Empty(Click(f, "btn_them"));
+                Assert.Equal(true, db.Scalar("select CoGiaNhan from tblDMDVSanXuat where MaBan = N'BT-901' and LoaiBan = N'B'"));
+
+                // Search, pick the row (its flags are read back), change a flag and save.
+                Field<CheckBox>(f, "chk_themmoi").Checked = false;
+                Field<TextBox>(f, "txttimkiem").Text = "sân vườn 901";
+                DataGridView grid = Field<DataGridView>(f, "dgvbantruc");
+                Assert.Equal(1, grid.RowCount);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Field<CheckBox>(f, "chk_bancogianhan").Checked = false;
+                Assert.Empty(UiDriver.Run(() => Raise(grid, "OnClick")));
+                Assert.True(Field<CheckBox>(f, "chk_bancogianhan").Checked);
+                Field<CheckBox>(f, "chk_khac").Checked = true;
+                Assert.Empty(Click(f, "btn_them"));
+            }
+            Assert.Equal(true, db.Scalar("select Khac from tblDMDVSanXuat where MaBan = N'BT-901'"));
+            Assert.Equal(true, db.Scalar("select CoGiaNhan from tblDMDVSanXuat where MaBan = N'BT-901'"));
+        }
+    }
+}
