@@ -25,7 +25,8 @@
 //   SET NOCOUNT ON|OFF; SET IDENTITY_INSERT t ON|OFF; SET DATEFORMAT mdy|dmy|ymd; other SET options are accepted and
 //   ignored; IF [NOT] EXISTS (...) / IF cond stmt [ELSE stmt]; BEGIN ... END; RETURN [n]; PRINT; RAISERROR(msg, sev,
 //   state); BEGIN TRAN[SACTION] / COMMIT / ROLLBACK [TRAN] / SAVE TRAN name;
-//   EXEC[UTE] [@rc =] proc [@p =] value|@v [OUTPUT], ...  (values are literals or variables, as in T-SQL).
+//   EXEC[UTE] [@rc =] proc [@p =] value|@v [OUTPUT], ...  (values are literals or variables, as in T-SQL);
+//   EXEC may be left out when the call is the first statement of the batch.
 //  Semantics kept from SQL Server: case-insensitive text comparison that ignores trailing spaces; '+' on strings
 //   concatenates; 'True'/'False' strings become bit 1/0; datetime strings are read in the session's DATEFORMAT (mdy,
 //   us_english) and stored as 'yyyy-MM-dd HH:mm:ss.fff'; strings compared with numbers/dates are converted first.
@@ -169,6 +170,8 @@ sealed class Parser
     public static List<Stmt> ParseBatch(string source)
     {
         var p = new Parser(source); var r = new List<Stmt>();
+        // A procedure named as the first statement of a batch runs without EXEC, as in SQL Server.
+        if (p.t.Count > 0 && (p.t[0].Kind == K.Name || p.t[0].Kind == K.Word && !IsStarter(p.t[0]))) { p.i--; r.Add(p.Exec()); }
         while (true) { p.SkipSemis(); if (p.i >= p.t.Count) return r; r.Add(p.Statement()); }
     }
 

@@ -74,6 +74,9 @@ namespace PellaLio.Tests
         [Fact]
         public void AddPackingSpec()
         {
+            // The stand-in cannot open another database for the first time inside a transaction: the program's
+            // (pooled) connection reaches THONGTINCHUNG once before the form's transaction does.
+            new CauHinhSerVer_version2.ConnectionHelper().GetDataTable("select count(*) from [THONGTINCHUNG].[dbo].[tb_quycach]");
             using (frmquycach_them f = new frmquycach_them())
             {
                 f.Show();
@@ -140,11 +143,14 @@ namespace PellaLio.Tests
             {
                 f.txttimten.Text = "mì số 8";
                 f.GetData = (ma, ten, dvt) => chosen = new[] { ma, ten, dvt };
-                f.Show();
                 DataGridView grid = Field<DataGridView>(f, "dgvhanghoa");
-                Assert.Equal(1, grid.RowCount);
-                Raise(grid, "OnDoubleClick");
-                Assert.False(f.Visible);
+                int rows = -1;
+                UiDriver.Run(() => f.ShowDialog(), onForm: x =>
+                {
+                    rows = grid.RowCount;
+                    Raise(grid, "OnDoubleClick");
+                });
+                Assert.Equal(1, rows);
             }
             Assert.Equal(new[] { id.ToString(), "Bột mì số 8", "Bao 50kg" }, chosen);
         }
