@@ -143,9 +143,21 @@ CREATE TABLE HopDong_KhoaDat_BenhVien (
 -- ===== orders & bills: open bills, order lines, split, cancel, reprint limits =====
 
 -- frmdanhsachban_old (.3): a table has an open bill while TRANGTHAIHOADON is not N'Đã thanh toán'.
+-- frmdatban_cashier_them opens one (nguoilap, ngaylap); frmhoadon_inlai counts reprints in solanin.
 CREATE TABLE hoa_don (
+    mahd INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     soban NVARCHAR(20) NULL,
-    TRANGTHAIHOADON NVARCHAR(50) NULL
+    TRANGTHAIHOADON NVARCHAR(50) NULL,
+    nguoilap NVARCHAR(50) NULL,
+    ngaylap DATETIME NULL,
+    solanin INT NULL
+);
+
+-- frmdanhsachban_old (.6, .7): tables with an order, per site; written by frmdatban_cashier_them.
+CREATE TABLE tblsobandathem (
+    soban NVARCHAR(20) NULL,
+    communename NVARCHAR(100) NULL,
+    trangthai INT NULL
 );
 
 -- frmdanhsachban_old (.9): items of a table not yet sent (ttkho = 'NO').
@@ -194,6 +206,22 @@ CREATE TABLE table_holo_cart (
     nguoixuatkhotungmathang NVARCHAR(100) NULL,
     madathang NVARCHAR(50) NULL,
     claim NVARCHAR(50) NULL
+);
+
+-- frmdatban_cashier_sua_main, frmdatban_gommon: the dish lines of an open order (madatban = hoa_don.mahd); the
+-- dish name comes from thucdon. The lines' own SQL in frmdatban_chitiet_them is built from hidden strings.
+CREATE TABLE tbl_datban_monan (
+    autoid INT IDENTITY(1,1) PRIMARY KEY,
+    madatban NVARCHAR(20) NULL,
+    mamonan NVARCHAR(20) NULL,
+    soluong FLOAT NULL,
+    dongia FLOAT NULL,
+    phantramvat FLOAT NULL,
+    tinhvat FLOAT NULL,
+    phantram_pv FLOAT NULL,
+    tinhpv FLOAT NULL,
+    thanhtienchuathue FLOAT NULL,
+    thanhtien FLOAT NULL
 );
 
 -- frmhoadon_dieuchinh_huybill: bills of a room/table (stopp = 0 while open), the change log, bookings.

@@ -108,7 +108,7 @@ namespace PellaLio.Admin
             }
             else
             {
-                if (vipCheckBox.Checked == false)
+                if (vipCheckBox.Checked == true)
                 {
                     feban_thevip_giamgia();
                 }
@@ -467,7 +467,7 @@ namespace PellaLio.Admin
         private void txtphantram_giamgia_KeyPress(object sender, KeyPressEventArgs e)
         {
             char separator = (char)ConstantTable.Lookup(236292);
-            if (!char.IsDigit(e.KeyChar) && !char.IsLetter(e.KeyChar))
+            if (!char.IsDigit(e.KeyChar) && !char.IsLetter(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
                 if (e.KeyChar == separator && txtphantram_giamgia.Text.IndexOf(separator.ToString()) == -1)
                 {
@@ -482,7 +482,7 @@ namespace PellaLio.Admin
         {
             frmdatban_cashier_tachban _frmdatban_cashier_tachban = new frmdatban_cashier_tachban();
             _frmdatban_cashier_tachban.cmbban.Text = cmbban.Text;
-            _frmdatban_cashier_tachban.soban = Convert.ToString(Conversion.Val(cmbban.Text));
+            _frmdatban_cashier_tachban.txtmadatban.Text = txtmadatban.Text;
             DialogResult dr_Delete_Feban = _frmdatban_cashier_tachban.ShowDialog();
             Lien_Ket();
         }
@@ -519,6 +519,114 @@ namespace PellaLio.Admin
             {
                 DialogResult dr = MessageBox.Show(ex.Message, ResourceStrings.GetString2(233208));
             }
+        }
+
+        /// <summary>The signed-in account and the table whose open order is edited; set by the table map.</summary>
+        public string USER;
+        public string soban;
+        private CauHinhSerVer_version2.ConnectionHelper connectionHelper = new CauHinhSerVer_version2.ConnectionHelper();
+        private DateTime dt_server;
+        private IList<Stream> reportStreams;
+        private string print_name;
+        private int printPageIndex;
+        private SqlConnection transactionConnection;
+        private SqlConnection auditConnection;
+        private SqlCommand insertCommand;
+        private SqlCommand updateCommand;
+        private SqlCommand auditCommand;
+        private bool _tinhvat = true;
+        private bool _thanhtien_vat_pv = true;
+        private readonly TempValue m = new TempValue();
+
+        /// <summary>The total before the VIP discount, put back when the VIP box is unticked.</summary>
+        private class TempValue
+        {
+            public string get_temp_value = "";
+        }
+
+        public static frmdatban_cashier_sua_main CreateNewInstance()
+        {
+            return new frmdatban_cashier_sua_main();
+        }
+
+        private void frmdatban_cashier_sua_main_Load(object sender, EventArgs e)
+        {
+            dt_server = DateTime.Now;
+            txtmanv.Text = USER;
+            Lien_Ket();
+        }
+
+        private DataTable Query(string sql, string name, object value)
+        {
+            using (SqlConnection con = PellaLio.DataProvider1.GetConnection(connectionHelper))
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue(name, value ?? "");
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        /// <summary>Loads the table's open order: its code, its dish lines and the totals.</summary>
+        private void Lien_Ket()
+        {
+            DataTable order = Query("SELECT TOP 1 mahd FROM hoa_don WHERE soban = @soban AND ISNULL(TRANGTHAIHOADON, N'') <> N'Đã thanh toán' ORDER BY mahd DESC", "@soban", soban);
+            txtmadatban.Text = order.Rows.Count > 0 ? Convert.ToString(order.Rows[0][0]) : "";
+            DataTable lines = Query("SELECT d.madatban, d.autoid, d.mamonan, t.TENTHUCDON AS tenmonan, d.soluong, d.dongia, d.phantramvat, d.tinhvat, "
+                + "d.phantram_pv, d.tinhpv, d.thanhtienchuathue, d.thanhtien FROM tbl_datban_monan d LEFT JOIN thucdon t ON t.MATHUCDON = d.mamonan "
+                + "WHERE d.madatban = @madatban ORDER BY d.autoid", "@madatban", txtmadatban.Text);
+            dataGrid.DataSource = lines;
+            double vat = 0, total = 0;
+            foreach (DataRow row in lines.Rows)
+            {
+                vat += row["tinhvat"] == DBNull.Value ? 0 : Convert.ToDouble(row["tinhvat"]);
+                total += row["thanhtien"] == DBNull.Value ? 0 : Convert.ToDouble(row["thanhtien"]);
+            }
+            vatInputBox.Text = vat.ToString();
+            txttongtien_vat_pv.Text = total.ToString();
+        }
+
+        private void RefreshData()
+        {
+            Lien_Ket();
+        }
+
+        private void RefreshBooking()
+        {
+            Lien_Ket();
+        }
+
+        /// <summary>What the customer pays: the discounted total while the VIP discount is ticked, else the total.</summary>
+        private void feban_thevip_giamgia()
+        {
+            m.get_temp_value = txttongtien_vat_pv.Text;
+            txttong_khachtra.Text = vipCheckBox.Checked && txtthanhtien_dagiamgia.Text != "" ? txtthanhtien_dagiamgia.Text : txttongtien_vat_pv.Text;
+        }
+
+        /// <summary>Adds dishes to the order.</summary>
+        private void HandleBookingWithItems()
+        {
+            frmdatban_chitiet_them _frm = new frmdatban_chitiet_them();
+            _frm.madatban = txtmadatban.Text;
+            _frm.ShowDialog();
+            Lien_Ket();
+        }
+
+        private void HandleEmptyBooking()
+        {
+            HandleBookingWithItems();
+        }
+
+        /// <summary>Prints the provisional bill of the order.</summary>
+        private void HandleBookingWithItems2()
+        {
+            btnThanhToan_Click(txtmadatban.Text);
+        }
+
+        private void HandleEmptyBooking2()
+        {
+            DevComponents.DotNetBar.MessageBoxEx.Show("Bàn chưa có món để in.", "Thông báo");
         }
     }
 }

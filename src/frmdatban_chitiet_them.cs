@@ -367,6 +367,7 @@ namespace PellaLio.Admin
                             }
                         }
                     }
+                }
                     if (gia == "")
                     {
                         string sqlMacDinh = ResourceStrings.GetString2(111162) + EscapeSql(txtmamonan.Text) + ResourceStrings.GetString2(111318);
@@ -388,7 +389,6 @@ namespace PellaLio.Admin
                             gia = ResourceStrings.GetString2(11334);
                         }
                     }
-                }
                 txtdongia.Text = gia;
             }
             catch (Exception ex)
