@@ -121,7 +121,7 @@ namespace PellaLio.Tests
         public void PickingADishFillsTheAddDishForm()
         {
             db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'M05', N'Bún chả Hà Nội', N'Phần')");
-            frmdatban_chitiet_them form = new frmdatban_chitiet_them { madatban = "1" };
+            frmdatban_chitiet_them form = new frmdatban_chitiet_them { madatban = "0" };
             UiDriver.Run(() => form.Show());
             UiDriver.Run(() => Reflect.Call(form, "txtmamonan_Enter", form, EventArgs.Empty), onForm: f =>
             {
@@ -137,12 +137,12 @@ namespace PellaLio.Tests
         [Fact]
         public void AddingWithoutADishIsRefused()
         {
-            frmdatban_chitiet_them form = new frmdatban_chitiet_them { madatban = "1" };
+            frmdatban_chitiet_them form = new frmdatban_chitiet_them { madatban = "0" };
             UiDriver.Run(() => form.Show());
             List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "btnSave").PerformClick());
             Assert.Single(messages);
             Assert.Contains("Bạn chưa nhập tên món ăn", messages[0]);
-            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tbl_datban_monan WHERE madatban = N'1'")));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tbl_datban_monan WHERE madatban = N'0'")));
             form.Close();
         }
     }
