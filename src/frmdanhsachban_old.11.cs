@@ -617,12 +617,12 @@ namespace PellaLio.Admin
         }
 
         /// <summary>
-        /// Same flow as OnTableButton1Click2, but for TableButton18. The handler must stay on the
+        /// Same flow as OnTableButton1Click2, but for TableButton185. The handler must stay on the
         /// button whose Tag it reads and which it refreshes.
         /// </summary>
         private void OnTableButton18Click5(object sender, EventArgs e)
         {
-            string tabname = clsmaTN.TenDefine(TableButton18.Tag);
+            string tabname = clsmaTN.TenDefine(TableButton185.Tag);
             string strckbt = clsSQL_SERVER.SELECT_DATA_FOR_USE_WHERE(clsQuanlybanhang.MaBan, tabname, clsQuanlybanhang.MaLoai + @"=1");
             DataTable tbInfoChieuCheckIN = clsSQL_SERVER.LOADDATA_TU_DATABASE(connection, strckbt);
             if (clsKHACHHANG.DEMSODONG(tbInfoChieuCheckIN) > 0)
@@ -634,7 +634,7 @@ namespace PellaLio.Admin
                 _frm.soban = tabname;
                 clsDefine.LOADDATAODERSIDEOT(_frm.cmbban, tabname);
                 DialogResult traloi = _frm.ShowDialog();
-                FlatNhomban(this, tabname, TableButton18);
+                FlatNhomban(this, tabname, TableButton185);
             }
             else
             {
@@ -645,7 +645,7 @@ namespace PellaLio.Admin
                 clsDefine.LOADDATAODERSIDEOT(_frm.cmbban, tabname);
 
                 DialogResult traloi = _frm.ShowDialog();
-                FlatNhomban(this, tabname, TableButton18);
+                FlatNhomban(this, tabname, TableButton185);
             }
         }
 

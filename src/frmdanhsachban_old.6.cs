@@ -38,10 +38,10 @@ namespace PellaLio.Admin
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
             // The branch depends only on whether the lookup returned at least one row for this
-            // table at this site. Zero rows takes the else branch.
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            // table at this site. Zero rows takes the first branch.
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
-                // With a match, the form comes from CreatefrmdatbanSua. Its USER is set before it
+                // With no match, the form comes from CreatefrmdatbanSua. Its USER is set before it
                 // is shown.
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -56,7 +56,7 @@ namespace PellaLio.Admin
             }
             else
             {
-                // With no match, the form comes from Createfrmsuathongtinban. Only this branch
+                // With a match, the form comes from Createfrmsuathongtinban. Only this branch
                 // also sets the form's soban property.
                 frmdatban_cashier_sua_main frm = ClsFactory.Createfrmsuathongtinban();
                 frm.USER = taikhoan_danhsachban;
@@ -81,7 +81,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -110,7 +110,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -139,7 +139,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -168,7 +168,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -197,8 +197,8 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            // Zero rows opens the form from Createfrmsuathongtinban.
-            if(clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            // Zero rows opens the form from CreatefrmdatbanSua.
+            if(clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -226,7 +226,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -255,7 +255,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -284,7 +284,7 @@ namespace PellaLio.Admin
             
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -314,7 +314,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -343,7 +343,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -372,7 +372,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -403,7 +403,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -432,7 +432,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -461,7 +461,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -490,7 +490,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -522,7 +522,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -552,7 +552,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -582,7 +582,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -611,7 +611,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -640,7 +640,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -669,7 +669,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -698,7 +698,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -727,7 +727,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -756,7 +756,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -785,7 +785,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -814,7 +814,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -843,7 +843,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -872,7 +872,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
@@ -901,7 +901,7 @@ namespace PellaLio.Admin
 
             System.Data.DataTable kq = clsFuntion.GetDataTable(connection, str);
 
-            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) > 0)
+            if (clsConvert.To_int(clsConvert.To_string(clsConvert.To_int(kq.Rows.Count))) == 0)
             {
                 PellaLio.Admin.frmdatban_cashier_them frm = PellaLio.Admin.ClsFactory.CreatefrmdatbanSua();
                 frm.USER = taikhoan_danhsachban;
