@@ -157,7 +157,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
             }
             //lay trang thai treo hoa don
 
-            string sqltreo = "SELECT mahd FROM  tamhoadon where maban='" + maban.Replace("'", "''") + "' limit 1";
+            string sqltreo = "SELECT TOP 1 mahd FROM  tamhoadon where maban='" + maban.Replace("'", "''") + "'";
             DataTable dt2 = MyKetNoi.rsdata1(sqltreo);
             if (dt2.Rows.Count > 0)
             {

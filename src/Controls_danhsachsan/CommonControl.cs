@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+// Refresh helper of the table map (frmdanhsachban_old.9).
+namespace Controls_danhsachsan
+{
+    public static class CommonControl
+    {
+        public static void fcolor(Form form, string soban, Button button)
+        {
+            ThuThuat.Modules.DoiMauManHinhBan(form, soban, button);
+        }
+    }
+}
