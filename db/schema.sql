@@ -144,9 +144,21 @@ CREATE TABLE HopDong_KhoaDat_BenhVien (
 -- ===== orders & bills: open bills, order lines, split, cancel, reprint limits =====
 
 -- frmdanhsachban_old (.3): a table has an open bill while TRANGTHAIHOADON is not N'Đã thanh toán'.
+-- frmdatban_cashier_them opens one (nguoilap, ngaylap); frmhoadon_inlai counts reprints in solanin.
 CREATE TABLE hoa_don (
+    mahd INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     soban NVARCHAR(20) NULL,
-    TRANGTHAIHOADON NVARCHAR(50) NULL
+    TRANGTHAIHOADON NVARCHAR(50) NULL,
+    nguoilap NVARCHAR(50) NULL,
+    ngaylap DATETIME NULL,
+    solanin INT NULL
+);
+
+-- frmdanhsachban_old (.6, .7): tables with an order, per site; written by frmdatban_cashier_them.
+CREATE TABLE tblsobandathem (
+    soban NVARCHAR(20) NULL,
+    communename NVARCHAR(100) NULL,
+    trangthai INT NULL
 );
 
 -- frmdanhsachban_old (.9): items of a table not yet sent (ttkho = 'NO').
