@@ -33,25 +33,26 @@ namespace PellaLio.Tests
         {
             db.Exec("INSERT INTO dmban(maban, trangthai) VALUES(N'" + soban + "', '1')");
             db.Exec("INSERT INTO hoa_don(soban, TRANGTHAIHOADON) VALUES(N'" + soban + "', N'Chưa thanh toán')");
+            db.Exec("INSERT INTO tblsobandathem(soban, communename, trangthai) VALUES(N'" + soban + "', N'', 1)");
         }
 
         [Fact]
         public void FreeTableOpensNewOrderFormAndSavingWritesTheOrder()
         {
-            db.Exec("INSERT INTO dmban(maban) VALUES(N'214')");
+            db.Exec("INSERT INTO dmban(maban) VALUES(N'104')");
             using (frmdanhsachban_old map = new frmdanhsachban_old { taikhoan_danhsachban = "admin" })
             {
                 map.Show();
-                Button button = Get<Button>(map, "TableButton214");
+                Button button = Get<Button>(map, "TableButton104");
                 string table = null;
                 UiDriver.Run(button.PerformClick, onForm: f =>
                 {
                     table = Get<ComboBox>(f, "cmbban").Text;
                     Get<Button>(f, "btnluu").PerformClick();
                 });
-                Assert.Equal("214", table);
-                Assert.Equal(1, OpenBills("214"));
-                Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'214'"));
+                Assert.Equal("104", table);
+                Assert.Equal(1, OpenBills("104"));
+                Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'104'"));
                 Assert.Equal(Color.Orange.ToArgb(), button.BackColor.ToArgb());
             }
         }
@@ -59,14 +60,14 @@ namespace PellaLio.Tests
         [Fact]
         public void TableWithOpenOrderOpensEditForm()
         {
-            OpenOrder("215");
+            OpenOrder("105");
             using (frmdanhsachban_old map = new frmdanhsachban_old { taikhoan_danhsachban = "admin" })
             {
                 map.Show();
                 Form opened = null;
-                UiDriver.Run(Get<Button>(map, "TableButton215").PerformClick, onForm: f => { opened = f; f.Close(); });
+                UiDriver.Run(Get<Button>(map, "TableButton105").PerformClick, onForm: f => { opened = f; f.Close(); });
                 Assert.IsType<frmdatban_cashier_sua_main>(opened);
-                Assert.Equal("215", ((frmdatban_cashier_sua_main)opened).soban);
+                Assert.Equal("105", ((frmdatban_cashier_sua_main)opened).soban);
             }
         }
 
