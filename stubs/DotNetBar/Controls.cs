@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: buttons, labels, text boxes and panels
-// as thin subclasses of the Windows Forms controls.
+// Stand-in for DevComponents DotNetBar, written for PellaLio from its calls: controls as thin Windows Forms subclasses.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -57,25 +56,23 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CheckBoxX : CheckBox
     {
-        eCheckBoxStyle checkBoxStyle;
-
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
         /// <summary>"Y" when checked, "N" when not, as in the real control's defaults.</summary>
         public object CheckValue { get => Checked ? "Y" : "N"; set => Checked = Equals(value, "Y"); }
 
         /// <summary>With RadioButton, checking one box unchecks its RadioButton-style siblings.</summary>
-        public eCheckBoxStyle CheckBoxStyle { get => checkBoxStyle; set { checkBoxStyle = value; AutoCheck = true; } }
+        public eCheckBoxStyle CheckBoxStyle { get; set; }
 
         protected override void OnClick(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked) { AutoCheck = false; base.OnClick(e); AutoCheck = true; return; }
             base.OnClick(e);
         }
 
         protected override void OnCheckedChanged(System.EventArgs e)
         {
-            if (checkBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
+            if (CheckBoxStyle == eCheckBoxStyle.RadioButton && Checked && Parent != null)
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckBoxX x && x.CheckBoxStyle == eCheckBoxStyle.RadioButton) x.Checked = false;
             base.OnCheckedChanged(e);
@@ -164,6 +161,8 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CircularProgress : Control
     {
+        public CircularProgress() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color ProgressColor { get; set; }
         public eDotNetBarStyle Style { get; set; }
@@ -175,7 +174,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         int value;
 
-        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        public RatingStar() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true); }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color TextColor { get; set; }
