@@ -78,9 +78,9 @@ namespace PellaLio.Tests
             db.Exec("INSERT INTO dmban(maban, ghedat) VALUES(N'T2', 4)");
             using (frmdanhsachban_telrizo map = new frmdanhsachban_telrizo())
             {
-                UiDriver.Run(() =>
+                map.Show();
+                var messages = UiDriver.Run(() =>
                 {
-                    map.Show();
                     Button ready = Get<Button>(map, "btnchuyenban");
                     for (int i = 0; i < 600 && !ready.Enabled; i++)
                     {
@@ -88,6 +88,7 @@ namespace PellaLio.Tests
                         System.Threading.Thread.Sleep(20);
                     }
                 });
+                Assert.Empty(messages);
                 Control pnban = map.Controls.Find("pnban", true)[0];
                 Assert.Equal(Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dmban")), pnban.Controls.OfType<Button>().Count());
                 Assert.Equal(Color.Yellow.ToArgb(), pnban.Controls["T2"].BackColor.ToArgb());
