@@ -2,7 +2,7 @@ using System;
 
 namespace CauHinhSerVer_version2
 {
-    public static class clsConvert
+    public static partial class clsConvert
     {
         public static string To_string(object value)
         {
