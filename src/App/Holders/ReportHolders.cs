@@ -1,26 +1,9 @@
 using System.ComponentModel;
 using CrystalDecisions.CrystalReports.Engine;
-using PellaLio.Admin;
 
 namespace App.Holders
 {
     // Wrappers used by the Crystal report classes and the report printing code.
-
-    internal static class StaticHolder270
-    {
-        internal static CrystalReportBAOCAOQUAY CreateBaoCaoQuayReport()
-        {
-            return new CrystalReportBAOCAOQUAY();
-        }
-    }
-
-    internal static class StaticHolder232
-    {
-        internal static CrystalReport_phieuno_kh CreatePhieuNoKhReport()
-        {
-            return new CrystalReport_phieuno_kh();
-        }
-    }
 
     internal static class SingletonHolder129
     {
