@@ -219,5 +219,79 @@ namespace PellaLio.Admin
             // always released.
             base.Dispose(disposing);
         }
+
+        /// <summary>The connection helper the split and save code uses (the one built above).</summary>
+        private CauHinhSerVer_version2.ConnectionHelper connection { get { return cls_kn; } }
+        private SqlConnection firstConnection;
+        private SqlConnection paymentConnection;
+        private SqlConnection tableConnection;
+        private SqlCommand firstCommand;
+        private SqlCommand paymentCommand;
+        private SqlCommand tableCommand;
+        private bool isLoaded;
+        private bool isDirty;
+
+        private void frmdatban_cashier_tachban_Load(object sender, EventArgs e)
+        {
+            dt_server = App.Holders.DateProvider2.GetServerDateTime(connection);
+            System.Data.DataTable tables = Query("select maban from dmban where maban <> @ban order by maban");
+            foreach (System.Data.DataRow row in tables.Rows)
+            {
+                cmb_bantach.Items.Add(row["maban"].ToString());
+            }
+            ReloadAfterSave();
+        }
+
+        /// <summary>Lists the lines of the table's order: the cart lines of the groups whose header names the table (sttnhom).</summary>
+        private void ReloadAfterSave()
+        {
+            gridItems.DataSource = Query("select masp as ma, makhuyenmaichitiet, tenhang as TenHang, sl_order as sl_mua, donvitinh, giaban as gia_ban,"
+                + " thanhtien as tong, thue, hesotiente, nguoinhanhang as nguoinhap, id from table_holo_cart"
+                + " where sttnhom in (select manhom from tbl_datban_chitiet where sttnhom = @ban) order by id");
+        }
+
+        private System.Data.DataTable Query(string sql)
+        {
+            using (SqlConnection con = connection.GetConnection())
+            using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@ban", cmbban.Text);
+                System.Data.DataTable dt = new System.Data.DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        private string ValidateInput()
+        {
+            string st = "";
+            if (txtmadatban.Text == "")
+            {
+                st = st + "- Chưa có mã đặt bàn.\n";
+            }
+            return st;
+        }
+
+        /// <summary>Prints the listed lines of the order on the printer print_name (the default printer when unset).</summary>
+        private void PrintInvoice(string madatban)
+        {
+            PrintDocument document = new PrintDocument();
+            if (print_name != null)
+            {
+                document.PrinterSettings.PrinterName = print_name;
+            }
+            document.PrintPage += (s, ev) =>
+            {
+                System.Drawing.Font font = new System.Drawing.Font("Arial", 9);
+                float y = 10;
+                ev.Graphics.DrawString("Hóa đơn " + madatban + " - bàn " + cmbban.Text, font, System.Drawing.Brushes.Black, 10, y);
+                foreach (DataGridViewRow row in gridItems.Rows)
+                {
+                    y += 16;
+                    ev.Graphics.DrawString(row.Cells["TenHang"].Value + "  x" + row.Cells["sl_mua"].Value + "  " + row.Cells["tong"].Value, font, System.Drawing.Brushes.Black, 10, y);
+                }
+            };
+            document.Print();
+        }
     }
 }

@@ -13,5 +13,11 @@ namespace CauHinhSerVer_version2
         {
             return Convert.ToInt32(value);
         }
+
+        /// <summary>A new code made from the current time, to the millisecond (e.g. an invoice or split-group code).</summary>
+        public static string gantime(System.Windows.Forms.Form form)
+        {
+            return DateTime.Now.ToString("yyyyMMddHHmmssfff");
+        }
     }
 }
