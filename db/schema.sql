@@ -168,8 +168,8 @@ CREATE TABLE tblSanPhamCho (
     ttkho NVARCHAR(10) NULL
 );
 
--- frmdatban_cashier_tachban (.3): a split table's header; dates are sent as 'dd/MM/yyyy' text.
--- Slip for others: the INSERT at frmdatban_cashier_tachban.3.cs:41 lists 10 columns and sends 13 values.
+-- frmdatban_cashier_tachban (.3): a split table's header; dates are sent as 'dd/MM/yyyy' text. manhom is the group code
+-- (the lines' table_holo_cart.sttnhom), sttnhom the table the group belongs to.
 CREATE TABLE tbl_datban_chitiet (
     manhom NVARCHAR(50) NULL,
     sttnhom NVARCHAR(50) NULL,
@@ -178,19 +178,19 @@ CREATE TABLE tbl_datban_chitiet (
     manguoilap NVARCHAR(50) NULL,
     pave NVARCHAR(50) NULL,
     nguoidat NVARCHAR(100) NULL,
-    maban NVARCHAR(20) NULL,
+    maban NVARCHAR(100) NULL,
     username NVARCHAR(50) NULL,
     manhomban NVARCHAR(500) NULL
 );
 
 -- frmdatban_cashier_tachban (.3): order lines; a line is deleted by id.
--- Slip for others: the INSERT at frmdatban_cashier_tachban.3.cs:85 lists 21 columns and sends 16 values.
 CREATE TABLE table_holo_cart (
     id INT IDENTITY(1,1) PRIMARY KEY,
     masp NVARCHAR(50) NULL,
     makhuyenmaichitiet NVARCHAR(50) NULL,
     magiamgiatheohoadon NVARCHAR(50) NULL,
     sttnhom NVARCHAR(50) NULL,
+    tenhang NVARCHAR(200) NULL,
     sl_order FLOAT NULL,
     donvitinh NVARCHAR(50) NULL,
     giaban DECIMAL(18,2) NULL,
@@ -729,13 +729,17 @@ GO
 
 -- ===== stored procedures =====
 
--- frmdatban_cashier_tachban: returns the temporary (held) bills of the target table; any row blocks the split.
+-- frmdatban_cashier_tachban: returns the temporary (held) bills of the target table, or one row when the target is no
+-- table (none chosen); any row blocks the split.
 CREATE PROCEDURE sp_tao_hoadon_tam_thoi
     @madatban NVARCHAR(50)
 AS
 BEGIN
     SET NOCOUNT ON;
-    SELECT mahd, maban, ngaytao FROM tamhoadon WHERE maban = @madatban OR mahd = @madatban;
+    IF NOT EXISTS (SELECT 1 FROM dmban WHERE maban = @madatban)
+        SELECT N'' AS mahd, @madatban AS maban, NULL AS ngaytao;
+    ELSE
+        SELECT mahd, maban, ngaytao FROM tamhoadon WHERE maban = @madatban OR mahd = @madatban;
 END
 GO
 

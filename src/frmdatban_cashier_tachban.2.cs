@@ -143,7 +143,7 @@ namespace PellaLio.Admin
 
                 transaction.Commit();
                 ReloadAfterSave();
-                int copy = 1;
+                int copy = 0;
 
                 for (; copy < print_number; copy++)
                 {

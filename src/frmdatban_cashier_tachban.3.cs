@@ -40,13 +40,10 @@ namespace PellaLio.Admin
                 // means moving the matching value as well.
                 string truvanthaotac_bantach = "insert into tbl_datban_chitiet(manhom,sttnhom,ngaybat,ngaydat,manguoilap,pave,nguoidat,maban,username,manhomban)values('";
                 truvanthaotac_bantach += session.ToString();
-                truvanthaotac_bantach += "','" + EscapeSql(txtmakh.Text);
-                truvanthaotac_bantach += "','" + EscapeSql(txtmanv.Text);
                 truvanthaotac_bantach += "','" + EscapeSql(cmb_bantach.Text) + "'";
-                truvanthaotac_bantach += ",N'" + EscapeSql(txtsonguoi.Text);
                 // Dates are written as dd/MM/yyyy text, so the column type or server date format
                 // must accept that layout.
-                truvanthaotac_bantach += "','" + dt_ngaylap.Value.ToString("dd/MM/yyyy");
+                truvanthaotac_bantach += ",'" + dt_ngaylap.Value.ToString("dd/MM/yyyy");
                 truvanthaotac_bantach += "','" + dt_server.ToString("dd/MM/yyyy") + "'";
                 truvanthaotac_bantach += ",N'" + EscapeSql(txtmanv.Text);
                 truvanthaotac_bantach += "','" + EscapeSql(txtmanv.Text);
@@ -82,7 +79,7 @@ namespace PellaLio.Admin
                             // Each ticked row is copied under the new session code before the
                             // originals are deleted below. If a copy fails partway, the earlier
                             // inserts stay because no transaction is used.
-                            string truyvanthaotac = "insert into table_holo_cart([masp],[makhuyenmaichitiet],[magiamgiatheohoadon],[sttnhom],[sl_order],[donvitinh],[giaban],[thanhtien],[thue],[hesotiente],[hesothue],[chietkhautheomathang],[taikho],[soluongtaikho],[nguoinhanhang],[pavexuatkhotheomathang],[ngayxuatkhotungmathang],[gioxuatkhotungmathang],[nguoixuatkhotungmathang],[madathang],[claim])values('";
+                            string truyvanthaotac = "insert into table_holo_cart([sttnhom],[masp],[makhuyenmaichitiet],[tenhang],[sl_order],[donvitinh],[giaban],[thanhtien],[thue],[hesotiente],[pavexuatkhotheomathang],[nguoixuatkhotungmathang],[taikho],[gioxuatkhotungmathang],[ngayxuatkhotungmathang],[nguoinhanhang])values('";
                             truyvanthaotac += session;
                             truyvanthaotac += "','" + EscapeSql(masp);
                             truyvanthaotac += "','" + EscapeSql(makhot);

@@ -20,8 +20,6 @@ namespace PellaLio.Admin
             this.cmbban = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.txtmadatban = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.cmb_bantach = new DevComponents.DotNetBar.Controls.ComboBoxEx();
-            this.txtsonguoi = new DevComponents.DotNetBar.Controls.TextBoxX();
-            this.txtmakh = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtmanv = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txthotennv = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.reservationNoteBox = new DevComponents.DotNetBar.Controls.TextBoxX();
@@ -81,32 +79,6 @@ namespace PellaLio.Admin
             this.cmb_bantach.Size = new System.Drawing.Size(180, 20);
             this.cmb_bantach.TabIndex = 2;
             this.Controls.Add(this.cmb_bantach);
-            // 
-            // txtsonguoi
-            // 
-            Label lbl_txtsonguoi = new Label();
-            lbl_txtsonguoi.Location = new System.Drawing.Point(342, 41);
-            lbl_txtsonguoi.Size = new System.Drawing.Size(130, 20);
-            lbl_txtsonguoi.Text = "Số người";
-            this.Controls.Add(lbl_txtsonguoi);
-            this.txtsonguoi.Location = new System.Drawing.Point(477, 38);
-            this.txtsonguoi.Name = "txtsonguoi";
-            this.txtsonguoi.Size = new System.Drawing.Size(180, 20);
-            this.txtsonguoi.TabIndex = 3;
-            this.Controls.Add(this.txtsonguoi);
-            // 
-            // txtmakh
-            // 
-            Label lbl_txtmakh = new Label();
-            lbl_txtmakh.Location = new System.Drawing.Point(12, 67);
-            lbl_txtmakh.Size = new System.Drawing.Size(130, 20);
-            lbl_txtmakh.Text = "Mã khách hàng";
-            this.Controls.Add(lbl_txtmakh);
-            this.txtmakh.Location = new System.Drawing.Point(147, 64);
-            this.txtmakh.Name = "txtmakh";
-            this.txtmakh.Size = new System.Drawing.Size(180, 20);
-            this.txtmakh.TabIndex = 4;
-            this.Controls.Add(this.txtmakh);
             // 
             // txtmanv
             // 
