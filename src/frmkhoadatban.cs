@@ -51,11 +51,13 @@ namespace PellaLio.Admin
         }
 
         /// <summary>
-        /// This handler only shows a message and never calls btnThoat_Click.
+        /// Shows the message, runs btnThoat_Click and closes the borderless form.
         /// </summary>
         private void btnThoat_Click_1(object sender, EventArgs e)
         {
             DialogResult rs = MessageBox.Show("Tạm thời ngưng dịch vụ !");
+            btnThoat_Click();
+            Close();
         }
     }
 }

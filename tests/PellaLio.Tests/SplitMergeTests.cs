@@ -75,5 +75,38 @@ namespace PellaLio.Tests
             Assert.Equal(1, CartLines(from));
             form.Close();
         }
+
+        [Fact]
+        public void MergeCopiesTheTickedRecordsOfTheFirstTableToTheSecond()
+        {
+            string first = "Q1" + Guid.NewGuid().ToString("N").Substring(0, 6), second = "Q2" + first;
+            foreach (string record in new[] { "LS1", "LS2" })
+                db.Exec("INSERT INTO tta_tochuc_lylich(tl_quoc_hieu, tl_to_chuc, ten_to, ma_lso, trang_thai) VALUES(N'" + first + "', N'O" + first + "', N'Tổ 1', N'" + record + "', 1)");
+            db.Exec("INSERT INTO tta_tochuc_lylich(tl_quoc_hieu, tl_to_chuc, ten_to, ma_lso) VALUES(N'" + second + "', N'O" + second + "', N'Tổ 2', N'LS3')");
+            frmdatban_gopban_confims form = new frmdatban_gopban_confims { banthunhat = first, banthuhai = second };
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(2, Reflect.Get<DataGridViewX>(form, "dgv_tlso").Rows.Count);
+            List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "btn_thoat").PerformClick());
+            Assert.Empty(messages);
+            Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_ly_lich_to_chuc_doan_the WHERE tl_to_chuc = N'O" + second + "' AND ma_lso IN (N'LS1', N'LS2')")));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT trang_thai FROM tta_tochuc_lylich WHERE tl_to_chuc = N'O" + second + "'")));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_tochuc_lylich WHERE tl_quoc_hieu = N'" + first + "'")));
+        }
+
+        [Fact]
+        public void LockExitButtonDeactivatesTheContractAndCloses()
+        {
+            db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD1', NULL, 1)");
+            int parent = Convert.ToInt32(db.Scalar("SELECT MAX(IDhopDong) FROM HopDong_KhoaDat_BenhVien"));
+            db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD1', " + parent + ", 1)");
+            frmkhoadatban form = new frmkhoadatban();
+            form.Show();
+            List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "btnThoat").PerformClick());
+            Assert.Single(messages);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE IDhopDong = " + parent)));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE parent_id = " + parent)));
+            Assert.True(form.IsDisposed);
+        }
     }
 }
