@@ -108,5 +108,32 @@ namespace PellaLio.Tests
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE parent_id = " + parent)));
             Assert.True(form.IsDisposed);
         }
+
+        /// <summary>Splitting one dish itself runs on hidden SQL (see README); the order screen opens it with the chosen line.</summary>
+        [Fact]
+        public void OrderScreenOpensSplitByDishWithTheChosenLine()
+        {
+            string table = NewTable();
+            db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'D" + table + "', N'Phở bò', N'Tô')");
+            db.Exec("INSERT INTO hoa_don(soban, TRANGTHAIHOADON) VALUES(N'" + table + "', N'Chưa thanh toán')");
+            string order = Convert.ToString(db.Scalar("SELECT MAX(mahd) FROM hoa_don WHERE soban = N'" + table + "'"));
+            db.Exec("INSERT INTO tbl_datban_monan(madatban, mamonan, soluong, dongia, phantramvat, tinhvat, phantram_pv, tinhpv, thanhtienchuathue, thanhtien) "
+                + "VALUES(N'" + order + "', N'D" + table + "', 3, 1000, 0, 0, 0, 0, 3000, 3000)");
+            frmdatban_cashier_sua_main form = frmdatban_cashier_sua_main.CreateNewInstance();
+            form.soban = table;
+            form.Show();
+            DataGridViewX grid = Reflect.Get<DataGridViewX>(form, "dataGrid");
+            grid.CurrentCell = grid.Rows[0].Cells["ColumnTenMonAn"];
+            frmdatban_tachtungmon opened = null;
+            UiDriver.Run(() => Reflect.Get<ToolStripMenuItem>(form, "mnuTachMon").PerformClick(), onForm: f =>
+            {
+                opened = (frmdatban_tachtungmon)f;
+                f.Close();
+            });
+            Assert.Equal(order, opened.txtdatban.Text);
+            Assert.Equal("D" + table, opened.txtmamonan.Text);
+            Assert.Equal("3", opened.txtsoluong.Text);
+            form.Close();
+        }
     }
 }
