@@ -205,7 +205,7 @@ namespace PellaLio.Admin
                                 double payWithExtra = ConstantTable.sen(194752);
                                 payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(194760));
                                 InsertDebtWithStaffGuarantor(ref remainingDebt, transaction);
-                                UpdateInvoice(ref payAmount, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
+                                UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
                                 ReleaseTable(transaction);
                                 ReleaseBooking(transaction);
                                 double paymentTotal = ParseAmount(TextReader.GetText(txttongtienkhachtra), 194968);
@@ -227,7 +227,7 @@ namespace PellaLio.Admin
                                 double payWithExtra = ConstantTable.sen(195080);
                                 payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(195088));
                                 InsertDebtWithCustomerGuarantor(ref remainingDebt, transaction);
-                                UpdateInvoice(ref payAmount, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
+                                UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
                                 ReleaseTable(transaction);
                                 ReleaseBooking(transaction);
                                 double paymentTotal = ParseAmount(TextReader.GetText(txttongtienkhachtra), 195320);

@@ -36,7 +36,7 @@ namespace PellaLio.Admin
                 //truy vấn lấy thông tin chương trình 
                 String sqlselect = "SELECT * FROM CHUONGTRINH_INBILL ";
 
-                sqlselect += "WHERE CHUONGTRINH.TINHTRANG = 1 ";
+                sqlselect += "WHERE CHUONGTRINH_INBILL.TINHTRANG = 1 ";
                 DataTable dt = clsKetNoi.DataTable(sqlselect);
 
                 // NẠP DỮ LIỆU VÀO DATAGRIDVIEWX
@@ -131,7 +131,7 @@ namespace PellaLio.Admin
                         // and logged and the loop moves on to the next.
                         try
                         {
-                            String sqlupdate = "Update [CHUONGTRINH_INBILL] set [TINHTRANG] = '" +
+                            String sqlupdate = "Update [CHUONGTRINH_INBILL] set [TINHTRANG] = 0 where [ID] = '" +
                             Convert.ToString(dataGridViewX_chuongtrinh.SelectedRows[i].Cells[0].Value).Replace("'", "''")
                             + "'";
                             clsKetNoi.UPDATE_DELETE(sqlupdate);

@@ -83,7 +83,7 @@ namespace PellaLio.Admin
             this.ManagerCodeBox.ReadOnly = true;
             this.ManagerCodeBox.Size = new System.Drawing.Size(238, 20);
             this.ManagerCodeBox.TabIndex = 2;
-            this.ManagerCodeBox.TextChanged += new System.EventHandler(this.MoveScreengiamtru);
+            this.ManagerCodeBox.Click += new System.EventHandler(this.MoveScreengiamtru);
             //
             // panelEx2
             //
@@ -285,7 +285,7 @@ namespace PellaLio.Admin
             this.panelEx1.Controls.Add(this.labelX12);
             this.panelEx1.Controls.Add(this.labelX1);
             this.panelEx1.Controls.Add(this.labelX13);
-            this.panelEx1.Controls.Add(this.lbldispla);
+            this.panelEx2.Controls.Add(this.lbldispla);
             this.panelEx1.Controls.Add(this.txtmanv);
             this.panelEx1.DisabledBackColor = System.Drawing.Color.Empty;
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -484,7 +484,7 @@ namespace PellaLio.Admin
                         myCommand.Parameters.AddWithValue("@datban", txtdatban.Text);
                         int retupdatedatban = myCommand.ExecuteNonQuery();
 
-                        String m_sql_ban = "select * from Phonguser where sopp = @soban";
+                        String m_sql_ban = "update dmban set trangthai = '0' where maban = @soban";
                         myCommand = new SqlCommand(m_sql_ban, myConnection, myTrans);
                         myCommand.Parameters.AddWithValue("@soban", txtsoban.Text);
                         int retupdatephong = myCommand.ExecuteNonQuery();
@@ -501,7 +501,7 @@ namespace PellaLio.Admin
                         myCommand.Parameters.AddWithValue("@datban", txtdatban.Text);
                         int retdelphong = myCommand.ExecuteNonQuery();
 
-                        String m_sql_ban = "select * from Phonguser where sopp = @soban";
+                        String m_sql_ban = "update dmban set trangthai = '0' where maban = @soban";
                         myCommand = new SqlCommand(m_sql_ban, myConnection, myTrans);
                         myCommand.Parameters.AddWithValue("@soban", txtsoban.Text);
                         int retupdatephong = myCommand.ExecuteNonQuery();
@@ -521,7 +521,7 @@ namespace PellaLio.Admin
                         myCommand.Parameters.AddWithValue("@datban", txtdatban.Text);
                         int retdelphong = myCommand.ExecuteNonQuery();
 
-                        String m_sql_ban = "select * from Phonguser where sopp = @soban";
+                        String m_sql_ban = "update dmban set trangthai = '0' where maban = @soban";
                         myCommand = new SqlCommand(m_sql_ban, myConnection, myTrans);
                         myCommand.Parameters.AddWithValue("@soban", txtsoban.Text);
                         int retupdatephong = myCommand.ExecuteNonQuery();

@@ -4,7 +4,7 @@ namespace PellaLio.Admin
     {
         public frmhoadon_dieuchinh_huybill()
         {
-            // Wires ManagerCodeBox.TextChanged, so any later text change opens the staff search.
+            // Wires ManagerCodeBox.Click, so a click on the manager code opens the staff search.
             InitializeComponent();
         }
     }
