@@ -80,6 +80,7 @@ namespace PellaLio.Admin
             this.btnXacNhan = new DevComponents.DotNetBar.ButtonX();
             this.btnNuocChuaBep = new DevComponents.DotNetBar.ButtonX();
             this.btnLamMoi = new DevComponents.DotNetBar.ButtonX();
+            this.btnThanhToanHD = new DevComponents.DotNetBar.ButtonX();
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
             this.gridContextMenu.SuspendLayout();
             this.SuspendLayout();
@@ -383,9 +384,18 @@ namespace PellaLio.Admin
             this.btnLamMoi.Text = "Làm mới";
             this.btnLamMoi.Click += new System.EventHandler(this.RefreshButton_Click);
             // 
+            // btnThanhToanHD
+            // 
+            this.btnThanhToanHD.Location = new System.Drawing.Point(662, 486);
+            this.btnThanhToanHD.Name = "btnThanhToanHD";
+            this.btnThanhToanHD.Size = new System.Drawing.Size(122, 30);
+            this.btnThanhToanHD.TabIndex = 27;
+            this.btnThanhToanHD.Text = "Thanh toán";
+            this.btnThanhToanHD.Click += new System.EventHandler(this.btnThanhToanHD_Click);
+            // 
             // frmdatban_cashier_sua_main
             // 
-            this.ClientSize = new System.Drawing.Size(800, 492);
+            this.ClientSize = new System.Drawing.Size(800, 528);
             this.Controls.Add(this.dataGrid);
             this.Controls.Add(this.lblban);
             this.Controls.Add(this.cmbban);
@@ -418,6 +428,7 @@ namespace PellaLio.Admin
             this.Controls.Add(this.btnXacNhan);
             this.Controls.Add(this.btnNuocChuaBep);
             this.Controls.Add(this.btnLamMoi);
+            this.Controls.Add(this.btnThanhToanHD);
             this.KeyPreview = true;
             this.Name = "frmdatban_cashier_sua_main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -475,6 +486,19 @@ namespace PellaLio.Admin
         private DevComponents.DotNetBar.ButtonX btnXacNhan;
         private DevComponents.DotNetBar.ButtonX btnNuocChuaBep;
         private DevComponents.DotNetBar.ButtonX btnLamMoi;
+        private DevComponents.DotNetBar.ButtonX btnThanhToanHD;
+
+        /// <summary>Opens the payment of this order: booking, table, cashier and the amount the customer pays.</summary>
+        private void btnThanhToanHD_Click(object sender, EventArgs e)
+        {
+            frmdatban_thanhtoan_cashier frm = new frmdatban_thanhtoan_cashier();
+            frm.txtmadatban.Text = txtmadatban.Text;
+            frm.txtsoban.Text = cmbban.Text;
+            frm.txtthungan.Text = USER;
+            frm.txttongtienkhachtra.Text = txttong_khachtra.Text;
+            frm.ShowDialog();
+            Lien_Ket();
+        }
         private void OpenEditDialogClick(object sender, EventArgs e)
         {
             string sMaDatBan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaDatBan"].Value.ToString();
