@@ -78,9 +78,10 @@ namespace PellaLio.Tests
                 Set(form, "txtVioTri", "CF");
                 Set(form, "txtGIAVON", "10000");
                 Set(form, "txtGIABAN", "25000");
+                int before = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon"));
 
                 Assert.Single(Click(form, "buttonXADD"));
-                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                Assert.Equal(before, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
 
                 Set(form, "txtTENTHUCDON", "Cà phê sữa");
                 Set(form, "txtVioTri", "CF");
@@ -94,7 +95,7 @@ namespace PellaLio.Tests
                 Set(form, "txtTENTHUCDON", "Trà");
                 Assert.Empty(Click(form, "buttonXHUY"));
                 Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
-                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                Assert.Equal(before + 1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
             }
         }
 
