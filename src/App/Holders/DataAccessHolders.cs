@@ -267,4 +267,13 @@ namespace App.Holders
             return rows.Count;
         }
     }
+
+    internal static class em
+    {
+        // Same query wrapper as SingletonHolder446.mpa, under the name frmbaocao_quay_cas_time uses.
+        internal static DataTable mpa(ConnectionHelper helper, string sql)
+        {
+            return helper.GetDataTable(sql);
+        }
+    }
 }
