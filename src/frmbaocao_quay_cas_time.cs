@@ -386,8 +386,9 @@ namespace PellaLio.Admin
             {
                 SaveAndPrintReport();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DialogResult result2 = MessageBox.Show(ExceptionFormatter.Get(ex), ResourceStrings.GetString2(767));
             }
         }
 
@@ -475,7 +476,7 @@ namespace PellaLio.Admin
                 if (cn.State != ConnectionState.Closed)
                 {
                     cn.Close();
-                    cmd.Dispose();
+                    cmd?.Dispose();
                 }
             }
         }

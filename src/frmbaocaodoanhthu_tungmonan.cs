@@ -433,9 +433,8 @@ namespace PellaLio.Admin
                     if (rowgridele is GridRow)
                     {
                         GridRow r = (GridRow)rowgridele;
-                        // Each detail ThanhTien is rounded to a whole number before summing, and
-                        // this sum is written into the parent's TongSoLuong, not a count of items.
-                        totalOrderSale += Math.Round(Convert.ToDouble(Convert.ToString(r.Cells["ThanhTien"].Value)), 0);
+                        // The detail quantities are summed into the parent's TongSoLuong.
+                        totalOrderSale += Convert.ToDouble(Convert.ToString(r.Cells["SoLuong"].Value));
                     }
                 }
                 // Assumes the panel is a nested child panel, because the cast fails if the grid
@@ -445,7 +444,7 @@ namespace PellaLio.Admin
                 parentRow.Cells["TongSoLuong"].Value = string.Format("{0}", totalOrderSale.ToString());
                 double totalOrderSaler = Convert.ToDouble(Convert.ToString(parentRow.Cells["DonGiaBan"].Value));
                 // Reads back the string that was just written, so TongThanhTien = DonGiaBan ×
-                // summed ThanhTien. Example: 50000 × 3 = 150000.
+                // summed SoLuong. Example: 50000 × 3 = 150000.
                 double totalOrderSaleA = Convert.ToDouble(Convert.ToString(parentRow.Cells["TongSoLuong"].Value));
                 double totalRevenue = totalOrderSaler * totalOrderSaleA;
                 parentRow.Cells["TongThanhTien"].Value = totalRevenue.ToString();
@@ -536,7 +535,7 @@ namespace PellaLio.Admin
                 DataTable newDtBA = dtBA.Copy();
                 ds.Tables.Add(newDtBA);
                 newDtBA.TableName = "BanHangCT";
-                newDtBA.Columns.Add(new DataColumn("DonGia", typeof(double)));
+                if (!newDtBA.Columns.Contains("DonGia")) newDtBA.Columns.Add(new DataColumn("DonGia", typeof(double)));
                 newDtBA.Columns.Add(new DataColumn("ThanhTien", typeof(double)));
                 // Runs one query per detail row, so the load time grows with the whole
                 // BanHangChiTiet table, because the detail query has no date filter.
@@ -611,7 +610,7 @@ namespace PellaLio.Admin
             {
                 // The header is comma separated while the data rows use '|'. Each record is closed
                 // with "END" and no separator before it.
-                string header = "MaMatHang,ThanhTien,MonAn,DonGia,SoLuong,,,";
+                string header = "MaMatHang,MonAn,HienThi,DonGia,CostDetailID,BanHangCTID,SoLuong,ThanhTien";
                 header += "END";
                 bool check = excel.Excel_Insert(header);
                 GridPanel panel = superGridControl1.PrimaryGrid;

@@ -127,7 +127,7 @@ namespace PellaLio.Admin
             this.cbotiendo.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cbotiendo.TabIndex = 42;
             this.cbotiendo.Text = "order tiền";
-            this.cbotiendo.Visible = false;
+            this.cbotiendo.Visible = true;
             // 
             // cbopa
             // 
@@ -223,7 +223,7 @@ namespace PellaLio.Admin
             this.datedenngay.Size = new System.Drawing.Size(136, 21);
             this.datedenngay.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.datedenngay.TabIndex = 7;
-            this.datedenngay.Visible = false;
+            this.datedenngay.Visible = true;
             // 
             // datetungay
             // 
@@ -274,7 +274,7 @@ namespace PellaLio.Admin
             this.datetungay.Size = new System.Drawing.Size(136, 21);
             this.datetungay.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.datetungay.TabIndex = 6;
-            this.datetungay.Visible = false;
+            this.datetungay.Visible = true;
             // 
             // datengay
             // 

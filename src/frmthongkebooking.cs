@@ -35,8 +35,8 @@ namespace PellaLio.Admin
                 string lenhsreach = "select buubi as mg,bubi as mnv from tbbut  order by bubi asc";
                 DataTable dt = m_clsKetNoi.ReturnDataTable(lenhsreach);
                 cboguong.DataSource = dt;
-                cboguong.DisplayMember = "--advanced--";
-                cboguong.ValueMember = "ma";
+                cboguong.DisplayMember = "mg";
+                cboguong.ValueMember = "mnv";
             }
             catch (Exception ex)
             {
@@ -171,10 +171,9 @@ namespace PellaLio.Admin
             }
         }
         /// <summary>
-        /// Adds up the grid cells at column indexes 1, 2 and 3 over every row into the total,
-        /// arrived and not-yet-arrived boxes. For example, rows with 2 and 3 in column 1 give a
-        /// total of 5. A cell that cannot be converted to a number stops the loop with a message,
-        /// and the boxes keep the values summed up to that row.
+        /// Counts the listed bookings into the total, arrived and not-yet-arrived boxes: a row with a
+        /// room name (column 1) is a booking, and it has arrived when the customer's day (column 2)
+        /// is set.
         /// </summary>
         private void tinhtong()
         {
@@ -189,11 +188,11 @@ namespace PellaLio.Admin
                 {
                     for (int i = 0; i < sodong; i++)
                     {
-                        tong += Convert.ToDouble(grcleaningstatus.Rows[i].Cells[1].Value);
+                        tong += Convert.ToString(grcleaningstatus.Rows[i].Cells[1].Value) != "" ? 1 : 0;
                         txttong.Text = tong.ToString();
-                        daden += Convert.ToDouble(grcleaningstatus.Rows[i].Cells[2].Value);
+                        daden += Convert.ToString(grcleaningstatus.Rows[i].Cells[2].Value) != "" ? 1 : 0;
                         txtdaden.Text = daden.ToString();
-                        chuaden += Convert.ToDouble(grcleaningstatus.Rows[i].Cells[3].Value);
+                        chuaden += Convert.ToString(grcleaningstatus.Rows[i].Cells[2].Value) == "" ? 1 : 0;
                         txtchuaden.Text = chuaden.ToString();
                     }
                 }
