@@ -1035,7 +1035,13 @@ sealed class Translator
                 case K.Raw: Put(x.Text); break;
                 case K.Num: Put(x.Text); break;
                 case K.Str: Put(Literal(j)); break;
-                case K.Var: Put(Variable(x.Text)); break;
+                case K.Var:
+                    {
+                        // a text variable set into or compared with a date column is read as a date, as SQL Server does
+                        var c = ctx.HasVariable(x.Text) && ctx.Variable(x.Text) is { IsString: true } ? LiteralContext(j) : null;
+                        Put(c is { IsDate: true } ? $"tds_dt({Variable(x.Text)}, '{c.Name}')" : Variable(x.Text));
+                        break;
+                    }
                 case K.Op:
                     switch (x.Text)
                     {
