@@ -68,6 +68,7 @@ namespace PellaLio.Tests
         [Fact]
         public void AddMenuItemStoresItWithItsCodeAndRefusesOneWithNoName()
         {
+            db.Exec("DELETE FROM thucdon");
             db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L9', N'Đồ uống')");
             db.Exec("INSERT INTO THUCDON_NHOM(MA_TD_NHOM, Ten, Hienthi) VALUES(N'Bar', N'Bar', 1)");
             using (frmthucdon_them form = new frmthucdon_them { TAIKHOAN_them = "admin" })
@@ -78,10 +79,9 @@ namespace PellaLio.Tests
                 Set(form, "txtVioTri", "CF");
                 Set(form, "txtGIAVON", "10000");
                 Set(form, "txtGIABAN", "25000");
-                int before = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon"));
 
                 Assert.Single(Click(form, "buttonXADD"));
-                Assert.Equal(before, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
 
                 Set(form, "txtTENTHUCDON", "Cà phê sữa");
                 Set(form, "txtVioTri", "CF");
@@ -95,7 +95,7 @@ namespace PellaLio.Tests
                 Set(form, "txtTENTHUCDON", "Trà");
                 Assert.Empty(Click(form, "buttonXHUY"));
                 Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
-                Assert.Equal(before + 1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
             }
         }
 
