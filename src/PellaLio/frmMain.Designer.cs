@@ -26,6 +26,45 @@ namespace PellaLio
         {
             this.components = new System.ComponentModel.Container();
             this.kso = new System.Windows.Forms.MenuStrip();
+            this.mnuBanHang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHangHoa = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuKhachHang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQuanTri = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBaoCao = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDanhSachBan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSoDoBan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuKhoaDatBan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHoaDonDieuChinh = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGioiHanInLai = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuThemThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGiaiDoan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDatMonTruoc = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLoaiNuocUong = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuThemHangHoa = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNhaCungCap = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBanTruc = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLoaiTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQuaTang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQuaTangKhachHang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMaKhuyenMai = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNhacSinhNhat = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNhanVien = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBanPhimNhom = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTaiKhoan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuThanhPhanNhanSu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDanhMucBan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQuay = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLoaiPhieuThu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQuyTien = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGioiHanKyMoi = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGioQuyDinh = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGioLamViec = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMayIn = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDoanhThuMonAn = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuThongKeBooking = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBaoCaoQuay = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuGiaoDien = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeBlue = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeSilver = new System.Windows.Forms.ToolStripMenuItem();
@@ -56,9 +95,183 @@ namespace PellaLio
             // 
             this.kso.Enabled = false;
             this.kso.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuBanHang,
+            this.mnuThucDon,
+            this.mnuHangHoa,
+            this.mnuKhachHang,
+            this.mnuQuanTri,
+            this.mnuBaoCao,
             this.mnuGiaoDien,
             this.mnuThongBao});
             this.kso.Name = "kso";
+            // 
+            // mnuBanHang
+            // 
+            this.mnuBanHang.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuDanhSachBan,
+            this.mnuSoDoBan,
+            this.mnuKhoaDatBan,
+            this.mnuHoaDonDieuChinh,
+            this.mnuGioiHanInLai});
+            this.mnuBanHang.Name = "mnuBanHang";
+            this.mnuBanHang.Text = "Bán hàng";
+            this.mnuDanhSachBan.Name = "mnuDanhSachBan";
+            this.mnuDanhSachBan.Text = "Danh sách bàn";
+            this.mnuDanhSachBan.Click += new System.EventHandler(this.mnuDanhSachBan_Click);
+            this.mnuSoDoBan.Name = "mnuSoDoBan";
+            this.mnuSoDoBan.Text = "Sơ đồ bàn";
+            this.mnuSoDoBan.Click += new System.EventHandler(this.mnuSoDoBan_Click);
+            this.mnuKhoaDatBan.Name = "mnuKhoaDatBan";
+            this.mnuKhoaDatBan.Text = "Khóa đặt bàn";
+            this.mnuKhoaDatBan.Click += new System.EventHandler(this.mnuKhoaDatBan_Click);
+            this.mnuHoaDonDieuChinh.Name = "mnuHoaDonDieuChinh";
+            this.mnuHoaDonDieuChinh.Text = "Hóa đơn điều chỉnh - Thanh toán";
+            this.mnuHoaDonDieuChinh.Click += new System.EventHandler(this.mnuHoaDonDieuChinh_Click);
+            this.mnuGioiHanInLai.Name = "mnuGioiHanInLai";
+            this.mnuGioiHanInLai.Text = "Giới hạn in lại hóa đơn";
+            this.mnuGioiHanInLai.Click += new System.EventHandler(this.mnuGioiHanInLai_Click);
+            // 
+            // mnuThucDon
+            // 
+            this.mnuThucDon.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuThemThucDon,
+            this.mnuGiaiDoan,
+            this.mnuDatMonTruoc,
+            this.mnuLoaiNuocUong});
+            this.mnuThucDon.Name = "mnuThucDon";
+            this.mnuThucDon.Text = "Thực đơn";
+            this.mnuThemThucDon.Name = "mnuThemThucDon";
+            this.mnuThemThucDon.Text = "Thêm thực đơn";
+            this.mnuThemThucDon.Click += new System.EventHandler(this.mnuThemThucDon_Click);
+            this.mnuGiaiDoan.Name = "mnuGiaiDoan";
+            this.mnuGiaiDoan.Text = "Giai đoạn giá bán";
+            this.mnuGiaiDoan.Click += new System.EventHandler(this.mnuGiaiDoan_Click);
+            this.mnuDatMonTruoc.Name = "mnuDatMonTruoc";
+            this.mnuDatMonTruoc.Text = "Thời gian đặt món trước";
+            this.mnuDatMonTruoc.Click += new System.EventHandler(this.mnuDatMonTruoc_Click);
+            this.mnuLoaiNuocUong.Name = "mnuLoaiNuocUong";
+            this.mnuLoaiNuocUong.Text = "Đổi tên nước uống";
+            this.mnuLoaiNuocUong.Click += new System.EventHandler(this.mnuLoaiNuocUong_Click);
+            // 
+            // mnuHangHoa
+            // 
+            this.mnuHangHoa.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuThemHangHoa,
+            this.mnuNhaCungCap,
+            this.mnuBanTruc});
+            this.mnuHangHoa.Name = "mnuHangHoa";
+            this.mnuHangHoa.Text = "Hàng hóa";
+            this.mnuThemHangHoa.Name = "mnuThemHangHoa";
+            this.mnuThemHangHoa.Text = "Thêm hàng hóa";
+            this.mnuThemHangHoa.Click += new System.EventHandler(this.mnuThemHangHoa_Click);
+            this.mnuNhaCungCap.Name = "mnuNhaCungCap";
+            this.mnuNhaCungCap.Text = "Nhà cung cấp";
+            this.mnuNhaCungCap.Click += new System.EventHandler(this.mnuNhaCungCap_Click);
+            this.mnuBanTruc.Name = "mnuBanTruc";
+            this.mnuBanTruc.Text = "Danh mục bàn trực";
+            this.mnuBanTruc.Click += new System.EventHandler(this.mnuBanTruc_Click);
+            // 
+            // mnuKhachHang
+            // 
+            this.mnuKhachHang.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuTheVip,
+            this.mnuLoaiTheVip,
+            this.mnuQuaTang,
+            this.mnuQuaTangKhachHang,
+            this.mnuMaKhuyenMai,
+            this.mnuNhacSinhNhat});
+            this.mnuKhachHang.Name = "mnuKhachHang";
+            this.mnuKhachHang.Text = "Khách hàng";
+            this.mnuTheVip.Name = "mnuTheVip";
+            this.mnuTheVip.Text = "Thêm thẻ VIP khách hàng";
+            this.mnuTheVip.Click += new System.EventHandler(this.mnuTheVip_Click);
+            this.mnuLoaiTheVip.Name = "mnuLoaiTheVip";
+            this.mnuLoaiTheVip.Text = "Thêm loại thẻ VIP";
+            this.mnuLoaiTheVip.Click += new System.EventHandler(this.mnuLoaiTheVip_Click);
+            this.mnuQuaTang.Name = "mnuQuaTang";
+            this.mnuQuaTang.Text = "Thêm quà tặng";
+            this.mnuQuaTang.Click += new System.EventHandler(this.mnuQuaTang_Click);
+            this.mnuQuaTangKhachHang.Name = "mnuQuaTangKhachHang";
+            this.mnuQuaTangKhachHang.Text = "Quà tặng khách hàng";
+            this.mnuQuaTangKhachHang.Click += new System.EventHandler(this.mnuQuaTangKhachHang_Click);
+            this.mnuMaKhuyenMai.Name = "mnuMaKhuyenMai";
+            this.mnuMaKhuyenMai.Text = "Mã số khuyến mãi";
+            this.mnuMaKhuyenMai.Click += new System.EventHandler(this.mnuMaKhuyenMai_Click);
+            this.mnuNhacSinhNhat.Name = "mnuNhacSinhNhat";
+            this.mnuNhacSinhNhat.Text = "Nhắc sinh nhật";
+            this.mnuNhacSinhNhat.Click += new System.EventHandler(this.mnuNhacSinhNhat_Click);
+            // 
+            // mnuQuanTri
+            // 
+            this.mnuQuanTri.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuNhanVien,
+            this.mnuBanPhimNhom,
+            this.mnuTaiKhoan,
+            this.mnuThanhPhanNhanSu,
+            this.mnuDanhMucBan,
+            this.mnuQuay,
+            this.mnuLoaiPhieuThu,
+            this.mnuQuyTien,
+            this.mnuGioiHanKyMoi,
+            this.mnuGioQuyDinh,
+            this.mnuGioLamViec,
+            this.mnuMayIn});
+            this.mnuQuanTri.Name = "mnuQuanTri";
+            this.mnuQuanTri.Text = "Quản trị";
+            this.mnuNhanVien.Name = "mnuNhanVien";
+            this.mnuNhanVien.Text = "Thêm nhân viên";
+            this.mnuNhanVien.Click += new System.EventHandler(this.mnuNhanVien_Click);
+            this.mnuBanPhimNhom.Name = "mnuBanPhimNhom";
+            this.mnuBanPhimNhom.Text = "Thêm bàn phím nhóm";
+            this.mnuBanPhimNhom.Click += new System.EventHandler(this.mnuBanPhimNhom_Click);
+            this.mnuTaiKhoan.Name = "mnuTaiKhoan";
+            this.mnuTaiKhoan.Text = "Thêm tài khoản đăng nhập";
+            this.mnuTaiKhoan.Click += new System.EventHandler(this.mnuTaiKhoan_Click);
+            this.mnuThanhPhanNhanSu.Name = "mnuThanhPhanNhanSu";
+            this.mnuThanhPhanNhanSu.Text = "Thêm thành phần nhân sự";
+            this.mnuThanhPhanNhanSu.Click += new System.EventHandler(this.mnuThanhPhanNhanSu_Click);
+            this.mnuDanhMucBan.Name = "mnuDanhMucBan";
+            this.mnuDanhMucBan.Text = "Thêm danh mục bàn";
+            this.mnuDanhMucBan.Click += new System.EventHandler(this.mnuDanhMucBan_Click);
+            this.mnuQuay.Name = "mnuQuay";
+            this.mnuQuay.Text = "Thêm quầy";
+            this.mnuQuay.Click += new System.EventHandler(this.mnuQuay_Click);
+            this.mnuLoaiPhieuThu.Name = "mnuLoaiPhieuThu";
+            this.mnuLoaiPhieuThu.Text = "Thêm loại phiếu thu";
+            this.mnuLoaiPhieuThu.Click += new System.EventHandler(this.mnuLoaiPhieuThu_Click);
+            this.mnuQuyTien.Name = "mnuQuyTien";
+            this.mnuQuyTien.Text = "Thêm cấu hình quỹ tiền";
+            this.mnuQuyTien.Click += new System.EventHandler(this.mnuQuyTien_Click);
+            this.mnuGioiHanKyMoi.Name = "mnuGioiHanKyMoi";
+            this.mnuGioiHanKyMoi.Text = "Giới hạn ký mới";
+            this.mnuGioiHanKyMoi.Click += new System.EventHandler(this.mnuGioiHanKyMoi_Click);
+            this.mnuGioQuyDinh.Name = "mnuGioQuyDinh";
+            this.mnuGioQuyDinh.Text = "Giờ quy định";
+            this.mnuGioQuyDinh.Click += new System.EventHandler(this.mnuGioQuyDinh_Click);
+            this.mnuGioLamViec.Name = "mnuGioLamViec";
+            this.mnuGioLamViec.Text = "Giờ làm việc";
+            this.mnuGioLamViec.Click += new System.EventHandler(this.mnuGioLamViec_Click);
+            this.mnuMayIn.Name = "mnuMayIn";
+            this.mnuMayIn.Text = "Kết nối máy in";
+            this.mnuMayIn.Click += new System.EventHandler(this.mnuMayIn_Click);
+            // 
+            // mnuBaoCao
+            // 
+            this.mnuBaoCao.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuDoanhThuMonAn,
+            this.mnuThongKeBooking,
+            this.mnuBaoCaoQuay});
+            this.mnuBaoCao.Name = "mnuBaoCao";
+            this.mnuBaoCao.Text = "Báo cáo";
+            this.mnuDoanhThuMonAn.Name = "mnuDoanhThuMonAn";
+            this.mnuDoanhThuMonAn.Text = "Doanh thu từng món ăn";
+            this.mnuDoanhThuMonAn.Click += new System.EventHandler(this.mnuDoanhThuMonAn_Click);
+            this.mnuThongKeBooking.Name = "mnuThongKeBooking";
+            this.mnuThongKeBooking.Text = "Thống kê booking";
+            this.mnuThongKeBooking.Click += new System.EventHandler(this.mnuThongKeBooking_Click);
+            this.mnuBaoCaoQuay.Name = "mnuBaoCaoQuay";
+            this.mnuBaoCaoQuay.Text = "Báo cáo quầy thu ngân";
+            this.mnuBaoCaoQuay.Click += new System.EventHandler(this.mnuBaoCaoQuay_Click);
             // 
             // mnuGiaoDien
             // 
@@ -104,10 +317,10 @@ namespace PellaLio
             this.kvi.Checked = true;
             this.kvi.CheckOnClick = true;
             this.kvi.Text = "Đơn hàng tăng giá";
-            this.kuw.Checked = true;
+            this.kuw.Checked = false;
             this.kuw.CheckOnClick = true;
             this.kuw.Text = "Hàng thiếu";
-            this.kwk.Checked = true;
+            this.kwk.Checked = false;
             this.kwk.CheckOnClick = true;
             this.kwk.Text = "Kiểm kê";
             // 
@@ -157,6 +370,45 @@ namespace PellaLio
         }
 
         private System.Windows.Forms.MenuStrip kso;
+        private System.Windows.Forms.ToolStripMenuItem mnuBanHang;
+        private System.Windows.Forms.ToolStripMenuItem mnuThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuHangHoa;
+        private System.Windows.Forms.ToolStripMenuItem mnuKhachHang;
+        private System.Windows.Forms.ToolStripMenuItem mnuQuanTri;
+        private System.Windows.Forms.ToolStripMenuItem mnuBaoCao;
+        private System.Windows.Forms.ToolStripMenuItem mnuDanhSachBan;
+        private System.Windows.Forms.ToolStripMenuItem mnuSoDoBan;
+        private System.Windows.Forms.ToolStripMenuItem mnuKhoaDatBan;
+        private System.Windows.Forms.ToolStripMenuItem mnuHoaDonDieuChinh;
+        private System.Windows.Forms.ToolStripMenuItem mnuGioiHanInLai;
+        private System.Windows.Forms.ToolStripMenuItem mnuThemThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuGiaiDoan;
+        private System.Windows.Forms.ToolStripMenuItem mnuDatMonTruoc;
+        private System.Windows.Forms.ToolStripMenuItem mnuLoaiNuocUong;
+        private System.Windows.Forms.ToolStripMenuItem mnuThemHangHoa;
+        private System.Windows.Forms.ToolStripMenuItem mnuNhaCungCap;
+        private System.Windows.Forms.ToolStripMenuItem mnuBanTruc;
+        private System.Windows.Forms.ToolStripMenuItem mnuTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuLoaiTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuQuaTang;
+        private System.Windows.Forms.ToolStripMenuItem mnuQuaTangKhachHang;
+        private System.Windows.Forms.ToolStripMenuItem mnuMaKhuyenMai;
+        private System.Windows.Forms.ToolStripMenuItem mnuNhacSinhNhat;
+        private System.Windows.Forms.ToolStripMenuItem mnuNhanVien;
+        private System.Windows.Forms.ToolStripMenuItem mnuBanPhimNhom;
+        private System.Windows.Forms.ToolStripMenuItem mnuTaiKhoan;
+        private System.Windows.Forms.ToolStripMenuItem mnuThanhPhanNhanSu;
+        private System.Windows.Forms.ToolStripMenuItem mnuDanhMucBan;
+        private System.Windows.Forms.ToolStripMenuItem mnuQuay;
+        private System.Windows.Forms.ToolStripMenuItem mnuLoaiPhieuThu;
+        private System.Windows.Forms.ToolStripMenuItem mnuQuyTien;
+        private System.Windows.Forms.ToolStripMenuItem mnuGioiHanKyMoi;
+        private System.Windows.Forms.ToolStripMenuItem mnuGioQuyDinh;
+        private System.Windows.Forms.ToolStripMenuItem mnuGioLamViec;
+        private System.Windows.Forms.ToolStripMenuItem mnuMayIn;
+        private System.Windows.Forms.ToolStripMenuItem mnuDoanhThuMonAn;
+        private System.Windows.Forms.ToolStripMenuItem mnuThongKeBooking;
+        private System.Windows.Forms.ToolStripMenuItem mnuBaoCaoQuay;
         private System.Windows.Forms.ToolStripMenuItem mnuGiaoDien;
         private System.Windows.Forms.ToolStripMenuItem ThemeBlue;
         private System.Windows.Forms.ToolStripMenuItem ThemeSilver;

@@ -240,6 +240,7 @@ namespace PellaLio
                     cn.Open();
                     cn.Close();
                     MenuEnabler.Enable(kso);
+                    OpenHomePage();
                 }
                 catch (Exception)
                 {
@@ -366,9 +367,195 @@ namespace PellaLio
         //KIỂM TRA
         private void CheckTimer_Tick(object sender, EventArgs e)
         {
-            // The timer only runs the price check; the low-stock and stock-taking checks are not
-            // called from here.
             CheckPriceIncreases();
+            CheckLowStock();
+            CheckStockTaking();
+        }
+    }
+
+    partial class frmMain
+    {
+        //MỞ MỘT FORM THÀNH TAB, GIỐNG TRANG CHỦ
+        private void OpenTab(string caption, Form form)
+        {
+            if (!IsTabOpen(caption))
+            {
+                SuperTabItem tabItem = TabFinder.CreateTab(ksy, caption);
+                form.TopLevel = false;
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.Dock = DockStyle.Fill;
+                tabItem.AttachedControl.Controls.Add(form);
+                form.Show();
+                ksy.SelectedTabIndex = ksy.Tabs.Count - 1;
+                ActivityLogger.Log(kzr, kzt, caption, "Hiển thị");
+            }
+        }
+
+        private void mnuDanhSachBan_Click(object sender, EventArgs e)
+        {
+            OpenTab("Danh sách bàn", new PellaLio.Admin.frmdanhsachban_old { taikhoan_danhsachban = kzt });
+        }
+
+        private void mnuSoDoBan_Click(object sender, EventArgs e)
+        {
+            OpenTab("Sơ đồ bàn", new PellaLio.Admin.frmdanhsachban_telrizo { taikhoan_danhsachban = kzt });
+        }
+
+        private void mnuKhoaDatBan_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmkhoadatban().ShowDialog();
+        }
+
+        private void mnuHoaDonDieuChinh_Click(object sender, EventArgs e)
+        {
+            PellaLio.Admin.frmhoadon_dieuchinh_thanhtoan form = new PellaLio.Admin.frmhoadon_dieuchinh_thanhtoan();
+            form.txtthungan.Text = kzt;
+            form.ShowDialog();
+        }
+
+        private void mnuGioiHanInLai_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmgioihaninlaihoadon { taikhoan = kzt }.ShowDialog();
+        }
+
+        private void mnuThemThucDon_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmthucdon_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuGiaiDoan_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmthucdon_giaidoan_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuDatMonTruoc_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmthucdon_capnhat_giaban_themthoigian().ShowDialog();
+        }
+
+        private void mnuLoaiNuocUong_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmloainuocuong { TAIKHOAN_nuocuong = kzt }.ShowDialog();
+        }
+
+        private void mnuThemHangHoa_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmhanghoa_them { TAIKHOAN = kzt, fullname = kzt }.ShowDialog();
+        }
+
+        private void mnuNhaCungCap_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmnhacungcap_them { fullname = kzt }.ShowDialog();
+        }
+
+        private void mnuBanTruc_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.SalesCatalogForm().ShowDialog();
+        }
+
+        private void mnuTheVip_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmkhachhang_thevip_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuLoaiTheVip_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmloaithevip_them { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuQuaTang_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmquatang_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuQuaTangKhachHang_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmkhachhang_quattang_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuMaKhuyenMai_Click(object sender, EventArgs e)
+        {
+            new JalteZo.Admin.frmmasokhuyenmai_them { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuNhacSinhNhat_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmnhacsinhnhat { taikhoan = kzt }.ShowDialog();
+        }
+
+        private void mnuNhanVien_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmnhanvien_them { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuBanPhimNhom_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmnguoidung_nhom_them().ShowDialog();
+        }
+
+        private void mnuTaiKhoan_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmngoaite_them().ShowDialog();
+        }
+
+        private void mnuThanhPhanNhanSu_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmquan_them { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuDanhMucBan_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmdanhmucban_them().ShowDialog();
+        }
+
+        private void mnuQuay_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmquay_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuLoaiPhieuThu_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmphieuthu_loai_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuQuyTien_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmquytien_them { TAIKHOAN_them = kzt }.ShowDialog();
+        }
+
+        private void mnuGioiHanKyMoi_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmgioihankymoi_them().ShowDialog();
+        }
+
+        private void mnuGioQuyDinh_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmgioquydinh { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuGioLamViec_Click(object sender, EventArgs e)
+        {
+            new TimekeeperSoft.Admin.frmthemgiolamviec().ShowDialog();
+        }
+
+        private void mnuMayIn_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmconnectprint { TAIKHOAN = kzt }.ShowDialog();
+        }
+
+        private void mnuDoanhThuMonAn_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmbaocaodoanhthu_tungmonan().ShowDialog();
+        }
+
+        private void mnuThongKeBooking_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmthongkebooking().ShowDialog();
+        }
+
+        private void mnuBaoCaoQuay_Click(object sender, EventArgs e)
+        {
+            new PellaLio.Admin.frmbaocao_quay_cas_time { USER = kzt }.ShowDialog();
         }
     }
 }

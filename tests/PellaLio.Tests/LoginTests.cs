@@ -98,6 +98,20 @@ namespace PellaLio.Tests
         }
 
         [Fact]
+        public void TableMapMenuOpensTheMapAsATabWithTheAccount()
+        {
+            frmMain main = new frmMain();
+            main.USER_MAIN = "admin";
+            Reflect.Get<ToolStripMenuItem>(main, "mnuDanhSachBan").PerformClick();
+            SuperTabControl tabs = Reflect.Get<SuperTabControl>(main, "ksy");
+            PellaLio.Admin.frmdanhsachban_old map = Assert.IsType<PellaLio.Admin.frmdanhsachban_old>(((SuperTabItem)tabs.Tabs[0]).AttachedControl.Controls[0]);
+            Assert.Equal("admin", map.taikhoan_danhsachban);
+            Reflect.Get<ToolStripMenuItem>(main, "mnuDanhSachBan").PerformClick();
+            Assert.Single(tabs.Tabs);
+            main.Dispose();
+        }
+
+        [Fact]
         public void PriceIncreaseCheckShowsTheTrayBalloonWhileAnOrderIsOpen()
         {
             frmMain main = new frmMain();
