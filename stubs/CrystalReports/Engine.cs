@@ -1,4 +1,4 @@
-// Stand-in for Crystal Reports, written for PellaLio from its calls: report documents that record file, data and print requests.
+// Stand-in for Crystal Reports, written for PellaLio from its calls: report documents that record file and data; nothing is printed.
 using System.Collections.Generic;
 using System.ComponentModel;
 using CrystalDecisions.Shared;
@@ -15,25 +15,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         public PrintOptions PrintOptions { get; } = new PrintOptions();
         public Subreports Subreports { get; }
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
-        /// <summary>One entry per PrintToPrinter call; no printer is reached.</summary>
-        public List<PrintRequest> PrintRequests { get; } = new List<PrintRequest>();
 
         public virtual void Load(string filename) { FileName = filename; }
         public virtual void Refresh() { }
         public virtual void SetDataSource(object dataSource) { DataSource = dataSource; }
 
-        public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
-        {
-            PrintRequests.Add(new PrintRequest { Copies = nCopies, Collated = collated, StartPage = startPageN, EndPage = endPageN, PrinterName = PrintOptions.PrinterName, Margins = PrintOptions.PageMargins });
-        }
-    }
-
-    public class PrintRequest
-    {
-        public int Copies, StartPage, EndPage;
-        public bool Collated;
-        public string PrinterName;
-        public PageMargins Margins;
+        /// <summary>No printer is reached.</summary>
+        public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { }
     }
 
     /// <summary>A typed report; the generated subclass names its embedded resource.</summary>
@@ -56,8 +44,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class PrintOptions
     {
         public string PrinterName { get; set; } = "";
-        public PageMargins PageMargins { get; private set; }
-        public void ApplyPageMargins(PageMargins margins) { PageMargins = margins; }
+        public void ApplyPageMargins(PageMargins margins) { }
     }
 
     public class ReportDefinition
@@ -65,15 +52,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public Sections Sections { get; } = new Sections();
     }
 
-    public class Section
-    {
-        public string Name { get; set; }
-    }
+    public class Section { }
 
     /// <summary>Sections by index, made on first use.</summary>
     public class Sections
     {
         readonly List<Section> items = new List<Section>();
-        public Section this[int index] { get { while (items.Count <= index) items.Add(new Section { Name = "Section" + (items.Count + 1) }); return items[index]; } }
+        public Section this[int index] { get { while (items.Count <= index) items.Add(new Section()); return items[index]; } }
     }
 }

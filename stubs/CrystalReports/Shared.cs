@@ -7,11 +7,7 @@ namespace CrystalDecisions.Shared
 {
     public struct PageMargins
     {
-        public PageMargins(int leftMargin, int topMargin, int rightMargin, int bottomMargin)
-        {
-            this.leftMargin = leftMargin; this.topMargin = topMargin; this.rightMargin = rightMargin; this.bottomMargin = bottomMargin;
-        }
-        public int leftMargin, topMargin, rightMargin, bottomMargin;
+        public PageMargins(int leftMargin, int topMargin, int rightMargin, int bottomMargin) { }
     }
 
     public class ExportOptions { }

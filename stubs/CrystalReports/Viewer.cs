@@ -1,4 +1,4 @@
-// Stand-in for Crystal Reports, written for PellaLio from its calls: the viewer control keeps its report and zoom.
+// Stand-in for Crystal Reports, written for PellaLio from its calls: the viewer control keeps its report.
 using System.Windows.Forms;
 
 namespace CrystalDecisions.Windows.Forms
@@ -10,7 +10,6 @@ namespace CrystalDecisions.Windows.Forms
         public object ReportSource { get; set; }
         public int ActiveViewIndex { get; set; }
         public ToolPanelViewType ToolPanelView { get; set; }
-        public int ZoomLevel { get; private set; } = 100;
-        public void Zoom(int zoomLevel) { ZoomLevel = zoomLevel; }
+        public void Zoom(int zoomLevel) { }
     }
 }

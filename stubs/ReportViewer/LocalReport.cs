@@ -1,5 +1,4 @@
-// Stand-in for ReportViewer (Microsoft.Reporting.WinForms), written for PellaLio from its calls: a local report that records what it gets.
-using System.Collections.Generic;
+// Stand-in for ReportViewer (Microsoft.Reporting.WinForms), written for PellaLio from its calls: a local report that keeps its path and data sources.
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Text;
@@ -23,13 +22,9 @@ namespace Microsoft.Reporting.WinForms
     {
         public string ReportPath { get; set; }
         public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
-        /// <summary>The format and device info of each Render call.</summary>
-        public List<string[]> RenderRequests { get; } = new List<string[]>();
-
-        /// <summary>No renderer exists here: the request is recorded and no page stream is created.</summary>
+        /// <summary>No renderer exists here: no page stream is created.</summary>
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
-            RenderRequests.Add(new[] { format, deviceInfo });
             warnings = new Warning[0];
         }
     }
