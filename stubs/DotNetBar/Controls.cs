@@ -13,7 +13,6 @@ namespace DevComponents.DotNetBar
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public ShortcutsCollection Shortcuts { get; } = new ShortcutsCollection();
-        public AccessibleRole AccessibilityRole { get => AccessibleRole; set => AccessibleRole = value; }
     }
 
     public class LabelX : Label

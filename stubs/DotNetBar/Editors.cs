@@ -51,7 +51,7 @@ namespace DevComponents.Editors.DateTimeAdv
             {
                 format = value;
                 base.Format = value == eDateTimePickerFormat.Custom ? DateTimePickerFormat.Custom
-                    : value == eDateTimePickerFormat.ShortTime || value == eDateTimePickerFormat.Time ? DateTimePickerFormat.Time : DateTimePickerFormat.Short;
+                    : value == eDateTimePickerFormat.Time ? DateTimePickerFormat.Time : DateTimePickerFormat.Short;
             }
         }
 

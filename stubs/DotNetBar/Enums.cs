@@ -38,5 +38,5 @@ namespace DevComponents.DotNetBar.Rendering
 
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { ShortDate, ShortTime, Time, Custom }
+    public enum eDateTimePickerFormat { ShortDate, Time, Custom }
 }
