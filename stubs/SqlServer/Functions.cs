@@ -85,15 +85,15 @@ static class Values
         return ToDouble(s, t);
     }
 
-    /// <summary>CONVERT/CAST and assignment to a typed variable: the value in the form it is kept here.</summary>
+    /// <summary>CAST and assignment to a typed variable: the value in the form it is kept here. No style is read
+    /// (the argument stays for the RPC output values of Program.cs, which pass none).</summary>
     public static object Convert(object v, SqlType to, object style, SqlType from, string dateFormat)
     {
         if (v == null || v is DBNull) return null;
-        int? st = style == null || style is DBNull ? null : (int)ToLong(style, SqlType.Int);
         if (to.IsString)
         {
             string s;
-            if (from?.IsDate == true || from?.Name == "time") s = Dates.Text(Dates.ToDate(v, dateFormat), st ?? 0, from);
+            if (from?.IsDate == true || from?.Name == "time") s = Dates.Text(Dates.ToDate(v, dateFormat), from);
             else if (from?.Name == "bit") s = ToBit(v) ? "1" : "0";
             else if (v is double d && from?.IsExact == true) s = d.ToString("F" + (from.Name.Contains("money") ? 2 : from.Scale), Inv);
             else if (v is long l && from?.Name is "decimal" or "numeric" && from.Scale > 0) s = ((double)l).ToString("F" + from.Scale, Inv);
@@ -103,30 +103,16 @@ static class Values
         }
         if (to.IsDate)
         {
-            var d = v is string s ? Dates.ParseStyle(s, st, dateFormat) : Dates.ToDate(v, dateFormat);
+            var d = Dates.ToDate(v, dateFormat);
             if (to.Name == "date") d = d.Date;
             if (to.Name == "smalldatetime") d = new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0).AddMinutes(d.Second >= 30 ? 1 : 0);
             return Dates.Format(d);
         }
         switch (to.Name)
         {
-            case "time": return Dates.ToDate(v, dateFormat).ToString("HH:mm:ss.fffffff", Inv);
             case "bit": return ToBit(v) ? 1L : 0L;
-            case "tinyint": case "smallint": case "int": case "bigint": return ToLong(v, to);
-            case "decimal": case "numeric":
-            {
-                decimal x = Math.Round(ToDecimal(v), to.Scale, MidpointRounding.AwayFromZero);
-                if (Math.Truncate(Math.Abs(x)).ToString(Inv).Length > to.Precision - to.Scale && Math.Truncate(x) != 0)
-                    throw new SqlError(8115, $"Arithmetic overflow error converting {(v is string ? "nvarchar" : "numeric")} to data type numeric.");
-                return to.Scale == 0 ? (object)(long)x : (double)x;
-            }
-            case "money": case "smallmoney": return (double)Math.Round(ToDecimal(v), 4, MidpointRounding.AwayFromZero);
-            case "float": case "real": return ToDouble(v, to);
-            case "uniqueidentifier":
-                if (v is byte[] g && g.Length == 16) return new Guid(g).ToString().ToUpperInvariant();
-                return Guid.TryParse(Text(v), out var guid) ? guid.ToString().ToUpperInvariant()
-                    : throw new SqlError(8169, "Conversion failed when converting from a character string to uniqueidentifier.");
-            default: return v is byte[] ? v : Encoding.Latin1.GetBytes(Text(v)); // binary types
+            case "int": return ToLong(v, to);
+            default: return v;
         }
     }
 }
@@ -215,90 +201,17 @@ static class Dates
     static long Frac(string f, bool millis) =>
         millis ? long.Parse(f, Inv) * TimeSpan.TicksPerMillisecond : long.Parse(f.PadRight(7, '0')[..7], Inv);
 
-    public static DateTime ParseStyle(string s, int? style, string dateFormat)
-    {
-        DateTime? d = style switch
-        {
-            1 or 101 or 10 or 110 => Parse(s, "mdy"),
-            3 or 103 or 4 or 104 or 5 or 105 or 6 or 106 => Parse(s, "dmy"),
-            11 or 111 or 20 or 120 or 21 or 121 or 126 or 23 => Parse(s, "ymd"),
-            12 or 112 => s.Trim().Length is 6 or 8 && s.Trim().All(char.IsDigit)
-                ? Parse(s.Trim().Length == 6 ? (int.Parse(s.Trim()[..2]) < 50 ? "20" : "19") + s.Trim() : s.Trim()) : null,
-            _ => Parse(s, dateFormat)
-        };
-        return d ?? throw Error(s);
-    }
-
-    /// <summary>CONVERT(varchar, datetime, style).</summary>
-    public static string Text(DateTime d, int style, SqlType from)
+    /// <summary>CAST(datetime AS varchar): style 0.</summary>
+    public static string Text(DateTime d, SqlType from)
     {
         string F(string f) => d.ToString(f, Inv);
-        switch (style)
-        {
-            case 0: case 100:
-                if (from?.Name == "date") return F("yyyy-MM-dd");
-                if (from?.Name == "datetime2") return F("yyyy-MM-dd HH:mm:ss.fffffff");
-                if (from?.Name == "time") return F("HH:mm:ss.fffffff");
-                return $"{F("MMM")} {d.Day,2} {d.Year} {(d.Hour % 12 == 0 ? 12 : d.Hour % 12),2}:{F("mm")}{(d.Hour < 12 ? "AM" : "PM")}";
-            case 1: return F("MM/dd/yy"); case 101: return F("MM/dd/yyyy");
-            case 2: return F("yy.MM.dd"); case 102: return F("yyyy.MM.dd");
-            case 3: return F("dd/MM/yy"); case 103: return F("dd/MM/yyyy");
-            case 4: return F("dd.MM.yy"); case 104: return F("dd.MM.yyyy");
-            case 5: return F("dd-MM-yy"); case 105: return F("dd-MM-yyyy");
-            case 6: return F("dd MMM yy"); case 106: return F("dd MMM yyyy");
-            case 7: return F("MMM dd, yy"); case 107: return F("MMM dd, yyyy");
-            case 8: case 108: return F("HH:mm:ss");
-            case 10: return F("MM-dd-yy"); case 110: return F("MM-dd-yyyy");
-            case 11: return F("yy/MM/dd"); case 111: return F("yyyy/MM/dd");
-            case 12: return F("yyMMdd"); case 112: return F("yyyyMMdd");
-            case 14: case 114: return F("HH:mm:ss:fff");
-            case 20: case 120: return F("yyyy-MM-dd HH:mm:ss");
-            case 21: case 25: case 121: return F("yyyy-MM-dd HH:mm:ss.fff");
-            case 23: return F("yyyy-MM-dd");
-            case 126: return F("yyyy-MM-ddTHH:mm:ss.fff");
-            default: throw new SqlError(281, $"{style} is not a valid style number when converting from datetime to a character string.");
-        }
+        if (from?.Name == "date") return F("yyyy-MM-dd");
+        if (from?.Name == "datetime2") return F("yyyy-MM-dd HH:mm:ss.fffffff");
+        if (from?.Name == "time") return F("HH:mm:ss.fffffff");
+        return $"{F("MMM")} {d.Day,2} {d.Year} {(d.Hour % 12 == 0 ? 12 : d.Hour % 12),2}:{F("mm")}{(d.Hour < 12 ? "AM" : "PM")}";
     }
 
-    public static string Part(string p) => p.ToLowerInvariant() switch
-    {
-        "year" or "yy" or "yyyy" => "year", "quarter" or "qq" or "q" => "quarter", "month" or "mm" or "m" => "month",
-        "dayofyear" or "dy" or "y" => "dayofyear", "day" or "dd" or "d" => "day", "week" or "wk" or "ww" => "week",
-        "weekday" or "dw" or "w" => "weekday", "hour" or "hh" => "hour", "minute" or "mi" or "n" => "minute",
-        "second" or "ss" or "s" => "second", "millisecond" or "ms" => "millisecond", _ => null
-    };
-
-    public static DateTime Add(string part, long n, DateTime d) => part switch
-    {
-        "year" => d.AddYears((int)n), "quarter" => d.AddMonths((int)n * 3), "month" => d.AddMonths((int)n),
-        "week" => d.AddDays(7 * n), "hour" => d.AddHours(n), "minute" => d.AddMinutes(n), "second" => d.AddSeconds(n),
-        "millisecond" => d.AddMilliseconds(n), _ => d.AddDays(n)
-    };
-
-    public static long Diff(string part, DateTime a, DateTime b)
-    {
-        long Floor(DateTime x, long unit) => x.Ticks / unit;
-        return part switch
-        {
-            "year" => b.Year - a.Year,
-            "quarter" => b.Year * 4 + (b.Month - 1) / 3 - (a.Year * 4 + (a.Month - 1) / 3),
-            "month" => b.Year * 12 + b.Month - (a.Year * 12 + a.Month),
-            "week" => ((b.Date.AddDays(-(int)b.DayOfWeek)) - a.Date.AddDays(-(int)a.DayOfWeek)).Days / 7,
-            "hour" => Floor(b, TimeSpan.TicksPerHour) - Floor(a, TimeSpan.TicksPerHour),
-            "minute" => Floor(b, TimeSpan.TicksPerMinute) - Floor(a, TimeSpan.TicksPerMinute),
-            "second" => Floor(b, TimeSpan.TicksPerSecond) - Floor(a, TimeSpan.TicksPerSecond),
-            "millisecond" => Floor(b, TimeSpan.TicksPerMillisecond) - Floor(a, TimeSpan.TicksPerMillisecond),
-            _ => (b.Date - a.Date).Days
-        };
-    }
-
-    public static long PartOf(string part, DateTime d) => part switch
-    {
-        "year" => d.Year, "quarter" => (d.Month - 1) / 3 + 1, "month" => d.Month, "dayofyear" => d.DayOfYear,
-        "week" => (d.DayOfYear - 1 + (int)new DateTime(d.Year, 1, 1).DayOfWeek) / 7 + 1,
-        "weekday" => (int)d.DayOfWeek + 1, "hour" => d.Hour, "minute" => d.Minute, "second" => d.Second,
-        "millisecond" => d.Millisecond, _ => d.Day
-    };
+    public static long PartOf(string part, DateTime d) => part switch { "year" => d.Year, "month" => d.Month, _ => d.Day };
 }
 
 /// <summary>Registers the tds_* functions and the TDS collation on a SQLite connection.</summary>
@@ -319,50 +232,16 @@ static class Functions
         DateTime D(object v) => Dates.ToDate(v, dateFormat());
 
         F("tds_now", _ => Dates.Format(DateTime.Now));
-        F("tds_utcnow", _ => Dates.Format(DateTime.UtcNow));
-        F("tds_convert", a => Values.Convert(a[1], SqlType.Parse((string)a[0]), a[2], a[3] == null ? null : SqlType.Parse((string)a[3]), dateFormat()));
+        F("tds_convert", a => Values.Convert(a[1], SqlType.Parse((string)a[0]), null, a[2] == null ? null : SqlType.Parse((string)a[2]), dateFormat()));
         F("tds_dt", a => a[0] == null ? null : Dates.Format((string)a[1] == "date" ? D(a[0]).Date : D(a[0])));
         F("tds_bit", a => a[0] == null ? null : Values.ToBit(a[0]) ? 1L : 0L);
-        F("tds_dateadd", a => a[1] == null || a[2] == null ? null : Dates.Format(Dates.Add((string)a[0], Values.ToLong(a[1], SqlType.Int), D(a[2]))));
-        F("tds_datediff", a => a[1] == null || a[2] == null ? null : Dates.Diff((string)a[0], D(a[1]), D(a[2])));
         F("tds_datepart", a => a[1] == null ? null : Dates.PartOf((string)a[0], D(a[1])));
-        F("tds_right", a =>
-        {
-            if (a[0] == null || a[1] == null) return null;
-            string s = S(a[0]); long n = Values.ToLong(a[1], SqlType.Int);
-            if (n < 0) throw new SqlError(536, "Invalid length parameter passed to the right function.");
-            return n >= s.Length ? s : s[^(int)n..];
-        });
-        F("tds_charindex", a =>
-        {
-            if (a[0] == null || a[1] == null) return null;
-            string find = S(a[0]), s = S(a[1]);
-            int start = a.Length > 2 && a[2] != null ? Math.Max(1, (int)Values.ToLong(a[2], SqlType.Int)) : 1;
-            if (find.Length == 0 || start > s.Length) return 0L;
-            return (long)(s.IndexOf(find, start - 1, StringComparison.OrdinalIgnoreCase) + 1);
-        });
-        F("tds_upper", a => a[0] == null ? null : S(a[0]).ToUpperInvariant());
-        F("tds_lower", a => a[0] == null ? null : S(a[0]).ToLowerInvariant());
         F("tds_replace", a =>
         {
             if (a[0] == null || a[1] == null || a[2] == null) return null;
             string find = S(a[1]);
             return find.Length == 0 ? S(a[0]) : S(a[0]).Replace(find, S(a[2]), StringComparison.OrdinalIgnoreCase);
         });
-        F("tds_replicate", a => a[0] == null || a[1] == null || Values.ToLong(a[1], SqlType.Int) < 0 ? null
-            : string.Concat(Enumerable.Repeat(S(a[0]), (int)Values.ToLong(a[1], SqlType.Int))));
-        F("tds_concat", a => string.Concat(a.Select(x => S(x) ?? "")));
-        F("tds_round", a =>
-        {
-            if (a[0] == null || a[1] == null) return null;
-            double x = Values.ToDouble(a[0], SqlType.Float), p = Math.Pow(10, Values.ToLong(a[1], SqlType.Int));
-            bool trunc = a[2] != null && Values.ToLong(a[2], SqlType.Int) != 0;
-            return trunc ? Math.Truncate(x * p) / p : Math.Round(x * p, MidpointRounding.AwayFromZero) / p;
-        });
-        F("tds_floor", a => a[0] is null ? null : a[0] is long ? a[0] : Math.Floor(Values.ToDouble(a[0], SqlType.Float)));
-        F("tds_ceiling", a => a[0] is null ? null : a[0] is long ? a[0] : Math.Ceiling(Values.ToDouble(a[0], SqlType.Float)));
-        F("tds_trunc", a => a[0] is null ? null : (long)Math.Truncate(Values.ToDouble(a[0], SqlType.Float)));
-        F("tds_newid", _ => Guid.NewGuid().ToString().ToUpperInvariant());
         // T-SQL LIKE: case-insensitive for all letters, % _ [abc] [a-z] [^a], optional ESCAPE
         F("like", a => a[0] == null || a[1] == null ? null : Like(S(a[0]), a.Length > 2 ? S(a[2]) : null).IsMatch(S(a[1])) ? 1L : 0L);
     }

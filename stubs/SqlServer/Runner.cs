@@ -1,7 +1,7 @@
 // Stands in for SQL Server's databases and its execution engine: one SQLite file per database name in the data
 // folder (created from the schema file when new); runs parsed T-SQL batches with variables, IF/ELSE, stored
-// procedures (kept as text in the table _tds_meta and run statement by statement here) and transactions, and
-// writes the results as TDS tokens.
+// procedures (kept as text in the table _tds_meta and run statement by statement here), and writes the results
+// as TDS tokens.
 using System.Data;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -67,7 +67,7 @@ sealed class DbInfo
 sealed class Frame
 {
     public readonly Dictionary<string, (SqlType type, object value)> Vars = new();
-    public bool NoCount, Returned; public long Return; public string Proc; public int Depth;
+    public bool NoCount; public string Proc; public int Depth;
 }
 
 /// <summary>Runs one request (a SQL batch, an RPC) for a session and writes its tokens.</summary>
@@ -76,7 +76,6 @@ sealed class Runner : ISqlContext
     readonly Session s; readonly TokenWriter w; readonly bool rpc;
     Frame f;
     public bool Errored; public string FirstError;
-    long rowCount;
 
     public Runner(Session session, TokenWriter writer, bool inRpc) { s = session; w = writer; rpc = inRpc; }
 
@@ -87,7 +86,6 @@ sealed class Runner : ISqlContext
     public IEnumerable<TableInfo> Tables => s.Db.Tables(s.Conn);
     public bool HasVariable(string name) => f.Vars.ContainsKey(name);
     public SqlType Variable(string name) => f.Vars.TryGetValue(name, out var v) ? v.type : null;
-    public bool IdentityInsert(string table) => s.IdentityInsert.Contains(table);
     public string Attach(string database) => s.Attach(database);
 
     // ------------------------------------------------------------ entry points
@@ -98,7 +96,7 @@ sealed class Runner : ISqlContext
         foreach (var (name, type, value) in parameters ?? Enumerable.Empty<(string, SqlType, object)>()) f.Vars[name.ToLowerInvariant()] = (type, value);
         try
         {
-            foreach (var st in Parser.ParseBatch(sql)) { Run(st); if (f.Returned) break; }
+            foreach (var st in Parser.ParseBatch(sql)) Run(st);
         }
         catch (Exception e) { Error(Unexpected(e)); }
         s.NoCount = f.NoCount;
@@ -120,8 +118,7 @@ sealed class Runner : ISqlContext
                       ?? throw new SqlError(8145, $"{a.name} is not a parameter for procedure {p.Name}.");
                 bound.Add((prm, a.value, a.type));
             }
-            var frame = Call(p, bound);
-            return (frame, frame.Return);
+            return (Call(p, bound), 0);
         }
         catch (Exception e) { Error(Unexpected(e)); return (null, 0); }
     }
@@ -154,45 +151,26 @@ sealed class Runner : ISqlContext
         switch (st)
         {
             case SqlStmt q: Sql(q); break;
-            case Block b: foreach (var x in b.Body) { Run(x); if (f.Returned) return; } break;
+            case Block b: foreach (var x in b.Body) Run(x); break;
             case IfStmt i:
                 if (Values.ToBit(Eval(i.Cond, true).value)) Run(i.Then);
                 else if (i.Else != null) Run(i.Else);
                 break;
             case DeclareStmt d:
-                foreach (var (name, type, init) in d.Vars)
-                {
-                    if (f.Vars.ContainsKey(name))
-                        throw new SqlError(134, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
-                    f.Vars[name] = (type, null);
-                    if (init != null) { var (v, from) = Eval(init); f.Vars[name] = (type, Coerce(v, type, from)); }
-                }
+                if (f.Vars.ContainsKey(d.Name))
+                    throw new SqlError(134, $"The variable name '{d.Name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+                f.Vars[d.Name] = (d.Type, null);
                 break;
             case SetVarStmt sv:
             {
                 if (!f.Vars.TryGetValue(sv.Name, out var cur)) throw new SqlError(137, $"Must declare the scalar variable \"{sv.Name}\".");
-                var expr = sv.Expr;
-                if (sv.Op != "=")
-                {
-                    expr = new List<Tok> { new(K.Var, sv.Name), new(K.Op, sv.Op[..1]), new(K.Op, "(") };
-                    expr.AddRange(sv.Expr); expr.Add(new Tok(K.Op, ")"));
-                }
-                var (v, from) = Eval(expr);
+                var (v, from) = Eval(sv.Expr);
                 f.Vars[sv.Name] = (cur.type, Coerce(v, cur.type, from));
                 break;
             }
             case SetOptStmt so: SetOption(so.T); break;
-            case ReturnStmt r:
-                f.Return = r.Expr == null ? 0 : Values.ToLong(Eval(r.Expr).value ?? 0L, SqlType.Int);
-                f.Returned = true;
-                break;
             case ExecStmt e: ExecProc(e); break;
-            case TranStmt t: Tran(t); break;
             case CreateProcStmt c: CreateProc(c); break;
-            case DropProcStmt d: DropProc(d); break;
-            case PrintStmt p: w.Message(false, 0, 0, Values.Text(Eval(p.Expr).value) ?? "", "localhost", f.Proc ?? "", 1); break;
-            case RaiseStmt r: Raise(r); break;
-            case UseStmt u: s.Use(u.Name, w); break;
         }
     }
 
@@ -201,15 +179,7 @@ sealed class Runner : ISqlContext
     SqliteCommand Cmd(string sql, IEnumerable<string> vars)
     {
         var cmd = new SqliteCommand(sql, s.Conn);
-        foreach (var v in vars)
-        {
-            object value = v switch
-            {
-                "@__rowcount" => rowCount, "@__trancount" => (long)s.TranCount, "@__spid" => (long)s.Spid,
-                _ => f.Vars[v].value
-            };
-            cmd.Parameters.AddWithValue(v, value ?? DBNull.Value);
-        }
+        foreach (var v in vars) cmd.Parameters.AddWithValue(v, f.Vars[v].value ?? DBNull.Value);
         return cmd;
     }
 
@@ -230,7 +200,7 @@ sealed class Runner : ISqlContext
         {
             foreach (var sql in tr.Sql) using (var c = new SqliteCommand(sql, s.Conn)) c.ExecuteNonQuery();
             s.Db.Invalidate();
-            if (tr.Table != null && !tr.Drop) { RebuildTriggers(tr.Table); s.Db.Invalidate(); }
+            if (tr.Table != null) { RebuildTriggers(tr.Table); s.Db.Invalidate(); }
             return;
         }
         for (int k = 0; k < tr.Sql.Count - 1; k++) using (var c = Cmd(tr.Sql[k], tr.Vars)) c.ExecuteNonQuery();
@@ -238,9 +208,8 @@ sealed class Runner : ISqlContext
         using var r = cmd.ExecuteReader();
         if (r.FieldCount == 0)
         {
-            rowCount = r.RecordsAffected;
             ushort code = tr.Kind switch { "INSERT" => 0xC3, "DELETE" => 0xC4, "UPDATE" => 0xC5, _ => 0 };
-            if (!f.NoCount) Done(TokenWriter.Count, code, rowCount);
+            if (!f.NoCount) Done(TokenWriter.Count, code, r.RecordsAffected);
             return;
         }
         var rows = new List<object[]>();
@@ -250,7 +219,6 @@ sealed class Runner : ISqlContext
             for (int i = 0; i < row.Length; i++) row[i] = r.IsDBNull(i) ? null : r.GetValue(i);
             rows.Add(row);
         }
-        rowCount = rows.Count;
         if (tr.Assign != null)
         {
             if (rows.Count == 0) return;
@@ -305,7 +273,7 @@ sealed class Runner : ISqlContext
         string lit = ti.Name.Replace("'", "''");
         using (var c = new SqliteCommand($"SELECT type FROM sqlite_master WHERE name = '{lit}'", s.Conn))
             if (c.ExecuteScalar() as string == "view") return;
-        var sets = new List<string>(); var checks = new List<string>(); string ident = null;
+        var sets = new List<string>(); var checks = new List<string>();
         foreach (var col in ti.Cols)
         {
             var ty = col.Type; if (ty == null) continue;
@@ -314,64 +282,31 @@ sealed class Runner : ISqlContext
             else if (ty.Name == "bit") sets.Add($"{q} = tds_bit({q})");
             if ((ty.IsString || ty.IsBinary) && ty.Length > 0)
                 checks.Add($"SELECT RAISE(ABORT, 'String or binary data would be truncated.') WHERE length(NEW.{q}) > {ty.Length};");
-            if (col.Identity)
-            {
-                // an identity that is not the INTEGER PRIMARY KEY (rowid) takes the rowid of its row
-                using var c = new SqliteCommand($"SELECT pk = 1 AND type = 'INTEGER' FROM pragma_table_info('{lit}') WHERE name = @c", s.Conn);
-                c.Parameters.AddWithValue("@c", col.Name);
-                if (Convert.ToInt64(c.ExecuteScalar()) == 0) ident = $"{q} = coalesce({q}, NEW.rowid)";
-            }
         }
         string name = ti.Name.Replace("]", "");
         foreach (var sql in new[] { $"DROP TRIGGER IF EXISTS [_tds_i_{name}]", $"DROP TRIGGER IF EXISTS [_tds_u_{name}]" })
             using (var c = new SqliteCommand(sql, s.Conn)) c.ExecuteNonQuery();
         string Body(IEnumerable<string> set) =>
             string.Join(" ", checks) + (set.Any() ? $" UPDATE [{name}] SET {string.Join(", ", set)} WHERE rowid = NEW.rowid;" : "");
-        var insertSets = ident == null ? sets : sets.Append(ident).ToList();
-        if (checks.Count + insertSets.Count > 0)
-            using (var c = new SqliteCommand($"CREATE TRIGGER [_tds_i_{name}] AFTER INSERT ON [{name}] BEGIN {Body(insertSets)} END", s.Conn)) c.ExecuteNonQuery();
         if (checks.Count + sets.Count > 0)
-            using (var c = new SqliteCommand($"CREATE TRIGGER [_tds_u_{name}] AFTER UPDATE ON [{name}] BEGIN {Body(sets)} END", s.Conn)) c.ExecuteNonQuery();
+            foreach (var (p, ev) in new[] { ("i", "INSERT"), ("u", "UPDATE") })
+                using (var c = new SqliteCommand($"CREATE TRIGGER [_tds_{p}_{name}] AFTER {ev} ON [{name}] BEGIN {Body(sets)} END", s.Conn)) c.ExecuteNonQuery();
     }
 
     void SetOption(List<Tok> t)
     {
-        string opt = t.Count > 1 ? t[1].Text.ToUpperInvariant() : "";
-        string On() => t.Count == 3 && t[2].IsAny("ON", "OFF") ? t[2].Text.ToUpperInvariant() : throw new SqlError(102, $"Incorrect syntax near '{opt}'.");
-        switch (opt)
-        {
-            case "NOCOUNT": f.NoCount = On() == "ON"; break;
-            case "DATEFORMAT":
-            {
-                string v = t.Count == 3 ? t[2].Text.ToLowerInvariant() : "";
-                if (v is not ("mdy" or "dmy" or "ymd" or "ydm" or "myd" or "dym")) throw new SqlError(1005, $"Line 1: Invalid parameter '{v}' for SET DATEFORMAT.");
-                s.DateFormat = v; break;
-            }
-            case "IDENTITY_INSERT":
-            {
-                if (t.Count < 4) throw new SqlError(102, "Incorrect syntax near 'IDENTITY_INSERT'.");
-                string table = t[^2].Text;
-                var ti = Table(table) ?? throw new SqlError(1088, $"Cannot find the object \"{table}\" because it does not exist or you do not have permissions.");
-                if (t[^1].Is("ON")) s.IdentityInsert.Add(ti.Name); else s.IdentityInsert.Remove(ti.Name);
-                break;
-            }
-            case "ANSI_NULLS": case "QUOTED_IDENTIFIER": case "XACT_ABORT": case "ANSI_WARNINGS": case "ANSI_PADDING":
-            case "ARITHABORT": case "CONCAT_NULL_YIELDS_NULL": case "NUMERIC_ROUNDABORT": case "ANSI_NULL_DFLT_ON":
-            case "IMPLICIT_TRANSACTIONS": case "CURSOR_CLOSE_ON_COMMIT": case "TRANSACTION": case "LOCK_TIMEOUT":
-            case "DEADLOCK_PRIORITY": case "TEXTSIZE": case "LANGUAGE": case "DATEFIRST": case "NO_BROWSETABLE":
-            case "ARITHIGNORE": case "STATISTICS": case "FMTONLY":
-                break;
-            default: throw new SqlError(195, $"'{opt}' is not a recognized SET option.");
-        }
+        if (!(t.Count == 3 && t[1].Is("NOCOUNT") && t[2].IsAny("ON", "OFF")))
+            throw new SqlError(195, $"'{(t.Count > 1 ? t[1].Text : "")}' is not a recognized SET option.");
+        f.NoCount = t[2].Is("ON");
     }
 
     // ------------------------------------------------------------ procedures
     void ExecProc(ExecStmt e)
     {
         var p = s.Db.Proc(s.Conn, e.Proc) ?? throw new SqlError(2812, $"Could not find stored procedure '{e.Proc}'.");
-        var bound = new List<(ProcParam, object, SqlType)>(); var outs = new List<(ProcParam prm, string var)>();
+        var bound = new List<(ProcParam, object, SqlType)>();
         int pos = 0; bool named = false;
-        foreach (var (name, expr, output) in e.Args)
+        foreach (var (name, expr) in e.Args)
         {
             ProcParam prm;
             if (name == null)
@@ -385,26 +320,13 @@ sealed class Runner : ISqlContext
                 prm = p.Params.FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
                       ?? throw new SqlError(8145, $"{name} is not a parameter for procedure {p.Name}.");
             }
-            if (expr.Count == 1 && expr[0].Is("DEFAULT")) continue;
-            bool simple = expr.Count == 1 && expr[0].Kind is K.Var or K.Str or K.Num or K.Raw || expr.Count == 1 && expr[0].Is("NULL")
+            bool simple = expr.Count == 1 && (expr[0].Kind is K.Var or K.Str or K.Num || expr[0].Is("NULL"))
                           || expr.Count == 2 && expr[0].IsOp("-") && expr[1].Kind == K.Num;
             if (!simple) throw new SqlError(102, $"Incorrect syntax near '{expr[^1].Text}'.");
             var (v, from) = Eval(expr);
             bound.Add((prm, v, from));
-            if (output)
-            {
-                if (expr[0].Kind != K.Var) throw new SqlError(179, "Cannot use the OUTPUT option when passing a constant to a stored procedure.");
-                outs.Add((prm, expr[0].Text));
-            }
         }
-        var frame = Call(p, bound);
-        foreach (var (prm, v) in outs)
-            if (f.Vars.TryGetValue(v, out var cur)) f.Vars[v] = (cur.type, Coerce(frame.Vars[prm.Name].value, cur.type, prm.Type));
-        if (e.RetVar != null)
-        {
-            if (!f.Vars.TryGetValue(e.RetVar, out var cur)) throw new SqlError(137, $"Must declare the scalar variable \"{e.RetVar}\".");
-            f.Vars[e.RetVar] = (cur.type, Coerce(frame.Return, cur.type, SqlType.Int));
-        }
+        Call(p, bound);
     }
 
     /// <summary>Runs a procedure body in a new frame. Arguments: (parameter, value, type of the value).</summary>
@@ -425,7 +347,7 @@ sealed class Runner : ISqlContext
                 else throw new SqlError(201, $"Procedure or function '{p.Name}' expects parameter '{prm.Name}', which was not supplied.");
                 frame.Vars[prm.Name] = (prm.Type, v);
             }
-            foreach (var st in p.Body.Body) { Run(st); if (frame.Returned) break; }
+            foreach (var st in p.Body.Body) Run(st);
         }
         finally { f = caller; }
         return frame;
@@ -433,60 +355,13 @@ sealed class Runner : ISqlContext
 
     void CreateProc(CreateProcStmt c)
     {
-        bool exists = s.Db.Proc(s.Conn, c.Name) != null;
-        if (exists && c.Mode == "CREATE") throw new SqlError(2714, $"There is already an object named '{c.Name}' in the database.");
-        if (!exists && c.Mode == "ALTER") throw new SqlError(208, $"Invalid object name '{c.Name}'.");
-        using (var cmd = new SqliteCommand("DELETE FROM _tds_meta WHERE kind = 'proc' AND name = @n COLLATE NOCASE; INSERT INTO _tds_meta(kind, name, info) VALUES ('proc', @n, @t)", s.Conn))
+        if (s.Db.Proc(s.Conn, c.Name) != null) throw new SqlError(2714, $"There is already an object named '{c.Name}' in the database.");
+        using (var cmd = new SqliteCommand("INSERT INTO _tds_meta(kind, name, info) VALUES ('proc', @n, @t)", s.Conn))
         {
             cmd.Parameters.AddWithValue("@n", c.Name); cmd.Parameters.AddWithValue("@t", c.Text);
             cmd.ExecuteNonQuery();
         }
         s.Db.Invalidate();
-    }
-
-    void DropProc(DropProcStmt d)
-    {
-        foreach (var n in d.Names)
-        {
-            using var cmd = new SqliteCommand("DELETE FROM _tds_meta WHERE kind = 'proc' AND name = @n COLLATE NOCASE", s.Conn);
-            cmd.Parameters.AddWithValue("@n", n);
-            if (cmd.ExecuteNonQuery() == 0 && !d.IfExists)
-                throw new SqlError(3701, $"Cannot drop the procedure '{n}', because it does not exist or you do not have permission.");
-        }
-        s.Db.Invalidate();
-    }
-
-    void Raise(RaiseStmt r)
-    {
-        if (r.Args.Count < 3) throw new SqlError(102, "Incorrect syntax near 'RAISERROR'.");
-        var vals = r.Args.Select(a => Eval(a).value).ToList();
-        string msg = Values.Text(vals[0]) ?? "";
-        int k = 3;
-        msg = Regex.Replace(msg, "%[-+ 0#]*\\d*(?:\\.\\d+)?(?:h|l)?[sdiuoxX]", m => k < vals.Count ? Values.Text(vals[k++]) ?? "(null)" : "(null)");
-        int sev = (int)Values.ToLong(vals[1], SqlType.Int);
-        if (sev > 10)
-        {
-            Errored = true; FirstError ??= msg;
-            w.Message(true, 50000, Math.Min(sev, 18), msg, "localhost", f.Proc ?? "", 1);
-        }
-        else w.Message(false, 50000, sev, msg, "localhost", f.Proc ?? "", 1);
-    }
-
-    void Tran(TranStmt t)
-    {
-        switch (t.Op)
-        {
-            case "BEGIN": s.Begin(w, t.Name); break;
-            case "COMMIT":
-                if (s.TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-                s.Commit(w); break;
-            case "ROLLBACK":
-                if (s.TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-                s.Rollback(w, t.Name); break;
-            case "SAVE":
-                if (s.TranCount == 0) throw new SqlError(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-                s.Save(t.Name); break;
-        }
     }
 
     // ------------------------------------------------------------ SQLite errors as SQL Server errors
@@ -506,8 +381,6 @@ sealed class Runner : ISqlContext
             return new SqlError(2627, $"Violation of PRIMARY KEY or UNIQUE KEY constraint on '{x.Groups[1].Value}'. Cannot insert duplicate key in object 'dbo.{x.Groups[1].Value}'.", 14, true);
         if ((x = Regex.Match(m, @"^NOT NULL constraint failed: (\w+)\.(\w+)")).Success)
             return new SqlError(515, $"Cannot insert the value NULL into column '{x.Groups[2].Value}', table '{s.DbName}.dbo.{x.Groups[1].Value}'; column does not allow nulls. INSERT fails.", 16, true);
-        if (m.StartsWith("FOREIGN KEY constraint failed")) return new SqlError(547, "The statement conflicted with a FOREIGN KEY constraint.", 16, true);
-        if ((x = Regex.Match(m, @"^CHECK constraint failed: (.+)$")).Success) return new SqlError(547, $"The statement conflicted with the CHECK constraint \"{x.Groups[1].Value}\".", 16, true);
         if (m.Contains("String or binary data would be truncated")) return new SqlError(8152, "String or binary data would be truncated.", 16, true);
         if ((x = Regex.Match(m, @"^(\d+) values for (\d+) columns$")).Success)
             return int.Parse(x.Groups[1].Value) < int.Parse(x.Groups[2].Value)

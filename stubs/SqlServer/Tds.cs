@@ -29,10 +29,11 @@ sealed class SqlType
     public static readonly SqlType Int = new("int"), BigInt = new("bigint"), Bit = new("bit"), Float = new("float"),
         DateTime = new("datetime"), NVarChar = new("nvarchar", 4000), VarBinary = new("varbinary", -1);
 
+    // the types db/schema.sql declares and the types the client sends (TypedValue)
     static readonly HashSet<string> Known = new(StringComparer.OrdinalIgnoreCase) {
         "tinyint","smallint","int","bigint","bit","decimal","numeric","money","smallmoney","float","real",
-        "datetime","smalldatetime","datetime2","date","time","char","varchar","nchar","nvarchar","text","ntext",
-        "binary","varbinary","image","uniqueidentifier" };
+        "datetime","smalldatetime","datetime2","date","time","varchar","nvarchar","text","ntext","varbinary","image",
+        "uniqueidentifier" };
 
     /// <summary>Parses "NVARCHAR(50)", "decimal(18, 2)", "int", "varchar(max)"; SQLite names too. Null if unknown.</summary>
     public static SqlType Parse(string decl)
@@ -43,14 +44,13 @@ sealed class SqlType
         if (p >= 0) { args = s.Substring(p + 1).TrimEnd(')', ' '); s = s.Substring(0, p).Trim(); }
         s = s.Trim('[', ']').ToLowerInvariant();
         if (s == "integer") s = "int";
-        if (s == "double precision") s = "float";
         if (!Known.Contains(s)) return s == "blob" ? VarBinary : null;
         var a = (args ?? "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
         int A(int i, int d) => i < a.Length && int.TryParse(a[i], out var v) ? v : d;
         switch (s)
         {
             case "decimal": case "numeric": return new SqlType(s, 17, A(0, 18), A(1, 0));
-            case "char": case "varchar": case "nchar": case "nvarchar": case "binary": case "varbinary":
+            case "varchar": case "nvarchar": case "varbinary":
                 return new SqlType(s, a.Length > 0 && a[0].Equals("max", StringComparison.OrdinalIgnoreCase) ? -1 : A(0, 0));
             case "text": case "ntext": case "image": return new SqlType(s, -1);
             case "float": return new SqlType(A(0, 53) <= 24 ? "real" : "float");
@@ -58,8 +58,8 @@ sealed class SqlType
         }
     }
 
-    public bool IsString => Name is "char" or "varchar" or "nchar" or "nvarchar" or "text" or "ntext";
-    public bool IsBinary => Name is "binary" or "varbinary" or "image";
+    public bool IsString => Name is "varchar" or "nvarchar" or "text" or "ntext";
+    public bool IsBinary => Name is "varbinary" or "image";
     public bool IsDate => Name is "datetime" or "smalldatetime" or "datetime2" or "date";
     public bool IsInteger => Name is "tinyint" or "smallint" or "int" or "bigint";
     public bool IsNumber => IsInteger || Name is "bit" or "decimal" or "numeric" or "money" or "smallmoney" or "float" or "real";
@@ -67,7 +67,7 @@ sealed class SqlType
     public override string ToString() => Name switch
     {
         "decimal" or "numeric" => $"{Name}({Precision},{Scale})",
-        _ when IsString && Name is not ("text" or "ntext") || Name is "binary" or "varbinary" =>
+        _ when IsString && Name is not ("text" or "ntext") || Name is "varbinary" =>
             Length == -1 ? Name + "(max)" : Length > 0 ? $"{Name}({Length})" : Name,
         _ => Name
     };

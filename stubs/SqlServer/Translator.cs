@@ -5,36 +5,23 @@
 // The T-SQL that schema and procedure authors may use (anything else is an error):
 //  Batches: statements with or without ';'; GO lines separate batches in the schema file only.
 //  Names: [bracketed] or "quoted" names; dbo.x; db.dbo.x / db..x (another database = another SQLite file).
-//  Literals: 'x', N'x', numbers, 0x hex, NULL.  Variables: @x (case-insensitive), @@ROWCOUNT, @@IDENTITY,
-//   @@TRANCOUNT, @@ERROR (always 0), @@SPID, @@VERSION.
-//  DDL: CREATE TABLE (types tinyint smallint int bigint bit decimal/numeric(p,s) money smallmoney float real
-//   datetime smalldatetime datetime2 date time char/varchar/nchar/nvarchar(n|max) text ntext binary/varbinary(n|max)
-//   image uniqueidentifier; IDENTITY(s,i); NULL/NOT NULL; [CONSTRAINT n] PRIMARY KEY [CLUSTERED], UNIQUE, DEFAULT,
-//   CHECK, [FOREIGN KEY] REFERENCES t(c) [ON DELETE/UPDATE ...]; table-level PRIMARY KEY/UNIQUE/FOREIGN KEY/CHECK;
-//   COLLATE and ON [PRIMARY] are ignored), CREATE [UNIQUE] [NON]CLUSTERED INDEX, CREATE VIEW, ALTER TABLE ADD col /
-//   DROP COLUMN, DROP TABLE/VIEW/INDEX/PROCEDURE [IF EXISTS], TRUNCATE TABLE, CREATE [OR ALTER] PROC[EDURE].
-//  DML: SELECT [DISTINCT] [TOP n | TOP (expr)] ... FROM/JOIN (INNER, LEFT/RIGHT/FULL [OUTER], CROSS), comma joins,
-//   WHERE, GROUP BY, HAVING, ORDER BY, UNION [ALL], subqueries, EXISTS, IN, BETWEEN, LIKE, CASE, alias = expr,
-//   'string' aliases; SELECT @v = expr, ... (assignment); INSERT [INTO] t [(cols)] VALUES (...),(...) | SELECT ...;
-//   UPDATE t SET [t.]col = ... [FROM other WHERE t.k = other.k] (t itself not repeated in FROM) ...; DELETE [FROM] t
-//   WHERE ...; table hints WITH (NOLOCK) etc. are dropped.
-//  Functions: GETDATE GETUTCDATE SYSDATETIME CURRENT_TIMESTAMP ISNULL COALESCE NULLIF IIF CAST CONVERT(type, x[, style])
-//   (styles 0/100 1/101 3/103 102 104 105 106 107 108 110 111 112 114 120 121 126) DATEADD DATEDIFF DATEPART YEAR MONTH
-//   DAY LEN SUBSTRING LEFT RIGHT CHARINDEX UPPER LOWER LTRIM RTRIM REPLACE REPLICATE SPACE CONCAT ROUND ABS FLOOR
-//   CEILING COUNT COUNT_BIG SUM AVG MIN MAX NEWID SCOPE_IDENTITY OBJECT_ID('name').
-//  Control flow (batches and procedures): DECLARE @v type [= expr], ...; SET @v = expr (also += -= *= /=);
-//   SET NOCOUNT ON|OFF; SET IDENTITY_INSERT t ON|OFF; SET DATEFORMAT mdy|dmy|ymd; other SET options are accepted and
-//   ignored; IF [NOT] EXISTS (...) / IF cond stmt [ELSE stmt]; BEGIN ... END; RETURN [n]; PRINT; RAISERROR(msg, sev,
-//   state); BEGIN TRAN[SACTION] / COMMIT / ROLLBACK [TRAN] / SAVE TRAN name;
-//   EXEC[UTE] [@rc =] proc [@p =] value|@v [OUTPUT], ...  (values are literals or variables, as in T-SQL);
+//  Literals: 'x', N'x', numbers, NULL.  Variables: @x (case-insensitive).
+//  DDL: CREATE TABLE (types int bit decimal(p,s) float datetime nvarchar(n); IDENTITY(s,i) on the PRIMARY KEY column;
+//   NULL/NOT NULL; PRIMARY KEY; DEFAULT), CREATE VIEW, CREATE PROC[EDURE] name @p type [= default], ... AS ....
+//  DML: SELECT [DISTINCT] [TOP n] ... FROM/JOIN (INNER, LEFT), comma joins, WHERE, GROUP BY, ORDER BY, UNION [ALL],
+//   subqueries, EXISTS, IN, BETWEEN, LIKE, CASE, alias = expr, 'string' aliases; SELECT @v = expr, ... (assignment);
+//   INSERT [INTO] t [(cols)] VALUES (...),(...) | SELECT ...; UPDATE t SET [t.]col = ... [FROM other WHERE
+//   t.k = other.k] (t itself not repeated in FROM) ...; DELETE [FROM] t WHERE ....
+//  Functions: GETDATE ISNULL CAST(x AS type) YEAR MONTH DAY REPLACE COUNT MAX.
+//  Control flow (batches and procedures): DECLARE @v type; SET @v = expr; SET NOCOUNT ON|OFF; IF [NOT] EXISTS (...) /
+//   IF cond stmt [ELSE stmt]; BEGIN ... END;
+//   EXEC[UTE] proc [@p =] value|@v, ...  (values are literals or variables, as in T-SQL);
 //   EXEC may be left out when the call is the first statement of the batch.
+//  Transactions are the client's (TDS transaction manager requests), not T-SQL statements.
 //  Semantics kept from SQL Server: case-insensitive text comparison that ignores trailing spaces; '+' on strings
 //   concatenates; 'True'/'False' strings become bit 1/0; datetime strings are read in the session's DATEFORMAT (mdy,
 //   us_english) and stored as 'yyyy-MM-dd HH:mm:ss.fff'; strings compared with numbers/dates are converted first.
 //  A parameter declared for sp_executesql but sent without a value (C# null) fails with error 8178, as on SQL Server.
-// Not supported (refused): WHILE, GOTO, TRY/CATCH, cursors, #temp tables and table variables, SELECT INTO, INSERT ...
-//  EXEC, CTEs (WITH), window functions, OUTPUT clauses, MERGE, dynamic EXEC('...'), user functions, triggers,
-//  ALTER TABLE ADD CONSTRAINT / ALTER COLUMN, CREATE DATABASE (USE is ignored inside the schema file).
 using System.Globalization;
 using System.Text;
 
@@ -103,12 +90,6 @@ static class Lexer
                 }
                 t = new Tok(K.Name, sb.ToString());
             }
-            else if (c == '0' && i + 1 < n && (s[i + 1] is 'x' or 'X'))
-            {
-                i += 2; while (i < n && Uri.IsHexDigit(s[i])) i++;
-                string hex = s.Substring(st + 2, i - st - 2); if (hex.Length % 2 == 1) hex = "0" + hex;
-                t = new Tok(K.Raw, "X'" + hex + "'");
-            }
             else if (char.IsDigit(c) || c == '.' && i + 1 < n && char.IsDigit(s[i + 1]))
             {
                 while (i < n && (char.IsDigit(s[i]) || s[i] == '.')) i++;
@@ -118,7 +99,7 @@ static class Lexer
             }
             else if (c == '@')
             {
-                i++; if (i < n && s[i] == '@') i++;
+                i++;
                 while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] is '_' or '$' or '#' or '@')) i++;
                 t = new Tok(K.Var, s[st..i].ToLowerInvariant());
             }
@@ -130,7 +111,7 @@ static class Lexer
             else
             {
                 string two = i + 1 < n ? s.Substring(i, 2) : "";
-                if (two is "<=" or ">=" or "<>" or "!=" or "!<" or "!>" or "||" or "==" or "+=" or "-=" or "*=" or "/=" or "::")
+                if (two is "<=" or ">=" or "<>" or "!=" or "||" or "==" or "::")
                 { i += 2; t = new Tok(K.Op, two); }
                 else { i++; t = new Tok(K.Op, c.ToString()); }
             }
@@ -145,19 +126,13 @@ abstract class Stmt { }
 sealed class SqlStmt : Stmt { public List<Tok> T; }
 sealed class Block : Stmt { public List<Stmt> Body = new(); }
 sealed class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
-sealed class DeclareStmt : Stmt { public List<(string name, SqlType type, List<Tok> init)> Vars = new(); }
-sealed class SetVarStmt : Stmt { public string Name, Op; public List<Tok> Expr; }
+sealed class DeclareStmt : Stmt { public string Name; public SqlType Type; }
+sealed class SetVarStmt : Stmt { public string Name; public List<Tok> Expr; }
 sealed class SetOptStmt : Stmt { public List<Tok> T; }
-sealed class ReturnStmt : Stmt { public List<Tok> Expr; }
-sealed class ExecStmt : Stmt { public string RetVar, Proc; public List<(string name, List<Tok> expr, bool output)> Args = new(); }
-sealed class TranStmt : Stmt { public string Op, Name; }
-sealed class CreateProcStmt : Stmt { public string Name, Text, Mode; public ProcDef Def; }
-sealed class DropProcStmt : Stmt { public List<string> Names = new(); public bool IfExists; }
-sealed class PrintStmt : Stmt { public List<Tok> Expr; }
-sealed class RaiseStmt : Stmt { public List<List<Tok>> Args; }
-sealed class UseStmt : Stmt { public string Name; }
+sealed class ExecStmt : Stmt { public string Proc; public List<(string name, List<Tok> expr)> Args = new(); }
+sealed class CreateProcStmt : Stmt { public string Name, Text; public ProcDef Def; }
 
-sealed class ProcParam { public string Name; public SqlType Type; public List<Tok> Default; public bool Output; }
+sealed class ProcParam { public string Name; public SqlType Type; public List<Tok> Default; }
 sealed class ProcDef { public string Name; public List<ProcParam> Params = new(); public Block Body; }
 
 sealed class Parser
@@ -166,9 +141,7 @@ sealed class Parser
     Parser(string source) { src = source; t = Lexer.Lex(source); }
 
     static readonly HashSet<string> Starters = new(StringComparer.OrdinalIgnoreCase) {
-        "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","RETURN","EXEC","EXECUTE","PRINT",
-        "RAISERROR","COMMIT","ROLLBACK","SAVE","CREATE","DROP","ALTER","TRUNCATE","USE","WHILE","BREAK","CONTINUE","GOTO",
-        "MERGE","THROW","FETCH","OPEN","CLOSE","DEALLOCATE" };
+        "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","EXEC","EXECUTE","CREATE" };
 
     public static List<Stmt> ParseBatch(string source)
     {
@@ -202,17 +175,15 @@ sealed class Parser
             if (x.Is("CASE")) { cases++; continue; }
             if (x.Is("END") && cases > 0) { cases--; continue; }
             if (kind == "INSERT" && x.Is("VALUES")) sawValues = true;
-            if (kind is "CREATE" or "ALTER" && x.Is("AS")) sawAs = true;
+            if (kind == "CREATE" && x.Is("AS")) sawAs = true;
             if (!IsStarter(x) || cases > 0) continue;
-            var prev = t[j - 1];
             if (x.Is("SELECT"))
             {
-                if (prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT")) continue;
+                if (t[j - 1].IsAny("UNION", "ALL")) continue;
                 if (kind == "INSERT" && !sawValues) { sawValues = true; continue; }
-                if (kind is "CREATE" or "ALTER" && sawAs) { sawAs = false; continue; }
+                if (kind == "CREATE" && sawAs) { sawAs = false; continue; }
             }
             if (x.Is("SET") && kind == "UPDATE" && !sawSet) { sawSet = true; continue; }
-            if (x.IsAny("DELETE", "UPDATE") && prev.Is("ON")) continue;
             return j;
         }
         return t.Count;
@@ -227,8 +198,6 @@ sealed class Parser
         switch (x.Text.ToUpperInvariant())
         {
             case "BEGIN":
-                if (Peek(1)?.IsAny("TRAN", "TRANSACTION") == true) { i += 2; return new TranStmt { Op = "BEGIN", Name = TranName() }; }
-                if (Peek(1)?.IsAny("TRY", "DISTRIBUTED") == true) { i++; throw Syntax(); }
                 {
                     i++; var b = new Block();
                     while (true)
@@ -251,104 +220,32 @@ sealed class Parser
             }
             case "DECLARE":
             {
-                i++; var d = new DeclareStmt();
-                while (true)
-                {
-                    if (Peek()?.Kind != K.Var) throw Syntax();
-                    string name = t[i++].Text;
-                    if (Peek()?.Is("AS") == true) i++;
-                    if (Peek()?.Is("TABLE") == true || Peek()?.Is("CURSOR") == true) throw Syntax();
-                    var type = ParseType(1);
-                    List<Tok> init = null;
-                    if (Peek()?.IsOp("=") == true) { i++; int e = ExprEnd(i); init = Slice(i, e); i = e; }
-                    d.Vars.Add((name, type, init));
-                    if (Peek()?.IsOp(",") == true) { i++; continue; }
-                    return d;
-                }
+                i++;
+                if (Peek()?.Kind != K.Var) throw Syntax();
+                string name = t[i++].Text;
+                if (Peek()?.Is("AS") == true) i++;
+                return new DeclareStmt { Name = name, Type = ParseType(1) };
             }
             case "SET":
             {
-                if (Peek(1)?.Kind == K.Var && Peek(2) is { Kind: K.Op } op && op.Text is "=" or "+=" or "-=" or "*=" or "/=")
+                if (Peek(1)?.Kind == K.Var && Peek(2)?.IsOp("=") == true)
                 {
                     string name = t[i + 1].Text; i += 3; int e = End(i, cond: true);
                     if (e == i) throw Syntax();
-                    var s = new SetVarStmt { Name = name, Op = op.Text, Expr = Slice(i, e) }; i = e; return s;
+                    var s = new SetVarStmt { Name = name, Expr = Slice(i, e) }; i = e; return s;
                 }
                 int end = End(i); var o = new SetOptStmt { T = Slice(i, end) }; i = end; return o;
             }
-            case "RETURN":
-            {
-                i++;
-                if (Eof || IsStarter(t[i]) || t[i].IsOp(";")) return new ReturnStmt();
-                int e = End(i, cond: true); var r = new ReturnStmt { Expr = Slice(i, e) }; i = e; return r;
-            }
             case "EXEC": case "EXECUTE": return Exec();
-            case "COMMIT": case "ROLLBACK":
-            {
-                i++; if (Peek()?.IsAny("TRAN", "TRANSACTION", "WORK") == true) i++;
-                return new TranStmt { Op = x.Text.ToUpperInvariant(), Name = TranName() };
-            }
-            case "SAVE":
-            {
-                i++; if (Peek()?.IsAny("TRAN", "TRANSACTION") != true) throw Syntax(); i++;
-                var n = TranName(); if (n == null) throw Syntax();
-                return new TranStmt { Op = "SAVE", Name = n };
-            }
-            case "PRINT": { i++; int e = End(i, cond: true); var p = new PrintStmt { Expr = Slice(i, e) }; i = e; return p; }
-            case "RAISERROR":
-            {
-                i++; if (Peek()?.IsOp("(") != true) throw Syntax();
-                int close = Match(i); var args = SplitArgs(t, i + 1, close).Select(r => Slice(r.a, r.b)).ToList(); i = close + 1;
-                if (Peek()?.Is("WITH") == true) { i++; while (Peek()?.IsAny("NOWAIT", "LOG", "SETERROR") == true || Peek()?.IsOp(",") == true) i++; }
-                return new RaiseStmt { Args = args };
-            }
-            case "USE": { i++; var n = Peek() ?? throw Syntax(); i++; return new UseStmt { Name = n.Text }; }
-            case "CREATE": case "ALTER":
-            {
-                int k = i + 1;
-                if (t.Count > k + 1 && t[k].Is("OR") && t[k + 1].Is("ALTER")) k += 2;
-                if (k < t.Count && t[k].IsAny("PROC", "PROCEDURE"))
-                    return CreateProc(k + 1, k == i + 3 ? "CREATE OR ALTER" : x.Text.ToUpperInvariant());
+            case "CREATE":
+                if (Peek(1)?.IsAny("PROC", "PROCEDURE") == true) return CreateProc(i + 2);
                 goto default;
-            }
-            case "DROP":
-                if (Peek(1)?.IsAny("PROC", "PROCEDURE") == true)
-                {
-                    i += 2; var d = new DropProcStmt();
-                    if (Peek()?.Is("IF") == true && Peek(1)?.Is("EXISTS") == true) { i += 2; d.IfExists = true; }
-                    while (true) { d.Names.Add(ObjectName()); if (Peek()?.IsOp(",") == true) { i++; continue; } return d; }
-                }
-                goto default;
-            case "SELECT": case "INSERT": case "UPDATE": case "DELETE": case "TRUNCATE":
             default:
-                if (!x.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "TRUNCATE", "CREATE", "ALTER", "DROP")) throw Syntax();
+                if (!x.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "CREATE")) throw Syntax();
                 {
                     int e = End(i); var s = new SqlStmt { T = Slice(i, e) }; i = e; return s;
                 }
         }
-    }
-
-    string TranName()
-    {
-        var n = Peek();
-        if (n == null || n.IsOp(";") || IsStarter(n) || !(n.IsName || n.Kind == K.Var)) return null;
-        i++; return n.Text;
-    }
-
-    int ExprEnd(int from)
-    {
-        int depth = 0, cases = 0;
-        for (int j = from; j < t.Count; j++)
-        {
-            var x = t[j];
-            if (x.IsOp("(")) depth++;
-            else if (x.IsOp(")")) { if (--depth < 0) return j; }
-            else if (depth == 0 && (x.IsOp(",") || x.IsOp(";"))) return j;
-            else if (depth == 0 && x.Is("CASE")) cases++;
-            else if (depth == 0 && x.Is("END") && cases > 0) cases--;
-            else if (depth == 0 && cases == 0 && IsStarter(x) && j > from) return j;
-        }
-        return t.Count;
     }
 
     int Match(int open) => Match(t, open);
@@ -382,12 +279,10 @@ sealed class Parser
     {
         var n = Peek(); if (n == null || !n.IsName) throw Syntax();
         i++;
-        string name = n.Text;
-        if (n.Is("DOUBLE") && Peek()?.Is("PRECISION") == true) { i++; name = "float"; }
         string args = null;
         if (Peek()?.IsOp("(") == true) { int c = Match(i); args = string.Join("", Slice(i + 1, c).Select(x => x.Text)); i = c + 1; }
-        var ty = SqlType.Parse(args == null ? name : $"{name}({args})")
-                 ?? throw new SqlError(2715, $"Column, parameter, or variable: Cannot find data type {name}.");
+        var ty = SqlType.Parse(args == null ? n.Text : $"{n.Text}({args})")
+                 ?? throw new SqlError(2715, $"Column, parameter, or variable: Cannot find data type {n.Text}.");
         if (ty.Length == 0 && (ty.IsString || ty.IsBinary)) ty.Length = unspecifiedLength;
         return ty;
     }
@@ -414,55 +309,39 @@ sealed class Parser
     Stmt Exec()
     {
         i++;
-        var s = new ExecStmt();
-        if (Peek()?.IsOp("(") == true) throw new SqlError(102, "Dynamic EXEC('...') is not supported by this stand-in.");
-        if (Peek()?.Kind == K.Var && Peek(1)?.IsOp("=") == true) { s.RetVar = t[i].Text; i += 2; }
-        if (Peek()?.Kind == K.Var) throw new SqlError(102, "EXEC @variable is not supported by this stand-in.");
-        s.Proc = ObjectName();
+        var s = new ExecStmt { Proc = ObjectName() };
         int e = End(i, cond: true);
         foreach (var (a, b) in SplitArgs(t, i, e))
         {
-            int aa = a, bb = b; string name = null; bool output = false;
-            if (bb - aa >= 2 && t[aa].Kind == K.Var && t[aa + 1].IsOp("=")) { name = t[aa].Text; aa += 2; }
-            if (bb > aa && t[bb - 1].IsAny("OUTPUT", "OUT")) { output = true; bb--; }
-            if (bb <= aa) throw Syntax();
-            s.Args.Add((name, Slice(aa, bb), output));
+            int aa = a; string name = null;
+            if (b - aa >= 2 && t[aa].Kind == K.Var && t[aa + 1].IsOp("=")) { name = t[aa].Text; aa += 2; }
+            if (b <= aa) throw Syntax();
+            s.Args.Add((name, Slice(aa, b)));
         }
         i = e;
         return s;
     }
 
-    Stmt CreateProc(int k, string mode)
+    Stmt CreateProc(int k)
     {
         i = k;
         var d = new ProcDef { Name = ObjectName() };
-        if (Peek()?.IsOp(";") == true) { i++; i++; }
-        bool paren = Peek()?.IsOp("(") == true; if (paren) i++;
         while (Peek()?.Kind == K.Var)
         {
             var p = new ProcParam { Name = t[i++].Text };
             if (Peek()?.Is("AS") == true) i++;
             p.Type = ParseType(1);
-            if (Peek()?.Is("VARYING") == true) i++;
-            if (Peek()?.IsOp("=") == true)
-            {
-                i++; int st = i;
-                if (Peek()?.IsOp("-") == true) i++;
-                i++; p.Default = Slice(st, i);
-            }
-            while (Peek()?.IsAny("OUT", "OUTPUT", "READONLY") == true) { if (!t[i].Is("READONLY")) p.Output = true; i++; }
+            if (Peek()?.IsOp("=") == true) { i += 2; p.Default = Slice(i - 1, i); }
             d.Params.Add(p);
             if (Peek()?.IsOp(",") == true) i++; else break;
         }
-        if (paren) { if (Peek()?.IsOp(")") != true) throw Syntax(); i++; }
-        if (Peek()?.Is("WITH") == true) { i++; while (!Eof && !t[i].Is("AS")) i++; }
         if (Peek()?.Is("AS") != true) throw Syntax();
         i++;
         var body = new Block();
         while (true) { SkipSemis(); if (Eof) break; body.Body.Add(Statement()); }
         d.Body = body;
         string text = "CREATE PROCEDURE" + src.Substring(t[k - 1].End);
-        return new CreateProcStmt { Name = d.Name, Text = text, Def = d, Mode = mode };
+        return new CreateProcStmt { Name = d.Name, Text = text, Def = d };
     }
 }
 
@@ -482,7 +361,6 @@ interface ISqlContext
     IEnumerable<TableInfo> Tables { get; }
     bool HasVariable(string name);
     SqlType Variable(string name);
-    bool IdentityInsert(string table);
     string Attach(string database);
 }
 
@@ -494,8 +372,7 @@ sealed class Translated
     public List<SqlType> Hints;               // result column types worked out from the select list (null = unknown)
     public List<string> Assign;               // SELECT @a = ..., @b = ...: the variables, in column order
     public string Kind;                       // SELECT INSERT UPDATE DELETE DDL
-    public string Table;                      // DDL: table whose triggers must be rebuilt; DROP: table dropped
-    public bool Drop;
+    public string Table;                      // DDL: table whose triggers must be rebuilt
 }
 
 // ---------------------------------------------------------------- statement translation
@@ -527,7 +404,7 @@ sealed class Translator
     {
         var first = t[0];
         string kind = first.Text.ToUpperInvariant();
-        if (kind is "CREATE" or "ALTER" or "DROP" or "TRUNCATE") { Ddl(); return result; }
+        if (kind == "CREATE") { Ddl(); return result; }
         result.Kind = kind;
         CollectAliases();
         Prepass();
@@ -554,8 +431,7 @@ sealed class Translator
     static SqlError Syntax(Tok x) => new(102, $"Incorrect syntax near '{x.Text}'.");
 
     static readonly HashSet<string> Clause = new(StringComparer.OrdinalIgnoreCase) {
-        "WHERE","ON","JOIN","INNER","LEFT","RIGHT","FULL","CROSS","OUTER","ORDER","GROUP","HAVING","UNION","EXCEPT",
-        "INTERSECT","SET","VALUES","WITH","AS","SELECT","FROM","INTO","OPTION","DEFAULT","OUTPUT","WHEN","THEN","ELSE","END" };
+        "WHERE","ON","JOIN","INNER","LEFT","ORDER","GROUP","UNION","SET","VALUES","AS","SELECT","FROM","INTO","WHEN","THEN","ELSE","END" };
 
     /// <summary>Reads a dotted name at j: parts (null for an empty part as in db..t) and the index after it.</summary>
     (List<string> parts, int next) NameChain(int j)
@@ -585,28 +461,15 @@ sealed class Translator
                 if (k < t.Count && t[k].Is("AS")) k++;
                 if (k < t.Count && (t[k].Kind == K.Name || t[k].Kind == K.Word && !Clause.Contains(t[k].Text) && !t[k].IsAny("WHERE")))
                 { aliases[t[k].Text] = table; k++; }
-                if (k < t.Count && t[k].Is("WITH") && k + 1 < t.Count && t[k + 1].IsOp("(")) k = Match(k + 1) + 1;
                 if (j < t.Count && t[j].Is("FROM") && k < t.Count && t[k].IsOp(",")) { k++; continue; }
                 break;
             }
         }
     }
 
-    static readonly HashSet<string> TableHints = new(StringComparer.OrdinalIgnoreCase) {
-        "NOLOCK","READUNCOMMITTED","ROWLOCK","UPDLOCK","HOLDLOCK","READPAST","PAGLOCK","TABLOCK","TABLOCKX","XLOCK",
-        "READCOMMITTED","REPEATABLEREAD","SERIALIZABLE","NOWAIT","FORCESEEK" };
-
-    /// <summary>Drops table hints and turns TOP n into LIMIT n at the end of its SELECT.</summary>
+    /// <summary>Turns TOP n into LIMIT n at the end of its SELECT.</summary>
     void Prepass()
     {
-        for (int j = 0; j < t.Count; j++)
-        {
-            if (t[j].IsOp("(") && j + 1 < t.Count && t[j + 1].Kind == K.Word && TableHints.Contains(t[j + 1].Text))
-            {
-                int c = Match(j); int from = j > 0 && t[j - 1].Is("WITH") ? j - 1 : j;
-                t.RemoveRange(from, c - from + 1); j = from - 1; continue;
-            }
-        }
         for (int j = 0; j < t.Count; j++)
         {
             if (!t[j].Is("SELECT")) continue;
@@ -614,12 +477,9 @@ sealed class Translator
             if (k < t.Count && t[k].IsAny("DISTINCT", "ALL")) k++;
             if (k >= t.Count || !t[k].Is("TOP")) continue;
             int st = k; k++;
-            List<Tok> n;
-            if (k < t.Count && t[k].IsOp("(")) { int c = Match(k); n = t.GetRange(k, c - k + 1); k = c + 1; }
-            else if (k < t.Count && (t[k].Kind is K.Num or K.Var)) { n = new List<Tok> { t[k] }; k++; }
-            else throw Syntax(t[Math.Min(k, t.Count - 1)]);
-            if (k < t.Count && t[k].IsAny("PERCENT", "WITH")) throw new SqlError(102, "TOP ... PERCENT / WITH TIES is not supported by this stand-in.");
-            t.RemoveRange(st, k - st);
+            if (k >= t.Count || t[k].Kind != K.Num) throw Syntax(t[Math.Min(k, t.Count - 1)]);
+            var n = t[k];
+            t.RemoveRange(st, 2);
             // end of this SELECT: the ')' closing its scope, or the end of the statement
             int depth = 0, e = t.Count;
             for (int m = st; m < t.Count; m++)
@@ -627,8 +487,7 @@ sealed class Translator
                 if (t[m].IsOp("(")) depth++;
                 else if (t[m].IsOp(")")) { if (depth == 0) { e = m; break; } depth--; }
             }
-            var lim = new List<Tok> { new(K.Raw, "LIMIT") }; lim.AddRange(n);
-            t.InsertRange(e, lim);
+            t.InsertRange(e, new[] { new Tok(K.Raw, "LIMIT"), n });
         }
     }
 
@@ -642,9 +501,8 @@ sealed class Translator
         {
             if (t[e].IsOp("(")) depth++;
             else if (t[e].IsOp(")")) depth--;
-            else if (depth == 0 && (t[e].IsAny("FROM", "WHERE", "GROUP", "ORDER", "UNION", "HAVING", "EXCEPT", "INTERSECT", "INTO") || t[e].Kind == K.Raw && t[e].Text == "LIMIT")) break;
+            else if (depth == 0 && (t[e].IsAny("FROM", "WHERE", "GROUP", "ORDER", "UNION") || t[e].Kind == K.Raw && t[e].Text == "LIMIT")) break;
         }
-        if (e < t.Count && t[e].Is("INTO")) throw new SqlError(102, "SELECT ... INTO is not supported by this stand-in.");
         var items = Parser.SplitArgs(t, s, e);
         var hints = new List<SqlType>(); var assign = new List<string>(); bool star = false;
         var rebuilt = new List<Tok>();
@@ -653,9 +511,8 @@ sealed class Translator
             var (a, b) = items[n];
             if (a >= b) throw Syntax(t[Math.Min(a, t.Count - 1)]);
             var item = t.GetRange(a, b - a);
-            if (item.Count >= 3 && item[0].Kind == K.Var && item[1].Kind == K.Op && item[1].Text is "=" or "+=" or "-=")
+            if (item.Count >= 3 && item[0].Kind == K.Var && item[1].IsOp("="))
             {
-                if (item[1].Text != "=") { item.Insert(2, item[0]); item.Insert(3, new Tok(K.Op, item[1].Text[..1])); item.Insert(4, new Tok(K.Op, "(")); item.Add(new Tok(K.Op, ")")); }
                 if (!ctx.HasVariable(item[0].Text)) throw new SqlError(137, $"Must declare the scalar variable \"{item[0].Text}\".");
                 assign.Add(item[0].Text); item.RemoveRange(0, 2);
             }
@@ -699,7 +556,7 @@ sealed class Translator
     }
     readonly List<(int, List<Tok>)> hintJobs = new();
 
-    /// <summary>INSERT: adds INTO, fills in the column list when the table has an identity column, checks IDENTITY_INSERT.</summary>
+    /// <summary>INSERT: adds INTO, fills in the column list when the table has an identity column, which takes no value.</summary>
     void Insert()
     {
         if (t.Count < 2) throw Syntax(t[0]);
@@ -713,13 +570,11 @@ sealed class Translator
         {
             int c = Match(next);
             bool listed = ident != null && t.GetRange(next + 1, c - next - 1).Any(x => x.IsName && x.Text.Equals(ident.Name, StringComparison.OrdinalIgnoreCase));
-            if (listed && !ctx.IdentityInsert(table.Name))
+            if (listed)
                 throw new SqlError(544, $"Cannot insert explicit value for identity column in table '{table.Name}' when IDENTITY_INSERT is set to OFF.");
             return;
         }
-        if (ident == null || next < t.Count && t[next].Is("DEFAULT")) return;
-        if (ctx.IdentityInsert(table.Name))
-            throw new SqlError(8101, $"An explicit value for the identity column in table '{table.Name}' can only be specified when a column list is used and IDENTITY_INSERT is ON.");
+        if (ident == null) return;
         var cols = new List<Tok> { new(K.Op, "(") };
         foreach (var col in table.Cols.Where(x => !x.Identity))
         {
@@ -785,15 +640,8 @@ sealed class Translator
                         return new SqlType("numeric", 17, Math.Max(1, parts[0].TrimStart('0').Length + sc), sc);
                     }
                     return long.TryParse(x.Text, out var l) && l <= int.MaxValue ? SqlType.Int : l.ToString() == x.Text ? SqlType.BigInt : new SqlType("numeric", 17, x.Text.Length, 0);
-                case K.Var:
-                    return x.Text switch
-                    {
-                        "@@rowcount" or "@@trancount" or "@@error" or "@@spid" => SqlType.Int,
-                        "@@identity" => new SqlType("numeric", 17, 38, 0),
-                        "@@version" or "@@servername" => new SqlType("nvarchar", 128),
-                        _ => ctx.Variable(x.Text)
-                    };
-                case K.Word: if (x.IsAny("NULL")) return null; if (x.Is("CURRENT_TIMESTAMP")) return SqlType.DateTime; return ColumnType(null, x.Text);
+                case K.Var: return ctx.Variable(x.Text);
+                case K.Word: if (x.IsAny("NULL")) return null; return ColumnType(null, x.Text);
                 case K.Name: return ColumnType(null, x.Text);
                 default: return null;
             }
@@ -872,38 +720,16 @@ sealed class Translator
     SqlType FunctionType(string name, int a, int b)
     {
         var args = Parser.SplitArgs(t, a, b);
-        SqlType Arg(int n) => n < args.Count ? TypeOf(args[n].a, args[n].b) : null;
         switch (name)
         {
             case "CAST":
             {
                 int asAt = FindAs(a, b); return asAt < 0 ? null : Parser.TypeOf(t, asAt + 1, b, 30);
             }
-            case "CONVERT": return args.Count >= 2 ? Parser.TypeOf(t, args[0].a, args[0].b, 30) : null;
-            case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "SYSUTCDATETIME":
-                return name.StartsWith("SYS") ? new SqlType("datetime2") : SqlType.DateTime;
-            case "DATEADD": return Arg(2) is { IsDate: true } d ? d : SqlType.DateTime;
-            case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "LEN": case "CHARINDEX": case "COUNT":
-                return SqlType.Int;
-            case "COUNT_BIG": return SqlType.BigInt;
-            case "SUM": case "AVG":
-            {
-                var x = Arg(0); if (x == null) return null;
-                if (x.Name is "bit" or "tinyint" or "smallint" or "int") return SqlType.Int;
-                if (x.Name is "decimal" or "numeric") return new SqlType("decimal", 17, 38, name == "AVG" ? Math.Max((int)x.Scale, 6) : x.Scale);
-                if (x.Name is "real") return SqlType.Float;
-                return x.Name is "smallmoney" ? new SqlType("money") : x.IsString ? null : x;
-            }
-            case "MIN": case "MAX": case "ISNULL": case "NULLIF": case "ABS": case "ROUND": case "FLOOR": case "CEILING":
-                return Arg(0);
-            case "COALESCE": for (int n = 0; n < args.Count; n++) if (Arg(n) is { } c) return c; return null;
-            case "IIF": return Arg(1) ?? Arg(2);
-            case "SUBSTRING": case "LEFT": case "RIGHT": case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "REPLACE":
-            case "CONCAT": case "REPLICATE": case "SPACE":
-                return new SqlType("nvarchar", 4000);
-            case "NEWID": return new SqlType("uniqueidentifier");
-            case "SCOPE_IDENTITY": return new SqlType("numeric", 17, 38, 0);
-            case "OBJECT_ID": return SqlType.Int;
+            case "GETDATE": return SqlType.DateTime;
+            case "YEAR": case "MONTH": case "DAY": case "COUNT": return SqlType.Int;
+            case "MAX": case "ISNULL": return args.Count > 0 ? TypeOf(args[0].a, args[0].b) : null;
+            case "REPLACE": return new SqlType("nvarchar", 4000);
             default: return null;
         }
     }
@@ -1046,9 +872,7 @@ sealed class Translator
                     switch (x.Text)
                     {
                         case "+": Put(Concat(j) ? "||" : "+"); break;
-                        case "||": case "==": case "::": case "+=": case "-=": case "*=": case "/=": throw Syntax(x);
-                        case "!<": Put(">="); break;
-                        case "!>": Put("<="); break;
+                        case "||": case "==": case "::": throw Syntax(x);
                         default: Put(x.Text); break;
                     }
                     break;
@@ -1060,12 +884,7 @@ sealed class Translator
                         if (j > 0 && t[j - 1].IsOp(".")) throw new SqlError(4121, $"Cannot find either column \"dbo\" or the user-defined function or aggregate \"{x.Text}\", or the name is ambiguous.");
                         int close = Match(j + 1); Put(Function(x.Text.ToUpperInvariant(), j + 2, close)); j = close; break;
                     }
-                    if (x.Kind == K.Word)
-                    {
-                        if (x.Is("LIMIT") || x.Is("OFFSET") && !(j + 2 < b && t[j + 2].IsAny("ROW", "ROWS"))) throw Syntax(x);
-                        if (x.Is("COLLATE")) { j++; break; }
-                        if (x.Is("CURRENT_TIMESTAMP")) { Put("tds_now()"); break; }
-                    }
+                    if (x.Is("LIMIT")) throw Syntax(x);
                     if (j + 1 < b && t[j + 1].IsOp("."))
                     {
                         var (parts, next) = NameChain(j);
@@ -1097,15 +916,6 @@ sealed class Translator
 
     string Variable(string v)
     {
-        switch (v)
-        {
-            case "@@identity": return "last_insert_rowid()";
-            case "@@rowcount": case "@@trancount": case "@@spid": result.Vars.Add(v.Replace("@@", "@__")); return v.Replace("@@", "@__");
-            case "@@error": return "0";
-            case "@@version": return "'Microsoft SQL Server 2014 (stand-in on SQLite)'";
-            case "@@servername": return "'localhost'";
-        }
-        if (v.StartsWith("@@")) throw new SqlError(137, $"Must declare the scalar variable \"{v}\".");
         if (!ctx.HasVariable(v)) throw new SqlError(137, $"Must declare the scalar variable \"{v}\".");
         result.Vars.Add(v);
         return v;
@@ -1141,81 +951,26 @@ sealed class Translator
         return ls && rs || ls && r == null || rs && l == null || ls && !rn || rs && !ln;
     }
 
-    string Args(List<(int a, int b)> args, int from = 0) => string.Join(", ", args.Skip(from).Select(r => Emit(r.a, r.b)));
-
     string Function(string name, int a, int b)
     {
         var args = Parser.SplitArgs(t, a, b);
-        void Need(int min, int max = -1)
+        void Need(int n)
         {
-            if (args.Count < min || args.Count > (max < 0 ? min : max))
-                throw new SqlError(174, $"The {name.ToLowerInvariant()} function requires {min} argument(s).");
+            if (args.Count != n) throw new SqlError(174, $"The {name.ToLowerInvariant()} function requires {n} argument(s).");
         }
         string A(int n) => Emit(args[n].a, args[n].b);
-        string Part(int n)
-        {
-            var p = t[args[n].a];
-            if (args[n].b - args[n].a != 1 || !p.IsName || Dates.Part(p.Text) == null)
-                throw new SqlError(155, $"'{p.Text}' is not a recognized {name.ToLowerInvariant()} option.");
-            return "'" + Dates.Part(p.Text) + "'";
-        }
-        string Src(int a2, int b2) => TypeOf(a2, b2) is { } ty ? "'" + ty + "'" : "NULL";
         switch (name)
         {
-            case "GETDATE": case "SYSDATETIME": Need(0); return "tds_now()";
-            case "GETUTCDATE": case "SYSUTCDATETIME": Need(0); return "tds_utcnow()";
+            case "GETDATE": Need(0); return "tds_now()";
             case "ISNULL": Need(2); return $"ifnull({A(0)}, {A(1)})";
-            case "COALESCE": if (args.Count < 2) Need(2); return $"coalesce({Args(args)})";
-            case "NULLIF": Need(2); return $"nullif({Args(args)})";
-            case "IIF": Need(3); return $"iif({Args(args)})";
-            case "LEN": Need(1); return $"length(rtrim({A(0)}, ' '))";
-            case "SUBSTRING": Need(3); return $"substr({A(0)}, {A(1)}, {A(2)})";
-            case "LEFT": Need(2); return $"substr({A(0)}, 1, {A(1)})";
-            case "RIGHT": Need(2); return $"tds_right({A(0)}, {A(1)})";
-            case "CHARINDEX": Need(2, 3); return $"tds_charindex({Args(args)})";
-            case "UPPER": Need(1); return $"tds_upper({A(0)})";
-            case "LOWER": Need(1); return $"tds_lower({A(0)})";
-            case "LTRIM": Need(1); return $"ltrim({A(0)}, ' ')";
-            case "RTRIM": Need(1); return $"rtrim({A(0)}, ' ')";
-            case "REPLACE": Need(3); return $"tds_replace({Args(args)})";
-            case "REPLICATE": Need(2); return $"tds_replicate({Args(args)})";
-            case "SPACE": Need(1); return $"tds_replicate(' ', {A(0)})";
-            case "CONCAT": if (args.Count < 2) Need(2); return $"tds_concat({Args(args)})";
-            case "ROUND": Need(2, 3); return args.Count == 3 ? $"tds_round({Args(args)})" : $"round({Args(args)})";
-            case "ABS": Need(1); return $"abs({A(0)})";
-            case "FLOOR": Need(1); return $"tds_floor({A(0)})";
-            case "CEILING": Need(1); return $"tds_ceiling({A(0)})";
-            case "COUNT": case "COUNT_BIG": case "SUM": case "AVG": case "MIN": case "MAX":
-                Need(1);
-                if (name == "AVG" && TypeOf(args[0].a, args[0].b) is { IsInteger: true } or { Name: "bit" })
-                    return $"tds_trunc(avg({A(0)}))";
-                return $"{(name == "COUNT_BIG" ? "count" : name.ToLowerInvariant())}({A(0)})";
-            case "DATEADD": Need(3); return $"tds_dateadd({Part(0)}, {A(1)}, {A(2)})";
-            case "DATEDIFF": Need(3); return $"tds_datediff({Part(0)}, {A(1)}, {A(2)})";
-            case "DATEPART": Need(2); return $"tds_datepart({Part(0)}, {A(1)})";
+            case "REPLACE": Need(3); return $"tds_replace({A(0)}, {A(1)}, {A(2)})";
+            case "COUNT": case "MAX": Need(1); return $"{name.ToLowerInvariant()}({A(0)})";
             case "YEAR": case "MONTH": case "DAY": Need(1); return $"tds_datepart('{name.ToLowerInvariant()}', {A(0)})";
             case "CAST":
             {
                 int asAt = FindAs(a, b); if (asAt < 0) throw new SqlError(1035, "Incorrect syntax near 'CAST', expected 'AS'.");
                 var ty = Parser.TypeOf(t, asAt + 1, b, 30);
-                return $"tds_convert('{ty}', {Emit(a, asAt)}, NULL, {Src(a, asAt)})";
-            }
-            case "CONVERT":
-            {
-                Need(2, 3);
-                var ty = Parser.TypeOf(t, args[0].a, args[0].b, 30);
-                return $"tds_convert('{ty}', {A(1)}, {(args.Count == 3 ? A(2) : "NULL")}, {Src(args[1].a, args[1].b)})";
-            }
-            case "NEWID": Need(0); return "tds_newid()";
-            case "SCOPE_IDENTITY": Need(0); return "last_insert_rowid()";
-            case "OBJECT_ID":
-            {
-                Need(1, 2);
-                var p = t[args[0].a];
-                if (p.Kind != K.Str) throw new SqlError(102, "OBJECT_ID takes a string literal in this stand-in.");
-                string n = p.Text.Split('.').Last().Trim('[', ']').Replace("'", "''");
-                return $"(SELECT 1 FROM sqlite_master WHERE type IN ('table','view') AND name = '{n}' COLLATE NOCASE UNION ALL " +
-                       $"SELECT 1 FROM _tds_meta WHERE kind = 'proc' AND name = '{n}' COLLATE NOCASE LIMIT 1)";
+                return $"tds_convert('{ty}', {Emit(a, asAt)}, {(TypeOf(a, asAt) is { } from ? "'" + from + "'" : "NULL")})";
             }
             default:
                 throw new SqlError(195, $"'{name.ToLowerInvariant()}' is not a recognized built-in function name.");
@@ -1226,157 +981,59 @@ sealed class Translator
     void Ddl()
     {
         result.Kind = "DDL";
-        var x = t[0]; int j = 1;
-        if (x.Is("TRUNCATE"))
+        if (t.Count > 1 && t[1].Is("TABLE")) { CreateTable(2); return; }
+        if (t.Count > 1 && t[1].Is("VIEW"))
         {
-            if (!(t.Count > 2 && t[1].Is("TABLE"))) throw Syntax(t[Math.Min(1, t.Count - 1)]);
-            var (parts, _) = NameChain(2); string tb = parts[^1];
-            result.Sql.Add($"DELETE FROM [{tb}]");
-            result.Sql.Add($"DELETE FROM sqlite_sequence WHERE name = '{tb.Replace("'", "''")}'");
+            var (parts, next) = NameChain(2);
+            if (next >= t.Count || !t[next].Is("AS")) throw Syntax(t[Math.Min(next, t.Count - 1)]);
+            var tr = new Translator(ctx, t.GetRange(next + 1, t.Count - next - 1)).Run();
+            result.Sql.Add($"CREATE VIEW [{parts[^1]}] AS {tr.Sql[^1]}");
             return;
         }
-        if (x.Is("CREATE") || x.Is("ALTER"))
-        {
-            bool unique = false;
-            if (t.Count > j && t[j].Is("UNIQUE")) { unique = true; j++; }
-            if (t.Count > j && t[j].IsAny("CLUSTERED", "NONCLUSTERED")) j++;
-            if (t.Count <= j) throw Syntax(t[^1]);
-            if (x.Is("CREATE") && t[j].Is("TABLE")) { CreateTable(j + 1); return; }
-            if (x.Is("CREATE") && t[j].Is("INDEX")) { CreateIndex(j + 1, unique); return; }
-            if (t[j].Is("VIEW"))
-            {
-                var (parts, next) = NameChain(j + 1);
-                if (next >= t.Count || !t[next].Is("AS")) throw Syntax(t[Math.Min(next, t.Count - 1)]);
-                var body = new Translator(ctx, t.GetRange(next + 1, t.Count - next - 1));
-                var tr = body.Run();
-                if (x.Is("ALTER")) result.Sql.Add($"DROP VIEW IF EXISTS [{parts[^1]}]");
-                result.Sql.Add($"CREATE VIEW [{parts[^1]}] AS {tr.Sql[^1]}");
-                return;
-            }
-            if (x.Is("ALTER") && t[j].Is("TABLE")) { AlterTable(j + 1); return; }
-            if (t[j].IsAny("TRIGGER", "FUNCTION", "DATABASE", "SCHEMA", "TYPE", "SYNONYM", "LOGIN", "USER"))
-                throw new SqlError(102, $"{x.Text.ToUpperInvariant()} {t[j].Text.ToUpperInvariant()} is not supported by this stand-in.");
-            throw Syntax(t[j]);
-        }
-        // DROP TABLE/VIEW/INDEX [IF EXISTS] names
-        if (t.Count < 3) throw Syntax(t[^1]);
-        var what = t[1]; j = 2; bool ifExists = false;
-        if (t.Count > j + 1 && t[j].Is("IF") && t[j + 1].Is("EXISTS")) { ifExists = true; j += 2; }
-        if (!what.IsAny("TABLE", "VIEW", "INDEX")) throw Syntax(what);
-        while (j < t.Count)
-        {
-            var (parts, next) = NameChain(j); j = next;
-            string name = parts[^1];
-            if (what.Is("INDEX"))
-            {
-                string table = parts.Count >= 2 ? parts[^2] : null;
-                if (j < t.Count && t[j].Is("ON")) { var (tp, n2) = NameChain(j + 1); table = tp[^1]; j = n2; }
-                result.Sql.Add($"DROP INDEX {(ifExists ? "IF EXISTS " : "")}[{(table == null ? name : table + "_" + name)}]");
-            }
-            else
-            {
-                result.Sql.Add($"DROP {what.Text.ToUpperInvariant()} {(ifExists ? "IF EXISTS " : "")}[{name}]");
-                if (what.Is("TABLE")) { result.Sql.Add($"DELETE FROM _tds_meta WHERE kind = 'identity' AND name = '{name.Replace("'", "''")}' COLLATE NOCASE"); result.Table = name; result.Drop = true; }
-            }
-            if (j < t.Count && t[j].IsOp(",")) { j++; continue; }
-            if (j < t.Count) throw Syntax(t[j]);
-        }
-    }
-
-    void CreateIndex(int j, bool unique)
-    {
-        if (j >= t.Count) throw Syntax(t[^1]);
-        string name = t[j].Text; j++;
-        if (j >= t.Count || !t[j].Is("ON")) throw Syntax(t[Math.Min(j, t.Count - 1)]);
-        var (parts, next) = NameChain(j + 1); string table = parts[^1];
-        if (next >= t.Count || !t[next].IsOp("(")) throw Syntax(t[Math.Min(next, t.Count - 1)]);
-        int close = Match(next);
-        var cols = Parser.SplitArgs(t, next + 1, close).Select(r => string.Join(" ", t.GetRange(r.a, r.b - r.a).Select((y, k) => k == 0 ? "[" + y.Text + "]" : y.Text.ToUpperInvariant())));
-        result.Sql.Add($"CREATE {(unique ? "UNIQUE " : "")}INDEX [{table}_{name}] ON [{table}] ({string.Join(", ", cols)})");
+        throw Syntax(t[Math.Min(1, t.Count - 1)]);
     }
 
     void CreateTable(int j)
     {
         var (parts, next) = NameChain(j);
         string table = parts[^1];
-        if (table.StartsWith('#')) throw new SqlError(102, "#temp tables are not supported by this stand-in.");
         if (next >= t.Count || !t[next].IsOp("(")) throw Syntax(t[Math.Min(next, t.Count - 1)]);
         int close = Match(next);
-        var items = Parser.SplitArgs(t, next + 1, close);
-        var defs = new List<string>(); var constraints = new List<string>();
-        var identity = new List<(string col, SqlType type)>();
-        var cols = new List<(string name, SqlType type, int a, int b, int rest)>();
-        foreach (var (a, b) in items)
+        var defs = new List<string>(); string identity = null;
+        foreach (var (a, b) in Parser.SplitArgs(t, next + 1, close))
         {
-            int k = a;
-            if (t[k].Is("CONSTRAINT")) k += 2;
-            if (t[k].IsAny("PRIMARY", "UNIQUE", "FOREIGN", "CHECK"))
-            {
-                constraints.Add(TableConstraint(k, b, out _)); continue;
-            }
             var colName = t[a];
             if (!colName.IsName) throw Syntax(colName);
-            if (a + 1 < b && t[a + 1].Is("AS")) throw new SqlError(102, "Computed columns are not supported by this stand-in.");
             int tb = a + 1; if (tb >= b || !t[tb].IsName) throw Syntax(t[Math.Min(tb, t.Count - 1)]);
             int te = tb + 1;
             if (te < b && t[te].IsOp("(")) te = Match(te) + 1;
             var type = Parser.TypeOf(t, tb, te, 1);
-            cols.Add((colName.Text, type, a, b, te));
-        }
-        var pkSet = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        foreach (var c in constraints.Where(c => c.StartsWith("PRIMARY KEY")))
-            foreach (var n in c.Substring(13).Trim('(', ')', ' ').Split(", ")) pkSet.Add(n.Trim('[', ']'));
-        bool dropTablePk = false;
-        foreach (var (name, type, a, b, rest) in cols)
-        {
+            string name = colName.Text;
             bool ident = false, notNull = false, pk = false; var extra = new StringBuilder();
-            for (int k = rest; k < b; k++)
+            for (int k = te; k < b; k++)
             {
                 var y = t[k];
                 if (y.Is("IDENTITY")) { ident = true; if (k + 1 < b && t[k + 1].IsOp("(")) k = Match(k + 1); }
                 else if (y.Is("NOT") && k + 1 < b && t[k + 1].Is("NULL")) { notNull = true; k++; }
-                else if (y.Is("NOT") && k + 2 < b && t[k + 1].Is("FOR") && t[k + 2].Is("REPLICATION")) k += 2;
-                else if (y.Is("NULL") || y.IsAny("CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE")) { }
-                else if (y.Is("CONSTRAINT")) k++;
+                else if (y.Is("NULL")) { }
                 else if (y.Is("PRIMARY") && k + 1 < b && t[k + 1].Is("KEY")) { pk = true; k++; }
-                else if (y.Is("UNIQUE")) extra.Append(" UNIQUE");
-                else if (y.Is("COLLATE")) k++;
                 else if (y.Is("DEFAULT"))
                 {
-                    int s = k + 1, e = s;
-                    if (e < b && (t[e].IsOp("-") || t[e].IsOp("+"))) e++;
-                    if (e < b && t[e].IsOp("(")) e = Match(e) + 1;
-                    else if (e + 1 < b && t[e].Kind == K.Word && t[e + 1].IsOp("(")) e = Match(e + 1) + 1;
+                    int e = k + 1;
+                    if (e + 1 < b && t[e].Kind == K.Word && t[e + 1].IsOp("(")) e = Match(e + 1) + 1;
                     else e++;
-                    extra.Append(" DEFAULT (").Append(DefaultValue(s, e, type)).Append(')');
+                    extra.Append(" DEFAULT (").Append(Emit(k + 1, e)).Append(')');
                     k = e - 1;
                 }
-                else if (y.Is("CHECK") && k + 1 < b && t[k + 1].IsOp("("))
-                { int c = Match(k + 1); extra.Append(" CHECK (").Append(Emit(k + 2, c)).Append(')'); k = c; }
-                else if (y.Is("FOREIGN") && k + 1 < b && t[k + 1].Is("KEY")) k++;
-                else if (y.Is("REFERENCES")) { extra.Append(' ').Append(References(ref k, b)); }
                 else throw Syntax(y);
             }
-            if (ident && !type.IsInteger && !(type.Name is "decimal" or "numeric" && type.Scale == 0))
-                throw new SqlError(2749, $"Identity column '{name}' must be of data type int, bigint, smallint, tinyint, or decimal or numeric with a scale of 0, and constrained to be nonnullable.");
-            bool soleKey = pk || pkSet.Count == 1 && pkSet.Contains(name);
-            if (ident && soleKey)
-            {
-                defs.Add($"[{name}] INTEGER PRIMARY KEY AUTOINCREMENT{extra}");
-                dropTablePk |= !pk;
-            }
-            else
-                defs.Add($"[{name}] {Decl(type)}{(type.IsString ? " COLLATE TDS" : "")}{(notNull && !ident || pk || pkSet.Contains(name) ? " NOT NULL" : "")}{(pk ? " PRIMARY KEY" : "")}{extra}");
-            if (ident) identity.Add((name, type));
+            if (ident && !pk) throw new SqlError(102, "An IDENTITY column is the PRIMARY KEY of its table in this stand-in.");
+            if (ident) { defs.Add($"[{name}] INTEGER PRIMARY KEY AUTOINCREMENT{extra}"); identity = $"'{name.Replace("'", "''")}', '{type}'"; }
+            else defs.Add($"[{name}] {Decl(type)}{(type.IsString ? " COLLATE TDS" : "")}{(notNull || pk ? " NOT NULL" : "")}{(pk ? " PRIMARY KEY" : "")}{extra}");
         }
-        if (dropTablePk) constraints.RemoveAll(c => c.StartsWith("PRIMARY KEY"));
-        foreach (var n in pkSet)
-            if (!cols.Any(c => c.name.Equals(n, StringComparison.OrdinalIgnoreCase)))
-                throw new SqlError(1911, $"Column name '{n}' does not exist in the target table or view.");
-        if (identity.Count > 1) throw new SqlError(2744, $"Multiple identity columns specified for table '{table}'. Only one identity column per table is allowed.");
-        result.Sql.Add($"CREATE TABLE [{table}] ({string.Join(", ", defs.Concat(constraints))})");
-        foreach (var (col, type) in identity)
-            result.Sql.Add($"INSERT INTO _tds_meta(kind, name, col, info) VALUES ('identity', '{table.Replace("'", "''")}', '{col.Replace("'", "''")}', '{type}')");
+        result.Sql.Add($"CREATE TABLE [{table}] ({string.Join(", ", defs)})");
+        if (identity != null)
+            result.Sql.Add($"INSERT INTO _tds_meta(kind, name, col, info) VALUES ('identity', '{table.Replace("'", "''")}', {identity})");
         result.Table = table;
     }
 
@@ -1384,100 +1041,4 @@ sealed class Translator
     static string Decl(SqlType ty) => ty.IsString || ty.IsBinary
         ? (ty.Name is "text" or "ntext" or "image" ? ty.Name.ToUpperInvariant() : $"{ty.Name.ToUpperInvariant()}({ty.Length})")
         : ty.ToString().ToUpperInvariant();
-
-    string DefaultValue(int s, int e, SqlType type)
-    {
-        // DEFAULT 'True' on a bit column, DEFAULT '2020-01-01' on a date column: store what SQL Server would store
-        int a = s, b = e;
-        while (b - a >= 2 && t[a].IsOp("(") && Match(a) == b - 1) { a++; b--; }
-        if (b - a == 1 && t[a].Kind == K.Str)
-        {
-            if (type.Name == "bit") return Values.ToBit(t[a].Text) ? "1" : "0";
-            if (type.IsDate) { var d = Dates.Parse(t[a].Text, ctx.DateFormat) ?? throw Dates.Error(t[a].Text); return "'" + Dates.Format(type.Name == "date" ? d.Date : d) + "'"; }
-        }
-        return Emit(s, e);
-    }
-
-    string References(ref int k, int b)
-    {
-        var (parts, next) = NameChain(k + 1);
-        var sb = new StringBuilder($"REFERENCES [{parts[^1]}]");
-        k = next;
-        if (k < b && t[k].IsOp("("))
-        {
-            int c = Match(k);
-            sb.Append(" (").Append(string.Join(", ", t.GetRange(k + 1, c - k - 1).Where(y => y.IsName).Select(y => "[" + y.Text + "]"))).Append(')');
-            k = c + 1;
-        }
-        while (k + 1 < b && t[k].Is("ON") && t[k + 1].IsAny("DELETE", "UPDATE"))
-        {
-            sb.Append(" ON ").Append(t[k + 1].Text.ToUpperInvariant()); k += 2;
-            if (k < b && t[k].Is("NO")) { sb.Append(" NO ACTION"); k += 2; }
-            else if (k < b && t[k].Is("CASCADE")) { sb.Append(" CASCADE"); k++; }
-            else if (k + 1 < b && t[k].Is("SET")) { sb.Append(" SET ").Append(t[k + 1].Text.ToUpperInvariant()); k += 2; }
-        }
-        if (k < b && t[k].Is("NOT") ) { k += 3; }
-        k--;
-        return sb.ToString();
-    }
-
-    string TableConstraint(int k, int b, out List<string> pkCols)
-    {
-        pkCols = null;
-        var y = t[k];
-        List<string> Cols(ref int m)
-        {
-            while (m < b && t[m].IsAny("CLUSTERED", "NONCLUSTERED", "KEY")) m++;
-            if (m >= b || !t[m].IsOp("(")) throw Syntax(t[Math.Min(m, t.Count - 1)]);
-            int c = Match(m);
-            var r = Parser.SplitArgs(t, m + 1, c).Select(p => t[p.a].Text).ToList();
-            m = c + 1; return r;
-        }
-        int m = k + 1;
-        if (y.Is("PRIMARY"))
-        {
-            pkCols = Cols(ref m);
-            return $"PRIMARY KEY ({string.Join(", ", pkCols.Select(c => "[" + c + "]"))})";
-        }
-        if (y.Is("UNIQUE")) { var c = Cols(ref m); return $"UNIQUE ({string.Join(", ", c.Select(x => "[" + x + "]"))})"; }
-        if (y.Is("CHECK")) { int c = Match(m); return $"CHECK ({Emit(m + 1, c)})"; }
-        // FOREIGN KEY (cols) REFERENCES t (cols)
-        var fk = Cols(ref m);
-        if (m >= b || !t[m].Is("REFERENCES")) throw Syntax(t[Math.Min(m, t.Count - 1)]);
-        var refs = References(ref m, b);
-        return $"FOREIGN KEY ({string.Join(", ", fk.Select(x => "[" + x + "]"))}) {refs}";
-    }
-
-    void AlterTable(int j)
-    {
-        var (parts, next) = NameChain(j); string table = parts[^1];
-        if (next >= t.Count) throw Syntax(t[^1]);
-        if (t[next].Is("ADD"))
-        {
-            int k = next + 1;
-            if (k < t.Count && t[k].IsAny("CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK"))
-                throw new SqlError(102, "ALTER TABLE ADD CONSTRAINT is not supported by this stand-in; declare constraints in CREATE TABLE.");
-            foreach (var (a, b) in Parser.SplitArgs(t, k, t.Count))
-            {
-                // reuse CREATE TABLE column translation on "CREATE TABLE x (<col>)"
-                var toks = new List<Tok> { new(K.Word, "CREATE"), new(K.Word, "TABLE"), new(K.Name, table), new(K.Op, "(") };
-                toks.AddRange(t.GetRange(a, b - a)); toks.Add(new Tok(K.Op, ")"));
-                var tr = new Translator(ctx, toks).Run();
-                string create = tr.Sql[0];
-                int open = create.IndexOf('(');
-                if (tr.Sql.Count > 1) throw new SqlError(102, "ALTER TABLE ADD of an IDENTITY column is not supported by this stand-in.");
-                result.Sql.Add($"ALTER TABLE [{table}] ADD COLUMN {create.Substring(open + 1, create.Length - open - 2)}");
-            }
-            result.Table = table;
-            return;
-        }
-        if (t[next].Is("DROP") && next + 1 < t.Count && t[next + 1].Is("COLUMN"))
-        {
-            foreach (var (a, b) in Parser.SplitArgs(t, next + 2, t.Count))
-                result.Sql.Add($"ALTER TABLE [{table}] DROP COLUMN [{t[a].Text}]");
-            result.Table = table;
-            return;
-        }
-        throw new SqlError(102, $"ALTER TABLE ... {t[next].Text} is not supported by this stand-in.");
-    }
 }
