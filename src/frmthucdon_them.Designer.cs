@@ -19,6 +19,7 @@ namespace PellaLio.Admin
         private LabelX labelXngay;
         private System.Windows.Forms.Timer timerngay;
         private ButtonX buttonXADD;
+        private ButtonX buttonXUPDATE;
         private TextBoxX txtTENTHUCDON;
         private TextBoxX txtFHANTHUCDON;
         private LabelX labelX1;
@@ -49,6 +50,7 @@ namespace PellaLio.Admin
             this.labelXngay = new DevComponents.DotNetBar.LabelX();
             this.timerngay = new System.Windows.Forms.Timer(this.components);
             this.buttonXADD = new DevComponents.DotNetBar.ButtonX();
+            this.buttonXUPDATE = new DevComponents.DotNetBar.ButtonX();
             this.txtTENTHUCDON = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtFHANTHUCDON = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
@@ -154,6 +156,12 @@ namespace PellaLio.Admin
             this.buttonXADD.TabIndex = 0;
             this.buttonXADD.Text = "THÊM";
             this.buttonXADD.Click += new System.EventHandler(this.buttonXADD_Click);
+            // buttonXUPDATE
+            this.buttonXUPDATE.Location = new System.Drawing.Point(106, 179);
+            this.buttonXUPDATE.Name = "buttonXUPDATE";
+            this.buttonXUPDATE.Size = new System.Drawing.Size(76, 23);
+            this.buttonXUPDATE.Text = "CẬP NHẬT";
+            this.buttonXUPDATE.Click += new System.EventHandler(this.buttonXUPDATE_Click);
             // txtTENTHUCDON
             this.txtTENTHUCDON.Border.Class = "TextBoxBorder";
             this.txtTENTHUCDON.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -333,6 +341,7 @@ namespace PellaLio.Admin
             this.cbnMauSac.TabIndex = 28;
             // frmthucdon_them
             this.ClientSize = new System.Drawing.Size(458, 256);
+            this.Controls.Add(this.buttonXUPDATE);
             this.Controls.Add(this.cbnMauSac);
             this.Controls.Add(this.buttonX2);
             this.Controls.Add(this.buttonX6);

@@ -71,31 +71,47 @@ namespace PellaLio.Tests
             db.Exec("DELETE FROM thucdon");
             db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L9', N'Đồ uống')");
             db.Exec("INSERT INTO THUCDON_NHOM(MA_TD_NHOM, Ten, Hienthi) VALUES(N'Bar', N'Bar', 1)");
-            using (frmthucdon_them form = new frmthucdon_them { TAIKHOAN_them = "admin" })
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Assert.Empty(Open(form));
-                string code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
-                Get<ComboBoxEx>(form, "cbnLOAIHANGHOA").SelectedValue = "L9";
-                Set(form, "txtVioTri", "CF");
-                Set(form, "txtGIAVON", "10000");
-                Set(form, "txtGIABAN", "25000");
+                bool closed = false;
+                UiDriver.Through(Get<ToolStripMenuItem>(main, "mnuThemThucDon").PerformClick, form =>
+                {
+                    string code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
+                    Get<ComboBoxEx>(form, "cbnLOAIHANGHOA").SelectedValue = "L9";
+                    Set(form, "txtVioTri", "CF");
+                    Set(form, "txtGIAVON", "10000");
+                    Set(form, "txtGIABAN", "25000");
 
-                Assert.Single(Click(form, "buttonXADD"));
-                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                    Assert.Single(Click(form, "buttonXADD"));
+                    Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
 
-                Set(form, "txtTENTHUCDON", "Cà phê sữa");
-                Set(form, "txtVioTri", "CF");
-                Assert.Empty(Click(form, "buttonXADD"));
-                Assert.Equal("Cà phê sữa", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal(code, db.Scalar("SELECT VITRI FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal("L9", db.Scalar("SELECT MAHANGHOA FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.NotEqual(code, Get<TextBoxX>(form, "txtFHANTHUCDON").Text);
+                    Set(form, "txtTENTHUCDON", "Cà phê sữa");
+                    Set(form, "txtVioTri", "CF");
+                    Assert.Empty(Click(form, "buttonXADD"));
+                    Assert.Equal("Cà phê sữa", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal(code, db.Scalar("SELECT VITRI FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal("L9", db.Scalar("SELECT MAHANGHOA FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.NotEqual(code, Get<TextBoxX>(form, "txtFHANTHUCDON").Text);
 
-                Set(form, "txtTENTHUCDON", "Trà");
-                Assert.Empty(Click(form, "buttonXHUY"));
-                Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
-                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                    Set(form, "txtTENTHUCDON", "Trà");
+                    Assert.Empty(Click(form, "buttonXHUY"));
+                    Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
+                    Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+
+                    code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
+                    Set(form, "txtTENTHUCDON", "Trà đá");
+                    Set(form, "txtVioTri", "TD");
+                    Assert.Empty(Click(form, "buttonXUPDATE"));
+                    Assert.Equal("Trà đá", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    closed = !form.Visible;
+                });
+                Assert.True(closed);
+            }
+            finally
+            {
+                main.Dispose();
             }
         }
 

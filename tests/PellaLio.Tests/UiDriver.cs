@@ -51,5 +51,25 @@ namespace PellaLio.Tests
             }
             return messages;
         }
+
+        /// <summary>
+        /// Runs the steps on the first form the action opens (steps may open further forms through Run), then disposes
+        /// it; a step that fails closes the form and fails the test. Returns the message boxes the action showed.
+        /// </summary>
+        public static List<string> Through(Action action, Action<Form> steps, string answer = null)
+        {
+            Form opened = null;
+            Exception failed = null;
+            List<string> messages = Run(action, answer, f =>
+            {
+                if (opened != null) return;
+                opened = f;
+                try { steps(f); } catch (Exception e) { failed = e; f.Close(); }
+            });
+            opened?.Dispose();
+            if (failed != null) throw new Exception("Step failed", failed);
+            if (opened == null) throw new Exception("No form opened");
+            return messages;
+        }
     }
 }
