@@ -84,6 +84,9 @@ namespace PellaLio.Admin
 
                 //give feedback message
                 lblwarning.Text = "Thêm mới thành công";
+                SqlCommand phase = new SqlCommand("SELECT MAX(Id_TDGiaiDoanApDung) FROM TDGiaiDoanApDung WHERE Ten = @ten", cn);
+                phase.Parameters.AddWithValue("@ten", txttengd.Text);
+                new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = Convert.ToString(phase.ExecuteScalar()) }.ShowDialog();
 
 
                 this.Close();

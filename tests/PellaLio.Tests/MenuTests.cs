@@ -214,27 +214,34 @@ namespace PellaLio.Tests
         [Fact]
         public void AddPricingPhaseAndItsScope()
         {
-            using (frmthucdon_giaidoan_them form = new frmthucdon_giaidoan_them())
-            {
-                Open(form);
-                Set(form, "txttengd", "Hè 2024");
-                Get<DateTimeInput>(form, "dt_start").Value = new DateTime(2024, 6, 1);
-                Get<DateTimeInput>(form, "dt_end").Value = new DateTime(2024, 8, 31);
-                Assert.Empty(Click(form, "btnsaveds"));
-            }
-            int phase = Convert.ToInt32(db.Scalar("SELECT Id_TDGiaiDoanApDung FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'"));
-            Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(db.Scalar("SELECT NgayBatDau FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
-            Assert.Equal(new DateTime(2024, 8, 31), Convert.ToDateTime(db.Scalar("SELECT NgayKetThuc FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
-
             db.Exec("INSERT INTO _plTDToChuc(Tentochuc, LockedBy) VALUES(N'Tầng 2', '0')");
             int scope = Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM _plTDToChuc WHERE Tentochuc = N'Tầng 2'"));
-            using (frmthucdon_giaidoan_phamviapdung_them form = new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = phase.ToString() })
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Assert.Empty(Open(form));
-                Get<ComboBoxEx>(form, "cbonganh").SelectedValue = scope;
-                Assert.Empty(Click(form, "btnsave"));
+                string idgiadoan = null;
+                UiDriver.Through(Get<ToolStripMenuItem>(main, "mnuGiaiDoan").PerformClick, form =>
+                {
+                    Set(form, "txttengd", "Hè 2024");
+                    Get<DateTimeInput>(form, "dt_start").Value = new DateTime(2024, 6, 1);
+                    Get<DateTimeInput>(form, "dt_end").Value = new DateTime(2024, 8, 31);
+                    Assert.Empty(UiDriver.Through(Get<ButtonX>(form, "btnsaveds").PerformClick, scopes =>
+                    {
+                        idgiadoan = ((frmthucdon_giaidoan_phamviapdung_them)scopes).idgiadoan;
+                        Get<ComboBoxEx>(scopes, "cbonganh").SelectedValue = scope;
+                        Assert.Empty(Click(scopes, "btnsave"));
+                    }));
+                });
+                int phase = Convert.ToInt32(db.Scalar("SELECT Id_TDGiaiDoanApDung FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'"));
+                Assert.Equal(phase.ToString(), idgiadoan);
+                Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(db.Scalar("SELECT NgayBatDau FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+                Assert.Equal(new DateTime(2024, 8, 31), Convert.ToDateTime(db.Scalar("SELECT NgayKetThuc FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+                Assert.Equal(scope, Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM plTDGiaiDoanApDungPhamVi WHERE Id_TDGiaiDoanApDung = " + phase)));
             }
-            Assert.Equal(scope, Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM plTDGiaiDoanApDungPhamVi WHERE Id_TDGiaiDoanApDung = " + phase)));
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]
