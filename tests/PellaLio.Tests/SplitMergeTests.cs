@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -76,22 +77,52 @@ namespace PellaLio.Tests
             form.Close();
         }
 
+        /// <summary>The map's merge button: the merge form joins the two tables' orders, then opens the merge settings for them.</summary>
         [Fact]
-        public void MergeCopiesTheTickedRecordsOfTheFirstTableToTheSecond()
+        public void MergeJoinsTheOrdersAndCopiesTheTickedRecordsOfTheFirstTableToTheSecond()
         {
-            string first = "Q1" + Guid.NewGuid().ToString("N").Substring(0, 6), second = "Q2" + first;
+            string first = NewTable(), second = NewTable();
+            foreach (string table in new[] { first, second })
+                db.Exec("INSERT INTO hoa_don(soban, TRANGTHAIHOADON) VALUES(N'" + table + "', N'Chưa thanh toán')");
+            db.Exec("UPDATE dmban SET trangthai = '1' WHERE maban = N'" + first + "'");
             foreach (string record in new[] { "LS1", "LS2" })
                 db.Exec("INSERT INTO tta_tochuc_lylich(tl_quoc_hieu, tl_to_chuc, ten_to, ma_lso, trang_thai) VALUES(N'" + first + "', N'O" + first + "', N'Tổ 1', N'" + record + "', 1)");
             db.Exec("INSERT INTO tta_tochuc_lylich(tl_quoc_hieu, tl_to_chuc, ten_to, ma_lso) VALUES(N'" + second + "', N'O" + second + "', N'Tổ 2', N'LS3')");
-            frmdatban_gopban_confims form = new frmdatban_gopban_confims { banthunhat = first, banthuhai = second };
-            form.Show();
-            Application.DoEvents();
-            Assert.Equal(2, Reflect.Get<DataGridViewX>(form, "dgv_tlso").Rows.Count);
-            List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "btn_thoat").PerformClick());
-            Assert.Empty(messages);
-            Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_ly_lich_to_chuc_doan_the WHERE tl_to_chuc = N'O" + second + "' AND ma_lso IN (N'LS1', N'LS2')")));
-            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT trang_thai FROM tta_tochuc_lylich WHERE tl_to_chuc = N'O" + second + "'")));
-            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_tochuc_lylich WHERE tl_quoc_hieu = N'" + first + "'")));
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
+            {
+                Reflect.Get<ToolStripMenuItem>(main, "mnuSoDoBan").PerformClick();
+                Form map = (Form)((SuperTabItem)Reflect.Get<SuperTabControl>(main, "ksy").Tabs[0]).AttachedControl.Controls[0];
+                Button merge = Reflect.Get<Button>(map, "btngopban");
+                string[] seen = null;
+                int records = 0;
+                UiDriver.Through(() => Reflect.Call(merge, "OnClick", EventArgs.Empty), form =>
+                {
+                    Reflect.Get<ComboBox>(form, "cmbbangop").Text = first;
+                    Reflect.Get<ComboBox>(form, "cmbbannhan").Text = second;
+                    Assert.Empty(UiDriver.Through(Reflect.Get<ButtonX>(form, "btngop").PerformClick, confirm =>
+                    {
+                        frmdatban_gopban_confims settings = (frmdatban_gopban_confims)confirm;
+                        seen = new[] { settings.banthunhat, settings.banthuhai };
+                        records = Reflect.Get<DataGridViewX>(settings, "dgv_tlso").Rows.Count;
+                        Assert.Empty(UiDriver.Run(Reflect.Get<ButtonX>(settings, "btn_thoat").PerformClick));
+                    }));
+                });
+                BackgroundWorker refresh = Reflect.Get<BackgroundWorker>(map, "BKKiemTra_ban");
+                UiDriver.Run(() => { for (int i = 0; i < 600 && refresh.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } });
+                Assert.Equal(new[] { first, second }, seen);
+                Assert.Equal(2, records);
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM hoa_don WHERE soban = N'" + first + "'")));
+                Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM hoa_don WHERE soban = N'" + second + "'")));
+                Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + first + "'"));
+                Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_ly_lich_to_chuc_doan_the WHERE tl_to_chuc = N'O" + second + "' AND ma_lso IN (N'LS1', N'LS2')")));
+                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT trang_thai FROM tta_tochuc_lylich WHERE tl_to_chuc = N'O" + second + "'")));
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tta_tochuc_lylich WHERE tl_quoc_hieu = N'" + first + "'")));
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]

@@ -113,22 +113,5 @@ namespace PellaLio.Tests
             Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'C1'"));
             Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'C2'"));
         }
-
-        [Fact]
-        public void MergeJoinsTwoTablesOrders()
-        {
-            OpenOrder("G1");
-            OpenOrder("G2");
-            using (frmdatban_gopban_nhap form = new frmdatban_gopban_nhap())
-            {
-                form.Show();
-                Get<ComboBox>(form, "cmbbangop").Text = "G1";
-                Get<ComboBox>(form, "cmbbannhan").Text = "G2";
-                Get<Button>(form, "btngop").PerformClick();
-            }
-            Assert.Equal(0, OpenBills("G1"));
-            Assert.Equal(2, OpenBills("G2"));
-            Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'G1'"));
-        }
     }
 }
