@@ -483,6 +483,7 @@ namespace PellaLio.Admin
             frmdatban_cashier_tachban _frmdatban_cashier_tachban = new frmdatban_cashier_tachban();
             _frmdatban_cashier_tachban.cmbban.Text = cmbban.Text;
             _frmdatban_cashier_tachban.txtmadatban.Text = txtmadatban.Text;
+            _frmdatban_cashier_tachban.txtmanv.Text = txtmanv.Text;
             DialogResult dr_Delete_Feban = _frmdatban_cashier_tachban.ShowDialog();
             Lien_Ket();
         }
@@ -553,6 +554,12 @@ namespace PellaLio.Admin
         {
             dt_server = DateTime.Now;
             txtmanv.Text = USER;
+            // The tables, with the order's own chosen; only a table the user then picks opens the split.
+            cmbban.SelectedValueChanged -= cmbban_SelectedValueChanged;
+            foreach (DataRow row in Query("SELECT maban FROM dmban ORDER BY maban", "@soban", soban).Rows)
+                cmbban.Items.Add(Convert.ToString(row["maban"]));
+            cmbban.Text = soban;
+            cmbban.SelectedValueChanged += cmbban_SelectedValueChanged;
             Lien_Ket();
         }
 

@@ -35,24 +35,66 @@ namespace PellaLio.Tests
                 + table + "')" + (dish == null ? "" : " AND masp = N'" + dish + "'")));
         }
 
+        /// <summary>An open order on a table of the table map; returns its code.</summary>
+        internal static string OpenOrder(ServerFixture db, string table)
+        {
+            db.Exec("INSERT INTO dmban(maban, trangthai) VALUES(N'" + table + "', '1')");
+            db.Exec("INSERT INTO hoa_don(soban, TRANGTHAIHOADON) VALUES(N'" + table + "', N'Chưa thanh toán')");
+            db.Exec("INSERT INTO tblsobandathem(soban, communename, trangthai) VALUES(N'" + table + "', N'', 1)");
+            return Convert.ToString(db.Scalar("SELECT MAX(mahd) FROM hoa_don WHERE soban = N'" + table + "'"));
+        }
+
+        /// <summary>
+        /// The split form as the cashier reaches it: the table map (main menu) opens the order screen of the table's open
+        /// order, and choosing another table in its table box opens the split for that table; the steps run on it.
+        /// Returns the order screen's table box as it loaded: the chosen item and whether the other table is listed.
+        /// </summary>
+        internal static string ThroughSplitForm(string table, string chosen, Action<frmdatban_cashier_tachban> steps)
+        {
+            string loaded = null;
+            frmMain main = new frmMain { USER_MAIN = "thungan" };
+            try
+            {
+                Reflect.Get<ToolStripMenuItem>(main, "mnuDanhSachBan").PerformClick();
+                Control map = ((SuperTabItem)Reflect.Get<SuperTabControl>(main, "ksy").Tabs[0]).AttachedControl.Controls[0];
+                UiDriver.Through(() => Reflect.Call(Reflect.Get<Button>(map, "TableButton" + table), "OnClick", EventArgs.Empty), order =>
+                {
+                    ComboBox box = ((frmdatban_cashier_sua_main)order).cmbban;
+                    loaded = box.SelectedItem + " " + box.Items.Contains(chosen);
+                    UiDriver.Through(() => box.SelectedItem = chosen, split => steps((frmdatban_cashier_tachban)split));
+                    order.Close();
+                });
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            return loaded;
+        }
+
         [Fact]
         public void SplitMovesTheTickedLinesToTheTargetTable()
         {
             string from = NewTable(), to = NewTable();
+            string order = OpenOrder(db, "106");
             db.Exec("INSERT INTO tbl_datban_chitiet(manhom, sttnhom) VALUES(N'G" + from + "', N'" + from + "')");
             foreach (string dish in new[] { "A", "B", "C" })
                 db.Exec("INSERT INTO table_holo_cart(sttnhom, masp, makhuyenmaichitiet, tenhang, sl_order, donvitinh, giaban, thanhtien, thue, hesotiente, nguoinhanhang) "
                     + "VALUES(N'G" + from + "', N'" + dish + "', N'', N'Món " + dish + "', 2, N'Đĩa', 50000, 100000, 0, 1, N'nv')");
-            frmdatban_cashier_tachban form = new frmdatban_cashier_tachban();
-            form.cmbban.Text = from;
-            form.Show();
-            DataGridViewX grid = Reflect.Get<DataGridViewX>(form, "gridItems");
-            Assert.Equal(3, grid.Rows.Count);
-            grid.Rows[0].Cells["chon"].Value = true;
-            grid.Rows[2].Cells["chon"].Value = true;
-            form.cmb_bantach.Text = to;
-            List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "buttonX7").PerformClick());
-            Assert.Empty(messages);
+            string opened = null;
+            string loaded = ThroughSplitForm("106", from, form =>
+            {
+                opened = form.cmbban.Text + " " + form.txtmadatban.Text + " " + form.txtmanv.Text;
+                DataGridViewX grid = Reflect.Get<DataGridViewX>(form, "gridItems");
+                Assert.Equal(3, grid.Rows.Count);
+                grid.Rows[0].Cells["chon"].Value = true;
+                grid.Rows[2].Cells["chon"].Value = true;
+                form.cmb_bantach.Text = to;
+                Assert.Empty(UiDriver.Run(() => Reflect.Get<ButtonX>(form, "buttonX7").PerformClick()));
+                form.Close();
+            });
+            Assert.Equal("106 True", loaded);
+            Assert.Equal(from + " " + order + " thungan", opened);
             Assert.Equal(2, CartLines(to));
             Assert.Equal(1, CartLines(to, "A"));
             Assert.Equal(1, CartLines(to, "C"));
@@ -64,17 +106,19 @@ namespace PellaLio.Tests
         public void SplitWithoutTargetTableIsRefused()
         {
             string from = NewTable();
+            OpenOrder(db, "107");
             db.Exec("INSERT INTO tbl_datban_chitiet(manhom, sttnhom) VALUES(N'G" + from + "', N'" + from + "')");
             db.Exec("INSERT INTO table_holo_cart(sttnhom, masp, tenhang, sl_order, giaban, thanhtien) VALUES(N'G" + from + "', N'A', N'Món A', 1, 1000, 1000)");
-            frmdatban_cashier_tachban form = new frmdatban_cashier_tachban();
-            form.cmbban.Text = from;
-            form.Show();
-            Reflect.Get<DataGridViewX>(form, "gridItems").Rows[0].Cells["chon"].Value = true;
-            List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "buttonX7").PerformClick());
+            List<string> messages = null;
+            ThroughSplitForm("107", from, form =>
+            {
+                Reflect.Get<DataGridViewX>(form, "gridItems").Rows[0].Cells["chon"].Value = true;
+                messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "buttonX7").PerformClick());
+                form.Close();
+            });
             Assert.Single(messages);
             Assert.Contains("không thể tách", messages[0]);
             Assert.Equal(1, CartLines(from));
-            form.Close();
         }
 
         /// <summary>The map's merge button: the merge form joins the two tables' orders, then opens the merge settings for them.</summary>
