@@ -39,6 +39,7 @@ namespace PellaLio.Admin
             this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
             this.buttonX3 = new DevComponents.DotNetBar.ButtonX();
+            this.btnhuybill = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             // 
             // cmbban
@@ -268,6 +269,16 @@ namespace PellaLio.Admin
             this.dt_ngaylap.Name = "dt_ngaylap";
             this.dt_ngaylap.Size = new System.Drawing.Size(180, 20);
             this.Controls.Add(this.dt_ngaylap);
+            // 
+            // btnhuybill
+            // 
+            this.btnhuybill.Location = new System.Drawing.Point(477, 243);
+            this.btnhuybill.Name = "btnhuybill";
+            this.btnhuybill.Size = new System.Drawing.Size(180, 26);
+            this.btnhuybill.TabIndex = 19;
+            this.btnhuybill.Text = "Hủy hóa đơn";
+            this.btnhuybill.Click += new System.EventHandler(this.btnhuybill_Click);
+            this.Controls.Add(this.btnhuybill);
             // 
             // gridItems
             // 

@@ -25,48 +25,67 @@ namespace PellaLio.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        /// <summary>The cancel form for an open bill on an occupied table; returns the bill, booking and table codes.</summary>
-        private frmhoadon_dieuchinh_huybill CancelForm(out string bill, out string booking, out string table)
+        /// <summary>
+        /// The cancel form as the split form's cancel button opens it for the open order on the table (the order code is
+        /// the bill in Phonguser and the booking in DatBan); the split is for the occupied table chosen on the order screen.
+        /// The steps run on the form; returns the order code and the split form's table.
+        /// </summary>
+        private string OnCancelForm(string table, out string chosen, Action<frmhoadon_dieuchinh_huybill> steps)
         {
-            bill = NewKey("HD");
-            booking = NewKey("DB");
-            table = NewKey("B");
-            db.Exec("INSERT INTO Phonguser(sopp, stopp, makh) VALUES(N'" + bill + "', 0, N'KH01')");
-            db.Exec("INSERT INTO DatBan(DatBan) VALUES(N'" + booking + "')");
-            db.Exec("INSERT INTO dmban(maban, tenban, trangthai) VALUES(N'" + table + "', N'" + table + "', '1')");
-            frmhoadon_dieuchinh_huybill form = new frmhoadon_dieuchinh_huybill();
-            form.txtmanv.Text = "NV01";
-            form.txtmahoadon.Text = bill;
-            form.txtdatban.Text = booking;
-            form.txtsoban.Text = table;
-            form.ManagerCodeBox.Text = "QL01";
-            form.Show();
-            return form;
+            string order = SplitMergeTests.OpenOrder(db, table);
+            string split = chosen = NewKey("B");
+            db.Exec("INSERT INTO Phonguser(sopp, stopp, makh) VALUES(N'" + order + "', 0, N'KH01')");
+            db.Exec("INSERT INTO DatBan(DatBan) VALUES(N'" + order + "')");
+            db.Exec("INSERT INTO dmban(maban, tenban, trangthai) VALUES(N'" + split + "', N'" + split + "', '1')");
+            string seen = null;
+            SplitMergeTests.ThroughSplitForm(table, split, form =>
+            {
+                UiDriver.Through(Reflect.Get<ButtonX>(form, "btnhuybill").PerformClick, f =>
+                {
+                    frmhoadon_dieuchinh_huybill cancel = (frmhoadon_dieuchinh_huybill)f;
+                    seen = string.Join("|", cancel.txtmahoadon.Text, cancel.txtdatban.Text, cancel.txtsoban.Text, cancel.txtmanv.Text);
+                    steps(cancel);
+                });
+                form.Close();
+            });
+            Assert.Equal(string.Join("|", order, order, split, "thungan"), seen);
+            return order;
         }
 
         [Fact]
         public void CancellingABillWithAReasonMarksItAndFreesTheTable()
         {
-            frmhoadon_dieuchinh_huybill form = CancelForm(out string bill, out string booking, out string table);
-            Reflect.Get<TextBoxX>(form, "lbldispla").Text = "Khách đổi ý";
-            Assert.Empty(UiDriver.Run(Reflect.Get<ButtonX>(form, "btthuy").PerformClick));
-            Assert.True(form.IsDisposed);
-            Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM chiettinhphong WHERE Bill = N'" + bill + "' AND KieuCN = 'HUY' AND MaQL = N'QL01'"));
-            Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM Phonguser WHERE sopp = N'" + bill + "'"));
-            Assert.Equal("NV01", db.Scalar("SELECT MaNV FROM DatBan WHERE DatBan = N'" + booking + "'"));
+            bool closed = false;
+            string order = OnCancelForm("108", out string table, form =>
+            {
+                form.ManagerCodeBox.Text = "QL01";
+                Reflect.Get<TextBoxX>(form, "lbldispla").Text = "Khách đổi ý";
+                Assert.Empty(UiDriver.Run(Reflect.Get<ButtonX>(form, "btthuy").PerformClick));
+                closed = !form.Visible;
+            });
+            Assert.True(closed);
+            Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM chiettinhphong WHERE Bill = N'" + order + "' AND KieuCN = 'HUY' AND MaQL = N'QL01'"));
+            Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM Phonguser WHERE sopp = N'" + order + "'"));
+            Assert.Equal("thungan", db.Scalar("SELECT MaNV FROM DatBan WHERE DatBan = N'" + order + "'"));
             Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + table + "'"));
         }
 
         [Fact]
         public void CancellingWithoutAReasonIsRefused()
         {
-            frmhoadon_dieuchinh_huybill form = CancelForm(out string bill, out string booking, out string table);
-            List<string> messages = UiDriver.Run(Reflect.Get<ButtonX>(form, "btthuy").PerformClick);
+            List<string> messages = null;
+            bool open = false;
+            string order = OnCancelForm("109", out string table, form =>
+            {
+                form.ManagerCodeBox.Text = "QL01";
+                messages = UiDriver.Run(Reflect.Get<ButtonX>(form, "btthuy").PerformClick);
+                open = form.Visible;
+                form.Close();
+            });
             Assert.Contains("Hãy nhập lý do huỷ!", Assert.Single(messages));
-            Assert.False(form.IsDisposed);
-            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM chiettinhphong WHERE Bill = N'" + bill + "'")));
+            Assert.True(open);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM chiettinhphong WHERE Bill = N'" + order + "'")));
             Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + table + "'"));
-            form.Close();
         }
 
         [Fact]
@@ -74,19 +93,25 @@ namespace PellaLio.Tests
         {
             string manager = NewKey("QL");
             db.Exec("INSERT INTO NHANVIEN(MANV, TENDANGNHAP) VALUES(N'" + manager + "', N'quanly')");
-            frmhoadon_dieuchinh_huybill form = CancelForm(out _, out _, out _);
             int opened = 0;
-            UiDriver.Run(() => Reflect.Call(form.ManagerCodeBox, "OnClick", EventArgs.Empty), onForm: f =>
+            string picked = null;
+            OnCancelForm("110", out _, form =>
             {
-                opened++;
-                DataGridView grid = Reflect.Get<DataGridView>(f, "grdnhanvien");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["MANV"].Value) == manager).Cells[0];
-                Reflect.Get<ButtonX>(f, "btnchon").PerformClick();
+                Form search = null;
+                UiDriver.Run(() => Reflect.Call(form.ManagerCodeBox, "OnClick", EventArgs.Empty), onForm: f =>
+                {
+                    search = f;
+                    opened++;
+                    DataGridView grid = Reflect.Get<DataGridView>(f, "grdnhanvien");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["MANV"].Value) == manager).Cells[0];
+                    Reflect.Get<ButtonX>(f, "btnchon").PerformClick();
+                });
+                search?.Dispose();
+                picked = form.ManagerCodeBox.Text + "|" + form.txthotenql.Text;
+                form.Close();
             });
             Assert.Equal(1, opened);
-            Assert.Equal(manager, form.ManagerCodeBox.Text);
-            Assert.Equal("quanly", form.txthotenql.Text);
-            form.Close();
+            Assert.Equal(manager + "|quanly", picked);
         }
 
         [Fact]
