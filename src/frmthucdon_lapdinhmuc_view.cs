@@ -34,6 +34,7 @@ namespace PellaLio.Admin
         public TextBoxX txtmama;
         private GroupPanel groupPanel2;
         private DataGridViewX dataGridViewX1;
+        private ButtonX btnthem;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// One helper per form instance. Every query in this dialog goes through it.
@@ -77,6 +78,11 @@ namespace PellaLio.Admin
             txtmama = new TextBoxX();
             groupPanel2 = new GroupPanel();
             dataGridViewX1 = new DataGridViewX();
+            btnthem = new ButtonX();
+            btnthem.Location = new System.Drawing.Point(116, 74);
+            btnthem.Size = new System.Drawing.Size(154, 22);
+            btnthem.Text = "THÊM ĐỊNH MỨC";
+            btnthem.Click += new System.EventHandler(btnthem_Click);
             groupPanel1.SuspendLayout();
             groupPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(dataGridViewX1)).BeginInit();
@@ -92,6 +98,7 @@ namespace PellaLio.Admin
             groupPanel1.Controls.Add(txttenma);
             groupPanel1.Controls.Add(labelX3);
             groupPanel1.Controls.Add(txtmama);
+            groupPanel1.Controls.Add(btnthem);
             groupPanel1.DisabledBackColor = System.Drawing.Color.Empty;
             // Docked to the top with a fixed height of 100. groupPanel2 fills whatever space
             // remains below it.
@@ -344,6 +351,13 @@ namespace PellaLio.Admin
         }
         private void frmthucdon_lapdinhmuc_view_Load(object sender, System.EventArgs e)
         {
+            LoadDinhMuc();
+        }
+
+        /// <summary>Adds a norm line to this dish, then lists the norms again.</summary>
+        private void btnthem_Click(object sender, System.EventArgs e)
+        {
+            new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = txtmama.Text }.ShowDialog();
             LoadDinhMuc();
         }
     }

@@ -39,6 +39,7 @@ namespace PellaLio
             this.mnuGioiHanInLai = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThemThucDon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuGiaiDoan = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDinhMuc = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDatMonTruoc = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLoaiNuocUong = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThemHangHoa = new System.Windows.Forms.ToolStripMenuItem();
@@ -136,6 +137,7 @@ namespace PellaLio
             this.mnuThucDon.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuThemThucDon,
             this.mnuGiaiDoan,
+            this.mnuDinhMuc,
             this.mnuDatMonTruoc,
             this.mnuLoaiNuocUong});
             this.mnuThucDon.Name = "mnuThucDon";
@@ -146,6 +148,9 @@ namespace PellaLio
             this.mnuGiaiDoan.Name = "mnuGiaiDoan";
             this.mnuGiaiDoan.Text = "Giai đoạn giá bán";
             this.mnuGiaiDoan.Click += new System.EventHandler(this.mnuGiaiDoan_Click);
+            this.mnuDinhMuc.Name = "mnuDinhMuc";
+            this.mnuDinhMuc.Text = "Định mức thực đơn";
+            this.mnuDinhMuc.Click += new System.EventHandler(this.mnuDinhMuc_Click);
             this.mnuDatMonTruoc.Name = "mnuDatMonTruoc";
             this.mnuDatMonTruoc.Text = "Thời gian đặt món trước";
             this.mnuDatMonTruoc.Click += new System.EventHandler(this.mnuDatMonTruoc_Click);
@@ -383,6 +388,7 @@ namespace PellaLio
         private System.Windows.Forms.ToolStripMenuItem mnuGioiHanInLai;
         private System.Windows.Forms.ToolStripMenuItem mnuThemThucDon;
         private System.Windows.Forms.ToolStripMenuItem mnuGiaiDoan;
+        private System.Windows.Forms.ToolStripMenuItem mnuDinhMuc;
         private System.Windows.Forms.ToolStripMenuItem mnuDatMonTruoc;
         private System.Windows.Forms.ToolStripMenuItem mnuLoaiNuocUong;
         private System.Windows.Forms.ToolStripMenuItem mnuThemHangHoa;

@@ -428,6 +428,15 @@ namespace PellaLio
             new PellaLio.Admin.frmthucdon_giaidoan_them { TAIKHOAN_them = kzt }.ShowDialog();
         }
 
+        //CHỌN MÓN, RỒI XEM ĐỊNH MỨC CỦA MÓN
+        private void mnuDinhMuc_Click(object sender, EventArgs e)
+        {
+            string[] dish = null;
+            new PellaLio.Admin.frmthucdon_timkiem { GetData = (mama, tenma, dvtma) => dish = new[] { mama, tenma, dvtma } }.ShowDialog();
+            if (dish != null)
+                new PellaLio.Admin.frmthucdon_lapdinhmuc_view { txtmama = { Text = dish[0] }, txttenma = { Text = dish[1] }, textUnit = { Text = dish[2] } }.ShowDialog();
+        }
+
         private void mnuDatMonTruoc_Click(object sender, EventArgs e)
         {
             new PellaLio.Admin.frmthucdon_capnhat_giaban_themthoigian().ShowDialog();

@@ -132,30 +132,6 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void SearchGoodsHandsBackChosenItem()
-        {
-            db.Exec("insert into QuyCachDongGoi(Name) values (N'Bao 50kg')");
-            int qc = Id("select max(Id) from QuyCachDongGoi");
-            db.Exec("insert into DMHangHoa(TenHangHoa, IdQuyCach) values (N'Bột mì số 8', " + qc + ")");
-            int id = Id("select max(id) from DMHangHoa");
-            string[] chosen = null;
-            using (frmhanghoa_timkiem f = new frmhanghoa_timkiem())
-            {
-                f.txttimten.Text = "mì số 8";
-                f.GetData = (ma, ten, dvt) => chosen = new[] { ma, ten, dvt };
-                DataGridView grid = Field<DataGridView>(f, "dgvhanghoa");
-                int rows = -1;
-                UiDriver.Run(() => f.ShowDialog(), onForm: x =>
-                {
-                    rows = grid.RowCount;
-                    Raise(grid, "OnDoubleClick");
-                });
-                Assert.Equal(1, rows);
-            }
-            Assert.Equal(new[] { id.ToString(), "Bột mì số 8", "Bao 50kg" }, chosen);
-        }
-
-        [Fact]
         public void TablesAddUpdateFlagsAndSearch()
         {
             using (SalesCatalogForm f = new SalesCatalogForm())

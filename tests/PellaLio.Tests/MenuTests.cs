@@ -244,34 +244,68 @@ namespace PellaLio.Tests
             }
         }
 
+        /// <summary>The norms menu entry: pick the dish, its norms view opens, and its add button adds a line of goods picked by name.</summary>
         [Fact]
         public void AddNormLineAndSeeItInNormsView()
         {
+            db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'TD9', N'Chè đỗ đen', N'Cốc')");
             db.Exec("INSERT INTO QuyCachDongGoi(Name) VALUES(N'kg')");
             db.Exec("INSERT INTO DMHangHoa(TenHangHoa, IdQuyCach) VALUES(N'Đường', (SELECT MAX(Id) FROM QuyCachDongGoi))");
             string goods = Convert.ToString(db.Scalar("SELECT id FROM DMHangHoa WHERE TenHangHoa = N'Đường'"));
-            using (frmthucdon_lapdinhmuc_capnhat_add form = new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = "TD9" })
+            List<Form> opened = new List<Form>();
+            string header = null, picked = null;
+            object[] line = null;
+            Exception failed = null;
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Open(form);
-                form.txttenmathang.Text = "Đư";
-                MethodInfo keyDown = form.GetType().GetMethod("txttenmathang_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                UiDriver.Run(() => keyDown.Invoke(form, new object[] { form.txttenmathang, new KeyEventArgs(Keys.Down) }),
-                    onForm: search => search.GetType().GetMethod("ChonHang", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null));
-                Assert.Equal(goods, form.txtmamathang.Text);
-                Assert.Equal("kg", form.txtquycach.Text);
-                form.txtsoluong.Text = "2";
-                Assert.Empty(Click(form, "btnthem"));
+                UiDriver.Run(Get<ToolStripMenuItem>(main, "mnuDinhMuc").PerformClick, onForm: f =>
+                {
+                    opened.Add(f);
+                    try
+                    {
+                        if (f is frmthucdon_timkiem)
+                        {
+                            Set(f, "txttimten", "Chè");
+                            DataGridView dishes = Get<DataGridView>(f, "dgvthucdon");
+                            dishes.CurrentCell = dishes.Rows[0].Cells[0];
+                            Reflect.Call(f, "ChonMon");
+                        }
+                        else if (f is frmthucdon_lapdinhmuc_view view)
+                        {
+                            header = view.txtmama.Text + "|" + view.txttenma.Text + "|" + view.textUnit.Text;
+                            UiDriver.Through(Get<ButtonX>(view, "btnthem").PerformClick, add =>
+                            {
+                                frmthucdon_lapdinhmuc_capnhat_add form = (frmthucdon_lapdinhmuc_capnhat_add)add;
+                                form.txttenmathang.Text = "Đư";
+                                UiDriver.Through(() => Reflect.Call(form, "txttenmathang_KeyDown", form.txttenmathang, new KeyEventArgs(Keys.Down)),
+                                    search => Reflect.Call(Get<DataGridView>(search, "dgvhanghoa"), "OnDoubleClick", EventArgs.Empty));
+                                picked = form.txtmamathang.Text + "|" + form.txttenmathang.Text + "|" + form.txtquycach.Text;
+                                form.txtsoluong.Text = "2";
+                                Assert.Empty(Click(form, "btnthem"));
+                                form.Close();
+                            });
+                            DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
+                            line = new[] { (object)grid.Rows.Count, grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[4].Value };
+                            view.Close();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                        f.Close();
+                    }
+                });
             }
-            using (frmthucdon_lapdinhmuc_view view = new frmthucdon_lapdinhmuc_view())
+            finally
             {
-                view.txtmama.Text = "TD9";
-                Assert.Empty(Open(view));
-                DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(goods, grid.Rows[0].Cells[0].Value);
-                Assert.Equal("Đường", grid.Rows[0].Cells[1].Value);
-                Assert.Equal(2.0, Convert.ToDouble(grid.Rows[0].Cells[4].Value));
+                opened.ForEach(f => f.Dispose());
+                main.Dispose();
             }
+            Assert.Null(failed);
+            Assert.Equal("TD9|Chè đỗ đen|Cốc", header);
+            Assert.Equal(goods + "|Đường|kg", picked);
+            Assert.Equal(new object[] { 1, goods, "Đường", 2.0 }, new[] { line[0], line[1], line[2], Convert.ToDouble(line[3]) });
         }
     }
 }
