@@ -79,7 +79,7 @@ namespace PellaLio.Admin
             groupPanel2 = new GroupPanel();
             dataGridViewX1 = new DataGridViewX();
             btnthem = new ButtonX();
-            btnthem.Location = new System.Drawing.Point(116, 74);
+            btnthem.Location = new System.Drawing.Point(625, 6);
             btnthem.Size = new System.Drawing.Size(154, 22);
             btnthem.Text = "THÊM ĐỊNH MỨC";
             btnthem.Click += new System.EventHandler(btnthem_Click);
