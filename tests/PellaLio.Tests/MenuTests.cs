@@ -71,31 +71,47 @@ namespace PellaLio.Tests
             db.Exec("DELETE FROM thucdon");
             db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L9', N'Đồ uống')");
             db.Exec("INSERT INTO THUCDON_NHOM(MA_TD_NHOM, Ten, Hienthi) VALUES(N'Bar', N'Bar', 1)");
-            using (frmthucdon_them form = new frmthucdon_them { TAIKHOAN_them = "admin" })
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Assert.Empty(Open(form));
-                string code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
-                Get<ComboBoxEx>(form, "cbnLOAIHANGHOA").SelectedValue = "L9";
-                Set(form, "txtVioTri", "CF");
-                Set(form, "txtGIAVON", "10000");
-                Set(form, "txtGIABAN", "25000");
+                bool closed = false;
+                UiDriver.Through(Get<ToolStripMenuItem>(main, "mnuThemThucDon").PerformClick, form =>
+                {
+                    string code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
+                    Get<ComboBoxEx>(form, "cbnLOAIHANGHOA").SelectedValue = "L9";
+                    Set(form, "txtVioTri", "CF");
+                    Set(form, "txtGIAVON", "10000");
+                    Set(form, "txtGIABAN", "25000");
 
-                Assert.Single(Click(form, "buttonXADD"));
-                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                    Assert.Single(Click(form, "buttonXADD"));
+                    Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
 
-                Set(form, "txtTENTHUCDON", "Cà phê sữa");
-                Set(form, "txtVioTri", "CF");
-                Assert.Empty(Click(form, "buttonXADD"));
-                Assert.Equal("Cà phê sữa", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal(code, db.Scalar("SELECT VITRI FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal("L9", db.Scalar("SELECT MAHANGHOA FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
-                Assert.NotEqual(code, Get<TextBoxX>(form, "txtFHANTHUCDON").Text);
+                    Set(form, "txtTENTHUCDON", "Cà phê sữa");
+                    Set(form, "txtVioTri", "CF");
+                    Assert.Empty(Click(form, "buttonXADD"));
+                    Assert.Equal("Cà phê sữa", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal(code, db.Scalar("SELECT VITRI FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal("L9", db.Scalar("SELECT MAHANGHOA FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    Assert.NotEqual(code, Get<TextBoxX>(form, "txtFHANTHUCDON").Text);
 
-                Set(form, "txtTENTHUCDON", "Trà");
-                Assert.Empty(Click(form, "buttonXHUY"));
-                Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
-                Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+                    Set(form, "txtTENTHUCDON", "Trà");
+                    Assert.Empty(Click(form, "buttonXHUY"));
+                    Assert.Equal("", Get<TextBoxX>(form, "txtTENTHUCDON").Text);
+                    Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM thucdon")));
+
+                    code = Get<TextBoxX>(form, "txtFHANTHUCDON").Text;
+                    Set(form, "txtTENTHUCDON", "Trà đá");
+                    Set(form, "txtVioTri", "TD");
+                    Assert.Empty(Click(form, "buttonXUPDATE"));
+                    Assert.Equal("Trà đá", db.Scalar("SELECT TENTHUCDON FROM thucdon WHERE MATHUCDON = N'" + code + "'"));
+                    closed = !form.Visible;
+                });
+                Assert.True(closed);
+            }
+            finally
+            {
+                main.Dispose();
             }
         }
 
@@ -198,57 +214,98 @@ namespace PellaLio.Tests
         [Fact]
         public void AddPricingPhaseAndItsScope()
         {
-            using (frmthucdon_giaidoan_them form = new frmthucdon_giaidoan_them())
-            {
-                Open(form);
-                Set(form, "txttengd", "Hè 2024");
-                Get<DateTimeInput>(form, "dt_start").Value = new DateTime(2024, 6, 1);
-                Get<DateTimeInput>(form, "dt_end").Value = new DateTime(2024, 8, 31);
-                Assert.Empty(Click(form, "btnsaveds"));
-            }
-            int phase = Convert.ToInt32(db.Scalar("SELECT Id_TDGiaiDoanApDung FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'"));
-            Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(db.Scalar("SELECT NgayBatDau FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
-            Assert.Equal(new DateTime(2024, 8, 31), Convert.ToDateTime(db.Scalar("SELECT NgayKetThuc FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
-
             db.Exec("INSERT INTO _plTDToChuc(Tentochuc, LockedBy) VALUES(N'Tầng 2', '0')");
             int scope = Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM _plTDToChuc WHERE Tentochuc = N'Tầng 2'"));
-            using (frmthucdon_giaidoan_phamviapdung_them form = new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = phase.ToString() })
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Assert.Empty(Open(form));
-                Get<ComboBoxEx>(form, "cbonganh").SelectedValue = scope;
-                Assert.Empty(Click(form, "btnsave"));
+                string idgiadoan = null;
+                UiDriver.Through(Get<ToolStripMenuItem>(main, "mnuGiaiDoan").PerformClick, form =>
+                {
+                    Set(form, "txttengd", "Hè 2024");
+                    Get<DateTimeInput>(form, "dt_start").Value = new DateTime(2024, 6, 1);
+                    Get<DateTimeInput>(form, "dt_end").Value = new DateTime(2024, 8, 31);
+                    Assert.Empty(UiDriver.Through(Get<ButtonX>(form, "btnsaveds").PerformClick, scopes =>
+                    {
+                        idgiadoan = ((frmthucdon_giaidoan_phamviapdung_them)scopes).idgiadoan;
+                        Get<ComboBoxEx>(scopes, "cbonganh").SelectedValue = scope;
+                        Assert.Empty(Click(scopes, "btnsave"));
+                    }));
+                });
+                int phase = Convert.ToInt32(db.Scalar("SELECT Id_TDGiaiDoanApDung FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'"));
+                Assert.Equal(phase.ToString(), idgiadoan);
+                Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(db.Scalar("SELECT NgayBatDau FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+                Assert.Equal(new DateTime(2024, 8, 31), Convert.ToDateTime(db.Scalar("SELECT NgayKetThuc FROM TDGiaiDoanApDung WHERE Ten = N'Hè 2024'")));
+                Assert.Equal(scope, Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM plTDGiaiDoanApDungPhamVi WHERE Id_TDGiaiDoanApDung = " + phase)));
             }
-            Assert.Equal(scope, Convert.ToInt32(db.Scalar("SELECT Id_plTDToChuc FROM plTDGiaiDoanApDungPhamVi WHERE Id_TDGiaiDoanApDung = " + phase)));
+            finally
+            {
+                main.Dispose();
+            }
         }
 
+        /// <summary>The norms menu entry: pick the dish, its norms view opens, and its add button adds a line of goods picked by name.</summary>
         [Fact]
         public void AddNormLineAndSeeItInNormsView()
         {
+            db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'TD9', N'Chè đỗ đen', N'Cốc')");
             db.Exec("INSERT INTO QuyCachDongGoi(Name) VALUES(N'kg')");
             db.Exec("INSERT INTO DMHangHoa(TenHangHoa, IdQuyCach) VALUES(N'Đường', (SELECT MAX(Id) FROM QuyCachDongGoi))");
             string goods = Convert.ToString(db.Scalar("SELECT id FROM DMHangHoa WHERE TenHangHoa = N'Đường'"));
-            using (frmthucdon_lapdinhmuc_capnhat_add form = new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = "TD9" })
+            List<Form> opened = new List<Form>();
+            string header = null, picked = null;
+            object[] line = null;
+            Exception failed = null;
+            frmMain main = new frmMain { USER_MAIN = "admin" };
+            try
             {
-                Open(form);
-                form.txttenmathang.Text = "Đư";
-                MethodInfo keyDown = form.GetType().GetMethod("txttenmathang_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                UiDriver.Run(() => keyDown.Invoke(form, new object[] { form.txttenmathang, new KeyEventArgs(Keys.Down) }),
-                    onForm: search => search.GetType().GetMethod("ChonHang", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, null));
-                Assert.Equal(goods, form.txtmamathang.Text);
-                Assert.Equal("kg", form.txtquycach.Text);
-                form.txtsoluong.Text = "2";
-                Assert.Empty(Click(form, "btnthem"));
+                UiDriver.Run(Get<ToolStripMenuItem>(main, "mnuDinhMuc").PerformClick, onForm: f =>
+                {
+                    opened.Add(f);
+                    try
+                    {
+                        if (f is frmthucdon_timkiem)
+                        {
+                            Set(f, "txttimten", "Chè");
+                            DataGridView dishes = Get<DataGridView>(f, "dgvthucdon");
+                            dishes.CurrentCell = dishes.Rows[0].Cells[0];
+                            Reflect.Call(f, "ChonMon");
+                        }
+                        else if (f is frmthucdon_lapdinhmuc_view view)
+                        {
+                            header = view.txtmama.Text + "|" + view.txttenma.Text + "|" + view.textUnit.Text;
+                            UiDriver.Through(Get<ButtonX>(view, "btnthem").PerformClick, add =>
+                            {
+                                frmthucdon_lapdinhmuc_capnhat_add form = (frmthucdon_lapdinhmuc_capnhat_add)add;
+                                form.txttenmathang.Text = "Đư";
+                                UiDriver.Through(() => Reflect.Call(form, "txttenmathang_KeyDown", form.txttenmathang, new KeyEventArgs(Keys.Down)),
+                                    search => Reflect.Call(Get<DataGridView>(search, "dgvhanghoa"), "OnDoubleClick", EventArgs.Empty));
+                                picked = form.txtmamathang.Text + "|" + form.txttenmathang.Text + "|" + form.txtquycach.Text;
+                                form.txtsoluong.Text = "2";
+                                Assert.Empty(Click(form, "btnthem"));
+                                form.Close();
+                            });
+                            DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
+                            line = new[] { (object)grid.Rows.Count, grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[4].Value };
+                            view.Close();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                        f.Close();
+                    }
+                });
             }
-            using (frmthucdon_lapdinhmuc_view view = new frmthucdon_lapdinhmuc_view())
+            finally
             {
-                view.txtmama.Text = "TD9";
-                Assert.Empty(Open(view));
-                DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(goods, grid.Rows[0].Cells[0].Value);
-                Assert.Equal("Đường", grid.Rows[0].Cells[1].Value);
-                Assert.Equal(2.0, Convert.ToDouble(grid.Rows[0].Cells[4].Value));
+                opened.ForEach(f => f.Dispose());
+                main.Dispose();
             }
+            Assert.Null(failed);
+            Assert.Equal("TD9|Chè đỗ đen|Cốc", header);
+            Assert.Equal(goods + "|Đường|kg", picked);
+            Assert.Equal(new object[] { 1, goods, "Đường", 2.0 }, new[] { line[0], line[1], line[2], Convert.ToDouble(line[3]) });
         }
     }
 }
