@@ -65,6 +65,10 @@ namespace PellaLio
             this.mnuDoanhThuMonAn = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThongKeBooking = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBaoCaoQuay = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaKhachHang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaLoaiTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaQuay = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuGiaoDien = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeBlue = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeSilver = new System.Windows.Forms.ToolStripMenuItem();
@@ -174,20 +178,32 @@ namespace PellaLio
             // mnuKhachHang
             // 
             this.mnuKhachHang.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuSuaKhachHang,
             this.mnuTheVip,
+            this.mnuSuaTheVip,
             this.mnuLoaiTheVip,
+            this.mnuSuaLoaiTheVip,
             this.mnuQuaTang,
             this.mnuQuaTangKhachHang,
             this.mnuMaKhuyenMai,
             this.mnuNhacSinhNhat});
             this.mnuKhachHang.Name = "mnuKhachHang";
             this.mnuKhachHang.Text = "Khách hàng";
+            this.mnuSuaKhachHang.Name = "mnuSuaKhachHang";
+            this.mnuSuaKhachHang.Text = "Sửa khách hàng";
+            this.mnuSuaKhachHang.Click += new System.EventHandler(this.mnuSuaKhachHang_Click);
             this.mnuTheVip.Name = "mnuTheVip";
             this.mnuTheVip.Text = "Thêm thẻ VIP khách hàng";
             this.mnuTheVip.Click += new System.EventHandler(this.mnuTheVip_Click);
+            this.mnuSuaTheVip.Name = "mnuSuaTheVip";
+            this.mnuSuaTheVip.Text = "Sửa thẻ VIP khách hàng";
+            this.mnuSuaTheVip.Click += new System.EventHandler(this.mnuSuaTheVip_Click);
             this.mnuLoaiTheVip.Name = "mnuLoaiTheVip";
             this.mnuLoaiTheVip.Text = "Thêm loại thẻ VIP";
             this.mnuLoaiTheVip.Click += new System.EventHandler(this.mnuLoaiTheVip_Click);
+            this.mnuSuaLoaiTheVip.Name = "mnuSuaLoaiTheVip";
+            this.mnuSuaLoaiTheVip.Text = "Sửa loại thẻ VIP";
+            this.mnuSuaLoaiTheVip.Click += new System.EventHandler(this.mnuSuaLoaiTheVip_Click);
             this.mnuQuaTang.Name = "mnuQuaTang";
             this.mnuQuaTang.Text = "Thêm quà tặng";
             this.mnuQuaTang.Click += new System.EventHandler(this.mnuQuaTang_Click);
@@ -210,6 +226,7 @@ namespace PellaLio
             this.mnuThanhPhanNhanSu,
             this.mnuDanhMucBan,
             this.mnuQuay,
+            this.mnuSuaQuay,
             this.mnuLoaiPhieuThu,
             this.mnuQuyTien,
             this.mnuGioiHanKyMoi,
@@ -236,6 +253,9 @@ namespace PellaLio
             this.mnuQuay.Name = "mnuQuay";
             this.mnuQuay.Text = "Thêm quầy";
             this.mnuQuay.Click += new System.EventHandler(this.mnuQuay_Click);
+            this.mnuSuaQuay.Name = "mnuSuaQuay";
+            this.mnuSuaQuay.Text = "Sửa quầy";
+            this.mnuSuaQuay.Click += new System.EventHandler(this.mnuSuaQuay_Click);
             this.mnuLoaiPhieuThu.Name = "mnuLoaiPhieuThu";
             this.mnuLoaiPhieuThu.Text = "Thêm loại phiếu thu";
             this.mnuLoaiPhieuThu.Click += new System.EventHandler(this.mnuLoaiPhieuThu_Click);
@@ -409,6 +429,10 @@ namespace PellaLio
         private System.Windows.Forms.ToolStripMenuItem mnuDoanhThuMonAn;
         private System.Windows.Forms.ToolStripMenuItem mnuThongKeBooking;
         private System.Windows.Forms.ToolStripMenuItem mnuBaoCaoQuay;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaKhachHang;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaLoaiTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaQuay;
         private System.Windows.Forms.ToolStripMenuItem mnuGiaoDien;
         private System.Windows.Forms.ToolStripMenuItem ThemeBlue;
         private System.Windows.Forms.ToolStripMenuItem ThemeSilver;

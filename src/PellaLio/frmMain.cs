@@ -557,5 +557,88 @@ namespace PellaLio
         {
             new PellaLio.Admin.frmbaocao_quay_cas_time { USER = kzt }.ShowDialog();
         }
+
+        //CHỌN DÒNG CẦN SỬA: LƯỚI CÁC DÒNG CỦA BẢNG (CÂU SQL KHÔNG NHẬN GIÁ TRỊ NGƯỜI DÙNG)
+        private DataRow ChonDong(string sql)
+        {
+            DataRow chon = null;
+            using (PellaLio.Admin.frmchondong form = new PellaLio.Admin.frmchondong { sql = sql })
+            {
+                form.GetData = row => chon = row;
+                form.ShowDialog();
+            }
+            return chon;
+        }
+
+        private void mnuSuaKhachHang_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select MAKHACH, TENKH, PHAI, CHOOHIEN, DIEN_THOAI, LOAIKH, LUONG, ISNULL(SATISFIED_TYPE, 0) AS SATISFIED_TYPE from KHACH_HANG order by MAKHACH");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmkhachhang_sua form = new PellaLio.Admin.frmkhachhang_sua { TAIKHOAN = kzt })
+            {
+                form.txtmakh.Text = Convert.ToString(r["MAKHACH"]);
+                form.txttenkh.Text = Convert.ToString(r["TENKH"]);
+                form.chk_nam.Checked = Convert.ToString(r["PHAI"]) == "Nam";
+                form.txtdiachikh.Text = Convert.ToString(r["CHOOHIEN"]);
+                form.txtsodienthoai.Text = Convert.ToString(r["DIEN_THOAI"]);
+                form.txtnghenghiep.Text = Convert.ToString(r["LOAIKH"]);
+                form.txtluong.Text = Convert.ToString(r["LUONG"]);
+                form.ratingStar1.Value = Convert.ToInt32(r["SATISFIED_TYPE"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaTheVip_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select makh_the, makh, mathe, masothe, thoihan from TB_the order by makh_the");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmkhachhang_thevip_sua form = new PellaLio.Admin.frmkhachhang_thevip_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmakh_the.Text = Convert.ToString(r["makh_the"]);
+                form.txtmakh.Text = Convert.ToString(r["makh"]);
+                form.txtmasothe.Text = Convert.ToString(r["masothe"]);
+                form.txtthoihan.Text = Convert.ToString(r["thoihan"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaLoaiTheVip_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select Mathe, Tenthe, mucgiam, Ghichu from ThongTin_Tiepnhan order by Mathe");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmloaithevip_sua form = new PellaLio.Admin.frmloaithevip_sua { TAIKHOAN = kzt })
+            {
+                form.txtmathe.Text = Convert.ToString(r["Mathe"]);
+                form.txttenthe.Text = Convert.ToString(r["Tenthe"]);
+                form.txtcap.Text = Convert.ToString(r["mucgiam"]);
+                form.txtghichu.Text = Convert.ToString(r["Ghichu"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaQuay_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select MAQUAY, TENQUAY, GHICHU from DM_QUAY order by MAQUAY");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmquay_sua form = new PellaLio.Admin.frmquay_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmaloai.Text = Convert.ToString(r["MAQUAY"]);
+                form.txttenloai.Text = Convert.ToString(r["TENQUAY"]);
+                form.NoteBox.Text = Convert.ToString(r["GHICHU"]);
+                form.ShowDialog();
+            }
+        }
     }
 }

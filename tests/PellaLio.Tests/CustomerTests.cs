@@ -44,29 +44,30 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditCustomer()
+        public void EditCustomerFromMainMenu()
         {
-            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, PHAI, MANHANVIEN, MAKHUVUC, MAQUAN) values (N'KH101', N'Lan', N'Nữ', N'NV1', N'KV1', N'Q1')");
+            db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, PHAI, DIEN_THOAI, LUONG, SATISFIED_TYPE, MANHANVIEN, MAKHUVUC, MAQUAN) values (N'KH101', N'Lan', N'Nữ', N'0911', 5000, 3, N'NV1', N'KV1', N'Q1')");
             db.Exec("insert into [LOGIN] (USERNAME, MANHANVIEN) values (N'thungan', N'NV1')");
             db.Exec("insert into KHU_VUC (MAKHUVUC, NAME) values (N'KV1', N'Quận trung tâm')");
             db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'KV1')");
-            using (frmkhachhang_sua f = new frmkhachhang_sua())
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaKhachHang", "KH101", form =>
             {
-                f.txtmakh.Text = "KH101";
-                f.Show();
+                frmkhachhang_sua f = Assert.IsType<frmkhachhang_sua>(form);
+                Assert.Equal(new object[] { "Lan", false, "0911", "5,000", 3 }, new object[] { f.txttenkh.Text, f.chk_nam.Checked, f.txtsodienthoai.Text, f.txtluong.Text, f.ratingStar1.Value });
                 Point save = f.btnluu_them.Location + new Size(5, 5);
                 Assert.Same(f.btnluu_them, f.GetChildAtPoint(save));
                 f.txttenkh.Text = "Nguyễn Văn Minh";
                 f.txtsodienthoai.Text = "0909123456";
                 f.chk_nam.Checked = true;
                 f.dt_ngaysinh.Value = new DateTime(1990, 3, 15);
-                Assert.Empty(Click(f, "btnluu_them"));
-                Assert.Equal("Nguyễn Văn Minh", db.Scalar("select TENKH from KHACH_HANG where MAKHACH = N'KH101'"));
-                Assert.Equal("Nam", db.Scalar("select PHAI from KHACH_HANG where MAKHACH = N'KH101'"));
-                Assert.Equal("Q1", db.Scalar("select MAQUAN from KHACH_HANG where MAKHACH = N'KH101'"));
-                Assert.Equal(new DateTime(1990, 3, 15), db.Scalar("select NGAYSINH from KHACH_HANG where MAKHACH = N'KH101'"));
+                f.btnluu_them.PerformClick();
                 Assert.True(f.IsDisposed || !f.Visible);
-            }
+            }));
+            Assert.Equal("Nguyễn Văn Minh", db.Scalar("select TENKH from KHACH_HANG where MAKHACH = N'KH101'"));
+            Assert.Equal("Nam", db.Scalar("select PHAI from KHACH_HANG where MAKHACH = N'KH101'"));
+            Assert.Equal("Q1", db.Scalar("select MAQUAN from KHACH_HANG where MAKHACH = N'KH101'"));
+            Assert.Equal(5000.0, db.Scalar("select LUONG from KHACH_HANG where MAKHACH = N'KH101'"));
+            Assert.Equal(new DateTime(1990, 3, 15), db.Scalar("select NGAYSINH from KHACH_HANG where MAKHACH = N'KH101'"));
         }
 
         [Fact]
@@ -103,43 +104,42 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditVipCard()
+        public void EditVipCardFromMainMenu()
         {
             db.Exec("insert into TB_the (ngaykichhoat, makh_the, makh, mathe, masothe, thoihan) values (N'2024-01-15', N'T900', N'KH301', N'Vàng', N'111', N'6')");
-            using (frmkhachhang_thevip_sua f = new frmkhachhang_thevip_sua())
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaTheVip", "T900", form =>
             {
-                f.txtmakh_the.Text = "T900";
-                f.txtmakh.Text = "KH301";
+                frmkhachhang_thevip_sua f = Assert.IsType<frmkhachhang_thevip_sua>(form);
+                Assert.Equal(new[] { "T900", "KH301", "111", "6" }, new[] { f.txtmakh_the.Text, f.txtmakh.Text, f.txtmasothe.Text, f.txtthoihan.Text });
                 f.txtmasothe.Text = "222";
                 f.txtthoihan.Text = "12";
-                f.Show();
-                Assert.Empty(Click(f, "btndong"));
-                Assert.Equal("222", db.Scalar("select masothe from TB_the where makh_the = N'T900'"));
-                Assert.Equal("12", db.Scalar("select thoihan from TB_the where makh_the = N'T900'"));
-                Assert.Equal("15/01/2024, 00:00:00", db.Scalar("select ngaykichhoat from TB_the where makh_the = N'T900'"));
-            }
+                Field<Button>(f, "btndong").PerformClick();
+            }));
+            Assert.Equal("222", db.Scalar("select masothe from TB_the where makh_the = N'T900'"));
+            Assert.Equal("12", db.Scalar("select thoihan from TB_the where makh_the = N'T900'"));
+            Assert.Equal("15/01/2024, 00:00:00", db.Scalar("select ngaykichhoat from TB_the where makh_the = N'T900'"));
         }
 
         [Fact]
-        public void EditCardTypeOnBothServers()
+        public void EditCardTypeFromMainMenuOnBothServers()
         {
             string row = "insert into ThongTin_Tiepnhan (Mathe, Tenthe, mucgiam, Ghichu) values (N'VIP9', N'Bạc', 5, N'')";
             db.Exec(row);
             Central(row);
-            using (frmloaithevip_sua f = new frmloaithevip_sua())
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaLoaiTheVip", "VIP9", form =>
             {
-                f.txtmathe.Text = "VIP9";
+                frmloaithevip_sua f = Assert.IsType<frmloaithevip_sua>(form);
+                Assert.Equal(new[] { "VIP9", "Bạc", "5" }, new[] { f.txtmathe.Text, f.txttenthe.Text, f.txtcap.Text });
                 f.txttenthe.Text = "Bạch kim";
                 f.txtcap.Text = "15";
                 f.txtghichu.Text = "khách thân thiết";
-                f.Show();
                 Assert.Same(f.txttenthe, f.GetChildAtPoint(f.txttenthe.Location + new Size(5, 5)));
-                Assert.Empty(Click(f, "btncapnhat"));
-                Assert.Equal("Bạch kim", db.Scalar("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
-                Assert.Equal(15.0, Convert.ToDouble(db.Scalar("select mucgiam from ThongTin_Tiepnhan where Mathe = N'VIP9'")));
-                Assert.Equal("khách thân thiết", db.Scalar("select Ghichu from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
-                Assert.Equal("Bạch kim", Central("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
-            }
+                Field<Button>(f, "btncapnhat").PerformClick();
+            }));
+            Assert.Equal("Bạch kim", db.Scalar("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
+            Assert.Equal(15.0, Convert.ToDouble(db.Scalar("select mucgiam from ThongTin_Tiepnhan where Mathe = N'VIP9'")));
+            Assert.Equal("khách thân thiết", db.Scalar("select Ghichu from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
+            Assert.Equal("Bạch kim", Central("select Tenthe from ThongTin_Tiepnhan where Mathe = N'VIP9'"));
         }
 
         [Fact]

@@ -135,18 +135,19 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditCounter()
+        public void EditCounterFromMainMenu()
         {
-            db.Exec("insert into DM_QUAY(MAQUAY, TENQUAY, GHICHU) values (N'Q-T1', N'Quay 1', N'')");
-            using (frmquay_sua f = new frmquay_sua())
+            db.Exec("insert into DM_QUAY(MAQUAY, TENQUAY, GHICHU) values (N'Q-T1', N'Quay 1', N'Tang 1')");
+            List<string> messages = UiDriver.EditFromMenu("mnuSuaQuay", "Q-T1", form =>
             {
-                f.txtmaloai.Text = "Q-T1";
+                frmquay_sua f = Assert.IsType<frmquay_sua>(form);
+                Assert.Equal(new[] { "Q-T1", "Quay 1", "Tang 1" }, new[] { f.txtmaloai.Text, f.txttenloai.Text, f.NoteBox.Text });
                 f.txttenloai.Text = "Quay bar";
                 f.NoteBox.Text = "Tang 2";
-                f.Show();
-                Assert.Single(Click(f, "btngui"));
-                Assert.Equal("Quay bar", db.Scalar("select TENQUAY from DM_QUAY where MAQUAY = N'Q-T1' and GHICHU = N'Tang 2'"));
-            }
+                Field<Button>(f, "btngui").PerformClick();
+            });
+            Assert.Single(messages);
+            Assert.Equal("Quay bar", db.Scalar("select TENQUAY from DM_QUAY where MAQUAY = N'Q-T1' and GHICHU = N'Tang 2'"));
         }
 
         [Fact]

@@ -51,5 +51,46 @@ namespace PellaLio.Tests
             }
             return messages;
         }
+
+        /// <summary>
+        /// Clicks a main-window menu entry that edits a record (the window made as LicenceTests makes it): in the
+        /// picker that opens first, the row holding key is chosen with a double click; the edit form that follows
+        /// is handed to edit, then closed if still open. Returns the messages shown.
+        /// </summary>
+        public static List<string> EditFromMenu(string item, string key, Action<Form> edit)
+        {
+            List<string> messages = new List<string>();
+            Form picker = null, edited = null;
+            Exception failed = null;
+            using (PellaLio.frmMain main = new PellaLio.frmMain { USER_MAIN = "admin" })
+            {
+                messages.AddRange(Run(() => ((ToolStripMenuItem)typeof(PellaLio.frmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick(), onForm: f =>
+                {
+                    try
+                    {
+                        if (picker == null)
+                        {
+                            picker = f;
+                            DataGridView grid = f.Controls.OfType<DataGridView>().Single();
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == key)).Cells[0];
+                            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+                        }
+                        else
+                        {
+                            edited = f;
+                            messages.AddRange(Run(() => edit(f)));
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        failed = failed ?? ex;
+                    }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }));
+            }
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+            if (edited == null) throw new InvalidOperationException("No edit form opened from " + item);
+            return messages;
+        }
     }
 }
