@@ -65,6 +65,9 @@ namespace PellaLio
             this.mnuDoanhThuMonAn = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThongKeBooking = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBaoCaoQuay = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaLoaiThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaHangHoa = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSuaKhachHang = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSuaTheVip = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSuaLoaiTheVip = new System.Windows.Forms.ToolStripMenuItem();
@@ -139,6 +142,8 @@ namespace PellaLio
             // 
             this.mnuThucDon.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuThemThucDon,
+            this.mnuSuaThucDon,
+            this.mnuSuaLoaiThucDon,
             this.mnuGiaiDoan,
             this.mnuDatMonTruoc,
             this.mnuLoaiNuocUong});
@@ -147,6 +152,12 @@ namespace PellaLio
             this.mnuThemThucDon.Name = "mnuThemThucDon";
             this.mnuThemThucDon.Text = "Thêm thực đơn";
             this.mnuThemThucDon.Click += new System.EventHandler(this.mnuThemThucDon_Click);
+            this.mnuSuaThucDon.Name = "mnuSuaThucDon";
+            this.mnuSuaThucDon.Text = "Sửa thực đơn";
+            this.mnuSuaThucDon.Click += new System.EventHandler(this.mnuSuaThucDon_Click);
+            this.mnuSuaLoaiThucDon.Name = "mnuSuaLoaiThucDon";
+            this.mnuSuaLoaiThucDon.Text = "Sửa loại thực đơn";
+            this.mnuSuaLoaiThucDon.Click += new System.EventHandler(this.mnuSuaLoaiThucDon_Click);
             this.mnuGiaiDoan.Name = "mnuGiaiDoan";
             this.mnuGiaiDoan.Text = "Giai đoạn giá bán";
             this.mnuGiaiDoan.Click += new System.EventHandler(this.mnuGiaiDoan_Click);
@@ -161,6 +172,7 @@ namespace PellaLio
             // 
             this.mnuHangHoa.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuThemHangHoa,
+            this.mnuSuaHangHoa,
             this.mnuNhaCungCap,
             this.mnuBanTruc});
             this.mnuHangHoa.Name = "mnuHangHoa";
@@ -168,6 +180,9 @@ namespace PellaLio
             this.mnuThemHangHoa.Name = "mnuThemHangHoa";
             this.mnuThemHangHoa.Text = "Thêm hàng hóa";
             this.mnuThemHangHoa.Click += new System.EventHandler(this.mnuThemHangHoa_Click);
+            this.mnuSuaHangHoa.Name = "mnuSuaHangHoa";
+            this.mnuSuaHangHoa.Text = "Sửa hàng hóa";
+            this.mnuSuaHangHoa.Click += new System.EventHandler(this.mnuSuaHangHoa_Click);
             this.mnuNhaCungCap.Name = "mnuNhaCungCap";
             this.mnuNhaCungCap.Text = "Nhà cung cấp";
             this.mnuNhaCungCap.Click += new System.EventHandler(this.mnuNhaCungCap_Click);
@@ -429,6 +444,9 @@ namespace PellaLio
         private System.Windows.Forms.ToolStripMenuItem mnuDoanhThuMonAn;
         private System.Windows.Forms.ToolStripMenuItem mnuThongKeBooking;
         private System.Windows.Forms.ToolStripMenuItem mnuBaoCaoQuay;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaLoaiThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaHangHoa;
         private System.Windows.Forms.ToolStripMenuItem mnuSuaKhachHang;
         private System.Windows.Forms.ToolStripMenuItem mnuSuaTheVip;
         private System.Windows.Forms.ToolStripMenuItem mnuSuaLoaiTheVip;

@@ -570,6 +570,85 @@ namespace PellaLio
             return chon;
         }
 
+        //ĐỌC DÒNG CÓ MÃ VỪA CHỌN Ở FORM TÌM KIẾM
+        private DataRow DocDong(string sql, string ma)
+        {
+            if (ma == null)
+            {
+                return null;
+            }
+            using (SqlConnection con = kzr.GetConnection())
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@ma", ma);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+            }
+        }
+
+        private void mnuSuaThucDon_Click(object sender, EventArgs e)
+        {
+            string ma = null;
+            using (PellaLio.Admin.frmthucdon_timkiem tim = new PellaLio.Admin.frmthucdon_timkiem())
+            {
+                tim.GetData = (mama, tenma, dvtma) => ma = mama;
+                tim.ShowDialog();
+            }
+            DataRow r = DocDong("select MAMA, TENMA, TENMAKHAC, ISNULL(VAT, 0) AS VAT, ISNULL(SERVICECHARRGE, 0) AS SERVICECHARRGE from DM_MA where MAMA = @ma", ma);
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmthucdon_sua form = new PellaLio.Admin.frmthucdon_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmama.Text = Convert.ToString(r["MAMA"]);
+                form.txttenma.Text = Convert.ToString(r["TENMA"]);
+                form.txttenkhac.Text = Convert.ToString(r["TENMAKHAC"]);
+                form.txtphantramthue.Text = Convert.ToString(r["VAT"]);
+                form.txtphantrampv.Text = Convert.ToString(r["SERVICECHARRGE"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaLoaiThucDon_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select mamoi, tenloai, ghichu from tblloaithucdon order by mamoi");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmloaithucdon_sua form = new PellaLio.Admin.frmloaithucdon_sua { TAIKHOAN_monan = kzt })
+            {
+                form.txtmaloai.Text = Convert.ToString(r["mamoi"]);
+                form.txttenloai.Text = Convert.ToString(r["tenloai"]);
+                form.noteTextBox.Text = Convert.ToString(r["ghichu"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaHangHoa_Click(object sender, EventArgs e)
+        {
+            string ma = null;
+            using (PellaLio.Admin.frmhanghoa_timkiem tim = new PellaLio.Admin.frmhanghoa_timkiem())
+            {
+                tim.GetData = (mama, tenma, dvtma) => ma = mama;
+                tim.ShowDialog();
+            }
+            DataRow r = DocDong("select id, TenHangHoa, TonKho from DMHangHoa where id = @ma", ma);
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmhanghoa_sua form = new PellaLio.Admin.frmhanghoa_sua { TAIKHOAN = kzt, fullname = kzt })
+            {
+                form.txtid.Text = Convert.ToString(r["id"]);
+                form.txttenhanghoa.Text = Convert.ToString(r["TenHangHoa"]);
+                form.chk_tonkho.Checked = Convert.ToBoolean(r["TonKho"]);
+                form.ShowDialog();
+            }
+        }
+
         private void mnuSuaKhachHang_Click(object sender, EventArgs e)
         {
             DataRow r = ChonDong("select MAKHACH, TENKH, PHAI, CHOOHIEN, DIEN_THOAI, LOAIKH, LUONG, ISNULL(SATISFIED_TYPE, 0) AS SATISFIED_TYPE from KHACH_HANG order by MAKHACH");

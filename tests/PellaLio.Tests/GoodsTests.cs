@@ -88,7 +88,7 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditGoodsStoresCodes()
+        public void EditGoodsFromMainMenuStoresCodes()
         {
             db.Exec("insert into NhomKho(Name) values (N'Kho cũ')");
             int kho1 = Id("select max(Id) from NhomKho");
@@ -105,11 +105,12 @@ namespace PellaLio.Tests
             db.Exec("insert into DMHangHoa(TenHangHoa, IdloaiMH, IdQuyCach, Idkho) values (N'Đường', " + loai1 + ", " + qc1 + ", " + kho1 + ")");
             int id = Id("select max(id) from DMHangHoa");
 
-            using (frmhanghoa_sua f = new frmhanghoa_sua { fullname = "quanly" })
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaHangHoa", id.ToString(), form =>
             {
-                f.txtid.Text = id.ToString();
+                frmhanghoa_sua f = Assert.IsType<frmhanghoa_sua>(form);
+                Assert.Equal("Đường", f.txttenhanghoa.Text);
+                Assert.False(f.chk_tonkho.Checked);
                 f.txttenhanghoa.Text = "Đường cát";
-                f.Show();
                 ComboBox kho = Field<ComboBox>(f, "cboKho"), loai = Field<ComboBox>(f, "cboLoaiMH"), qc = Field<ComboBox>(f, "cboQuyCach");
                 // The lists open on this product's own values.
                 Assert.Equal(kho1, Convert.ToInt32(kho.SelectedValue));
@@ -122,13 +123,13 @@ namespace PellaLio.Tests
                 Raise(qc, "OnDropDown");
                 qc.SelectedValue = qc2;
                 f.chk_tonkho.Checked = true;
-                Assert.Empty(Click(f, "btnLuu"));
-            }
+                Field<Button>(f, "btnLuu").PerformClick();
+            }));
             Assert.Equal(kho2, Id("select Idkho from DMHangHoa where id = " + id));
             Assert.Equal(loai2, Id("select IdloaiMH from DMHangHoa where id = " + id));
             Assert.Equal(qc2, Id("select IdQuyCach from DMHangHoa where id = " + id));
             Assert.Equal("Đường cát", db.Scalar("select TenHangHoa from DMHangHoa where id = " + id));
-            Assert.Equal("quanly", db.Scalar("select NguoiSua from DMHangHoa where id = " + id));
+            Assert.Equal("admin", db.Scalar("select NguoiSua from DMHangHoa where id = " + id));
         }
 
         [Fact]

@@ -100,22 +100,22 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditMenuItemKeepsCategoryUnitAndSupplier()
+        public void EditMenuItemFromMainMenuKeepsCategoryUnitAndSupplier()
         {
             db.Exec("INSERT INTO DM_LOAI(MALOAI, TENLOAI, [LEVEL], CODE, CUAHANGBAN, HIENTHI) VALUES(N'LM1', N'Món chính', 1, 8, N'', 1)");
             db.Exec("INSERT INTO DONVITINH(MADV, TENDV) VALUES(N'DV1', N'Đĩa')");
             db.Exec("INSERT INTO NGUONCUNGCAP(NCU, TENNCU) VALUES(N'NCC1', N'Chợ')");
-            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, MALOAI, MADV, NCU) VALUES(N'M01', N'Cơm', N'LM1', N'DV1', N'NCC1')");
-            using (frmthucdon_sua form = new frmthucdon_sua { TAIKHOAN_sua = "admin" })
+            db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'M01', N'Cơm', N'Đĩa')");
+            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, TENMAKHAC, MALOAI, MADV, VAT, NCU) VALUES(N'M01', N'Cơm', N'Rice', N'LM1', N'DV1', 8, N'NCC1')");
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaThucDon", "M01", f =>
             {
-                form.txtmama.Text = "M01";
+                frmthucdon_sua form = Assert.IsType<frmthucdon_sua>(f);
+                Assert.Equal(new[] { "M01", "Cơm", "Rice", "8", "0" }, new[] { form.txtmama.Text, form.txttenma.Text, form.txttenkhac.Text, form.txtphantramthue.Text, form.txtphantrampv.Text });
                 form.txttenma.Text = "Cơm rang";
-                form.txttenkhac.Text = "Fried rice";
-                form.txtphantramthue.Text = "10";
                 form.txtphantrampv.Text = "5";
-                Assert.Empty(Open(form));
-                Assert.Empty(Click(form, "Button1"));
-            }
+                Get<ButtonX>(form, "Button1").PerformClick();
+            }));
+            Assert.Equal(5.0, Convert.ToDouble(db.Scalar("SELECT SERVICECHARRGE FROM DM_MA WHERE MAMA = N'M01'")));
             Assert.Equal("Cơm rang", db.Scalar("SELECT TENMA FROM DM_MA WHERE MAMA = N'M01'"));
             Assert.Equal("LM1", db.Scalar("SELECT MALOAI FROM DM_MA WHERE MAMA = N'M01'"));
             Assert.Equal("DV1", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'M01'"));
@@ -136,18 +136,18 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditMenuCategoryOnBothServers()
+        public void EditMenuCategoryFromMainMenuOnBothServers()
         {
             db.Exec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L1', N'Lẩu')");
             CentralExec("INSERT INTO tblloaithucdon(mamoi, tenloai) VALUES(N'L1', N'Lẩu')");
-            using (frmloaithucdon_sua form = new frmloaithucdon_sua())
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaLoaiThucDon", "L1", f =>
             {
-                form.txtmaloai.Text = "L1";
+                frmloaithucdon_sua form = Assert.IsType<frmloaithucdon_sua>(f);
+                Assert.Equal("Lẩu", form.txttenloai.Text);
                 form.txttenloai.Text = "Lẩu nấm";
                 form.noteTextBox.Text = "mùa đông";
-                Open(form);
-                Assert.Empty(Click(form, "btgluu"));
-            }
+                Get<ButtonX>(form, "btgluu").PerformClick();
+            }));
             Assert.Equal("Lẩu nấm", db.Scalar("SELECT tenloai FROM tblloaithucdon WHERE mamoi = N'L1'"));
             Assert.Equal("Lẩu nấm", CentralScalar("SELECT tenloai FROM tblloaithucdon WHERE mamoi = N'L1'"));
         }
