@@ -64,7 +64,7 @@ namespace PellaLio.Tests
             Exception failed = null;
             using (PellaLio.frmMain main = new PellaLio.frmMain { USER_MAIN = "admin" })
             {
-                messages.AddRange(Run(() => ((ToolStripMenuItem)typeof(PellaLio.frmMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick(), onForm: f =>
+                messages.AddRange(Run(() => Reflect.Get<ToolStripMenuItem>(main, item).PerformClick(), onForm: f =>
                 {
                     try
                     {
