@@ -66,6 +66,13 @@ namespace PellaLio
             this.mnuDoanhThuMonAn = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThongKeBooking = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBaoCaoQuay = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaLoaiThucDon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaHangHoa = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaKhachHang = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaLoaiTheVip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSuaQuay = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuGiaoDien = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeBlue = new System.Windows.Forms.ToolStripMenuItem();
             this.ThemeSilver = new System.Windows.Forms.ToolStripMenuItem();
@@ -136,6 +143,8 @@ namespace PellaLio
             // 
             this.mnuThucDon.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuThemThucDon,
+            this.mnuSuaThucDon,
+            this.mnuSuaLoaiThucDon,
             this.mnuGiaiDoan,
             this.mnuDinhMuc,
             this.mnuDatMonTruoc,
@@ -145,6 +154,12 @@ namespace PellaLio
             this.mnuThemThucDon.Name = "mnuThemThucDon";
             this.mnuThemThucDon.Text = "Thêm thực đơn";
             this.mnuThemThucDon.Click += new System.EventHandler(this.mnuThemThucDon_Click);
+            this.mnuSuaThucDon.Name = "mnuSuaThucDon";
+            this.mnuSuaThucDon.Text = "Sửa thực đơn";
+            this.mnuSuaThucDon.Click += new System.EventHandler(this.mnuSuaThucDon_Click);
+            this.mnuSuaLoaiThucDon.Name = "mnuSuaLoaiThucDon";
+            this.mnuSuaLoaiThucDon.Text = "Sửa loại thực đơn";
+            this.mnuSuaLoaiThucDon.Click += new System.EventHandler(this.mnuSuaLoaiThucDon_Click);
             this.mnuGiaiDoan.Name = "mnuGiaiDoan";
             this.mnuGiaiDoan.Text = "Giai đoạn giá bán";
             this.mnuGiaiDoan.Click += new System.EventHandler(this.mnuGiaiDoan_Click);
@@ -162,6 +177,7 @@ namespace PellaLio
             // 
             this.mnuHangHoa.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuThemHangHoa,
+            this.mnuSuaHangHoa,
             this.mnuNhaCungCap,
             this.mnuBanTruc});
             this.mnuHangHoa.Name = "mnuHangHoa";
@@ -169,6 +185,9 @@ namespace PellaLio
             this.mnuThemHangHoa.Name = "mnuThemHangHoa";
             this.mnuThemHangHoa.Text = "Thêm hàng hóa";
             this.mnuThemHangHoa.Click += new System.EventHandler(this.mnuThemHangHoa_Click);
+            this.mnuSuaHangHoa.Name = "mnuSuaHangHoa";
+            this.mnuSuaHangHoa.Text = "Sửa hàng hóa";
+            this.mnuSuaHangHoa.Click += new System.EventHandler(this.mnuSuaHangHoa_Click);
             this.mnuNhaCungCap.Name = "mnuNhaCungCap";
             this.mnuNhaCungCap.Text = "Nhà cung cấp";
             this.mnuNhaCungCap.Click += new System.EventHandler(this.mnuNhaCungCap_Click);
@@ -179,20 +198,32 @@ namespace PellaLio
             // mnuKhachHang
             // 
             this.mnuKhachHang.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuSuaKhachHang,
             this.mnuTheVip,
+            this.mnuSuaTheVip,
             this.mnuLoaiTheVip,
+            this.mnuSuaLoaiTheVip,
             this.mnuQuaTang,
             this.mnuQuaTangKhachHang,
             this.mnuMaKhuyenMai,
             this.mnuNhacSinhNhat});
             this.mnuKhachHang.Name = "mnuKhachHang";
             this.mnuKhachHang.Text = "Khách hàng";
+            this.mnuSuaKhachHang.Name = "mnuSuaKhachHang";
+            this.mnuSuaKhachHang.Text = "Sửa khách hàng";
+            this.mnuSuaKhachHang.Click += new System.EventHandler(this.mnuSuaKhachHang_Click);
             this.mnuTheVip.Name = "mnuTheVip";
             this.mnuTheVip.Text = "Thêm thẻ VIP khách hàng";
             this.mnuTheVip.Click += new System.EventHandler(this.mnuTheVip_Click);
+            this.mnuSuaTheVip.Name = "mnuSuaTheVip";
+            this.mnuSuaTheVip.Text = "Sửa thẻ VIP khách hàng";
+            this.mnuSuaTheVip.Click += new System.EventHandler(this.mnuSuaTheVip_Click);
             this.mnuLoaiTheVip.Name = "mnuLoaiTheVip";
             this.mnuLoaiTheVip.Text = "Thêm loại thẻ VIP";
             this.mnuLoaiTheVip.Click += new System.EventHandler(this.mnuLoaiTheVip_Click);
+            this.mnuSuaLoaiTheVip.Name = "mnuSuaLoaiTheVip";
+            this.mnuSuaLoaiTheVip.Text = "Sửa loại thẻ VIP";
+            this.mnuSuaLoaiTheVip.Click += new System.EventHandler(this.mnuSuaLoaiTheVip_Click);
             this.mnuQuaTang.Name = "mnuQuaTang";
             this.mnuQuaTang.Text = "Thêm quà tặng";
             this.mnuQuaTang.Click += new System.EventHandler(this.mnuQuaTang_Click);
@@ -215,6 +246,7 @@ namespace PellaLio
             this.mnuThanhPhanNhanSu,
             this.mnuDanhMucBan,
             this.mnuQuay,
+            this.mnuSuaQuay,
             this.mnuLoaiPhieuThu,
             this.mnuQuyTien,
             this.mnuGioiHanKyMoi,
@@ -241,6 +273,9 @@ namespace PellaLio
             this.mnuQuay.Name = "mnuQuay";
             this.mnuQuay.Text = "Thêm quầy";
             this.mnuQuay.Click += new System.EventHandler(this.mnuQuay_Click);
+            this.mnuSuaQuay.Name = "mnuSuaQuay";
+            this.mnuSuaQuay.Text = "Sửa quầy";
+            this.mnuSuaQuay.Click += new System.EventHandler(this.mnuSuaQuay_Click);
             this.mnuLoaiPhieuThu.Name = "mnuLoaiPhieuThu";
             this.mnuLoaiPhieuThu.Text = "Thêm loại phiếu thu";
             this.mnuLoaiPhieuThu.Click += new System.EventHandler(this.mnuLoaiPhieuThu_Click);
@@ -415,6 +450,13 @@ namespace PellaLio
         private System.Windows.Forms.ToolStripMenuItem mnuDoanhThuMonAn;
         private System.Windows.Forms.ToolStripMenuItem mnuThongKeBooking;
         private System.Windows.Forms.ToolStripMenuItem mnuBaoCaoQuay;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaLoaiThucDon;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaHangHoa;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaKhachHang;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaLoaiTheVip;
+        private System.Windows.Forms.ToolStripMenuItem mnuSuaQuay;
         private System.Windows.Forms.ToolStripMenuItem mnuGiaoDien;
         private System.Windows.Forms.ToolStripMenuItem ThemeBlue;
         private System.Windows.Forms.ToolStripMenuItem ThemeSilver;

@@ -566,5 +566,167 @@ namespace PellaLio
         {
             new PellaLio.Admin.frmbaocao_quay_cas_time { USER = kzt }.ShowDialog();
         }
+
+        //CHỌN DÒNG CẦN SỬA: LƯỚI CÁC DÒNG CỦA BẢNG (CÂU SQL KHÔNG NHẬN GIÁ TRỊ NGƯỜI DÙNG)
+        private DataRow ChonDong(string sql)
+        {
+            DataRow chon = null;
+            using (PellaLio.Admin.frmchondong form = new PellaLio.Admin.frmchondong { sql = sql })
+            {
+                form.GetData = row => chon = row;
+                form.ShowDialog();
+            }
+            return chon;
+        }
+
+        //ĐỌC DÒNG CÓ MÃ VỪA CHỌN Ở FORM TÌM KIẾM
+        private DataRow DocDong(string sql, string ma)
+        {
+            if (ma == null)
+            {
+                return null;
+            }
+            using (SqlConnection con = kzr.GetConnection())
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@ma", ma);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+            }
+        }
+
+        private void mnuSuaThucDon_Click(object sender, EventArgs e)
+        {
+            string ma = null;
+            using (PellaLio.Admin.frmthucdon_timkiem tim = new PellaLio.Admin.frmthucdon_timkiem())
+            {
+                tim.GetData = (mama, tenma, dvtma) => ma = mama;
+                tim.ShowDialog();
+            }
+            DataRow r = DocDong("select MAMA, TENMA, TENMAKHAC, ISNULL(VAT, 0) AS VAT, ISNULL(SERVICECHARRGE, 0) AS SERVICECHARRGE from DM_MA where MAMA = @ma", ma);
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmthucdon_sua form = new PellaLio.Admin.frmthucdon_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmama.Text = Convert.ToString(r["MAMA"]);
+                form.txttenma.Text = Convert.ToString(r["TENMA"]);
+                form.txttenkhac.Text = Convert.ToString(r["TENMAKHAC"]);
+                form.txtphantramthue.Text = Convert.ToString(r["VAT"]);
+                form.txtphantrampv.Text = Convert.ToString(r["SERVICECHARRGE"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaLoaiThucDon_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select mamoi, tenloai, ghichu from tblloaithucdon order by mamoi");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmloaithucdon_sua form = new PellaLio.Admin.frmloaithucdon_sua { TAIKHOAN_monan = kzt })
+            {
+                form.txtmaloai.Text = Convert.ToString(r["mamoi"]);
+                form.txttenloai.Text = Convert.ToString(r["tenloai"]);
+                form.noteTextBox.Text = Convert.ToString(r["ghichu"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaHangHoa_Click(object sender, EventArgs e)
+        {
+            string ma = null;
+            using (PellaLio.Admin.frmhanghoa_timkiem tim = new PellaLio.Admin.frmhanghoa_timkiem())
+            {
+                tim.GetData = (mama, tenma, dvtma) => ma = mama;
+                tim.ShowDialog();
+            }
+            DataRow r = DocDong("select id, TenHangHoa, TonKho from DMHangHoa where id = @ma", ma);
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmhanghoa_sua form = new PellaLio.Admin.frmhanghoa_sua { TAIKHOAN = kzt, fullname = kzt })
+            {
+                form.txtid.Text = Convert.ToString(r["id"]);
+                form.txttenhanghoa.Text = Convert.ToString(r["TenHangHoa"]);
+                form.chk_tonkho.Checked = Convert.ToBoolean(r["TonKho"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaKhachHang_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select MAKHACH, TENKH, PHAI, CHOOHIEN, DIEN_THOAI, LOAIKH, LUONG, ISNULL(SATISFIED_TYPE, 0) AS SATISFIED_TYPE from KHACH_HANG order by MAKHACH");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmkhachhang_sua form = new PellaLio.Admin.frmkhachhang_sua { TAIKHOAN = kzt })
+            {
+                form.txtmakh.Text = Convert.ToString(r["MAKHACH"]);
+                form.txttenkh.Text = Convert.ToString(r["TENKH"]);
+                form.chk_nam.Checked = Convert.ToString(r["PHAI"]) == "Nam";
+                form.txtdiachikh.Text = Convert.ToString(r["CHOOHIEN"]);
+                form.txtsodienthoai.Text = Convert.ToString(r["DIEN_THOAI"]);
+                form.txtnghenghiep.Text = Convert.ToString(r["LOAIKH"]);
+                form.txtluong.Text = Convert.ToString(r["LUONG"]);
+                form.ratingStar1.Value = Convert.ToInt32(r["SATISFIED_TYPE"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaTheVip_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select makh_the, makh, mathe, masothe, thoihan from TB_the order by makh_the");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmkhachhang_thevip_sua form = new PellaLio.Admin.frmkhachhang_thevip_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmakh_the.Text = Convert.ToString(r["makh_the"]);
+                form.txtmakh.Text = Convert.ToString(r["makh"]);
+                form.txtmasothe.Text = Convert.ToString(r["masothe"]);
+                form.txtthoihan.Text = Convert.ToString(r["thoihan"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaLoaiTheVip_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select Mathe, Tenthe, mucgiam, Ghichu from ThongTin_Tiepnhan order by Mathe");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmloaithevip_sua form = new PellaLio.Admin.frmloaithevip_sua { TAIKHOAN = kzt })
+            {
+                form.txtmathe.Text = Convert.ToString(r["Mathe"]);
+                form.txttenthe.Text = Convert.ToString(r["Tenthe"]);
+                form.txtcap.Text = Convert.ToString(r["mucgiam"]);
+                form.txtghichu.Text = Convert.ToString(r["Ghichu"]);
+                form.ShowDialog();
+            }
+        }
+
+        private void mnuSuaQuay_Click(object sender, EventArgs e)
+        {
+            DataRow r = ChonDong("select MAQUAY, TENQUAY, GHICHU from DM_QUAY order by MAQUAY");
+            if (r == null)
+            {
+                return;
+            }
+            using (PellaLio.Admin.frmquay_sua form = new PellaLio.Admin.frmquay_sua { TAIKHOAN_sua = kzt })
+            {
+                form.txtmaloai.Text = Convert.ToString(r["MAQUAY"]);
+                form.txttenloai.Text = Convert.ToString(r["TENQUAY"]);
+                form.NoteBox.Text = Convert.ToString(r["GHICHU"]);
+                form.ShowDialog();
+            }
+        }
     }
 }
