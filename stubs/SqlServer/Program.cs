@@ -142,7 +142,6 @@ sealed class Session
     public string Attach(string database)
     {
         if (attached.Contains(database)) return database;
-        if (TranCount > 0) throw new SqlError(50000, $"A first use of database '{database}' inside a transaction is not supported by this stand-in.");
         var d = server.Db(database);
         using (var c = new SqliteCommand($"ATTACH DATABASE @p AS [{database.Replace("]", "")}]", Conn))
         { c.Parameters.AddWithValue("@p", d.Path); c.ExecuteNonQuery(); }

@@ -74,9 +74,6 @@ namespace PellaLio.Tests
         [Fact]
         public void AddPackingSpec()
         {
-            // The stand-in cannot open another database for the first time inside a transaction: the program's
-            // (pooled) connection reaches THONGTINCHUNG once before the form's transaction does.
-            new CauHinhSerVer_version2.ConnectionHelper().GetDataTable("select count(*) from [THONGTINCHUNG].[dbo].[tb_quycach]");
             using (frmquycach_them f = new frmquycach_them())
             {
                 f.Show();
