@@ -87,11 +87,21 @@ namespace PellaLio.Tests
                     Field<Button>(picker, "btnchon").PerformClick();
                 });
                 Assert.Equal("Hùng", f.txttenkh.Text);
+                f.cmbloaithe.SelectedValue = "VIP1";
                 f.txtmasothe.Text = "0001";
                 f.txtthoihan.Text = "12";
                 Assert.Empty(Click(f, "btnluu"));
                 Assert.Equal("KH201", db.Scalar("select makhachhang from dmkhachhang where makh = " + code));
                 Assert.Equal("0001", db.Scalar("select masothe from TB_the where makh_the = N'" + code + "'"));
+                // The order screen's VIP look-up finds the card and hands back its type's discount.
+                string discount = null;
+                using (frmdatban_thevip look = new frmdatban_thevip { GetThe = d => discount = d })
+                {
+                    look.Show();
+                    Field<TextBox>(look, "txtmasothe").Text = "0001";
+                    Reflect.Call(look, "ChonThe");
+                }
+                Assert.Equal("10", discount);
                 Assert.Equal((code + 1).ToString(), f.txtmakh_the.Text);
 
                 f.txtmakh.Text = "KH201";
