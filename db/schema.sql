@@ -271,11 +271,11 @@ CREATE TABLE DM_LOAI (
     HIENTHI BIT NOT NULL DEFAULT 1
 );
 
--- frmdonvitinh_them inserts MaDonVi; frmthucdon_sua lists MADV, TENDV.
+-- frmdonvitinh_them inserts MaDonVi; frmthucdon_sua lists MADV, TENDV: a unit is its one text, code and name.
 CREATE TABLE DONVITINH (
     MaDonVi NVARCHAR(50) NULL,
-    MADV NVARCHAR(20) NULL,
-    TENDV NVARCHAR(100) NULL
+    MADV AS MaDonVi,
+    TENDV AS MaDonVi
 );
 
 CREATE TABLE NGUONCUNGCAP (
@@ -561,11 +561,11 @@ CREATE TABLE DM_QT (
     SOLUONG FLOAT NULL,
     DIENGIAI NVARCHAR(255) NULL
 );
+GO
 
-CREATE TABLE DM_DONVITINH (
-    DONVITINHID INT IDENTITY(1,1) PRIMARY KEY,
-    TENDONVITINH NVARCHAR(50) NULL
-);
+-- frmquatang_them lists the units that frmdonvitinh_them adds (it keeps the text, the id is only the list's value).
+CREATE VIEW DM_DONVITINH AS SELECT MaDonVi AS DONVITINHID, MaDonVi AS TENDONVITINH FROM DONVITINH;
+GO
 
 -- ===== staff & admin: staff, users, keyboard groups, rights, limits, hours, devices, counters, funds =====
 

@@ -10,7 +10,8 @@
 //  DDL: CREATE TABLE (types tinyint smallint int bigint bit decimal/numeric(p,s) money smallmoney float real
 //   datetime smalldatetime datetime2 date time char/varchar/nchar/nvarchar(n|max) text ntext binary/varbinary(n|max)
 //   image uniqueidentifier; IDENTITY(s,i); NULL/NOT NULL; [CONSTRAINT n] PRIMARY KEY [CLUSTERED], UNIQUE, DEFAULT,
-//   CHECK, [FOREIGN KEY] REFERENCES t(c) [ON DELETE/UPDATE ...]; table-level PRIMARY KEY/UNIQUE/FOREIGN KEY/CHECK;
+//   CHECK, [FOREIGN KEY] REFERENCES t(c) [ON DELETE/UPDATE ...]; computed columns (col AS expr);
+//   table-level PRIMARY KEY/UNIQUE/FOREIGN KEY/CHECK;
 //   COLLATE and ON [PRIMARY] are ignored), CREATE [UNIQUE] [NON]CLUSTERED INDEX, CREATE VIEW, ALTER TABLE ADD col /
 //   DROP COLUMN, DROP TABLE/VIEW/INDEX/PROCEDURE [IF EXISTS], TRUNCATE TABLE, CREATE [OR ALTER] PROC[EDURE].
 //  DML: SELECT [DISTINCT] [TOP n | TOP (expr)] ... FROM/JOIN (INNER, LEFT/RIGHT/FULL [OUTER], CROSS), comma joins,
@@ -1316,7 +1317,7 @@ sealed class Translator
             }
             var colName = t[a];
             if (!colName.IsName) throw Syntax(colName);
-            if (a + 1 < b && t[a + 1].Is("AS")) throw new SqlError(102, "Computed columns are not supported by this stand-in.");
+            if (a + 1 < b && t[a + 1].Is("AS")) { cols.Add((colName.Text, null, a, b, a + 2)); continue; }
             int tb = a + 1; if (tb >= b || !t[tb].IsName) throw Syntax(t[Math.Min(tb, t.Count - 1)]);
             int te = tb + 1;
             if (te < b && t[te].IsOp("(")) te = Match(te) + 1;
@@ -1329,6 +1330,7 @@ sealed class Translator
         bool dropTablePk = false;
         foreach (var (name, type, a, b, rest) in cols)
         {
+            if (type == null) { defs.Add($"[{name}] AS ({Emit(rest, b)})"); continue; } // computed column
             bool ident = false, notNull = false, pk = false; var extra = new StringBuilder();
             for (int k = rest; k < b; k++)
             {

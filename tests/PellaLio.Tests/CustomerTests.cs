@@ -155,14 +155,20 @@ namespace PellaLio.Tests
         [Fact]
         public void RecordGift()
         {
-            db.Exec("insert into DM_DONVITINH (TENDONVITINH) values (N'Hop')");
+            using (frmdonvitinh_them unitForm = new frmdonvitinh_them())
+            {
+                unitForm.Show();
+                Field<Control>(unitForm, "txtmadonvitinh").Text = "Hop";
+                Assert.Empty(Click(unitForm, "btngmoisua"));
+            }
             using (frmquatang_them f = new frmquatang_them())
             {
                 f.Show();
                 Field<Control>(f, "txtTENDONVINHAN").Text = "Cong ty An Phat";
                 Field<Control>(f, "txtSOLUONG").Text = "3";
                 Field<Control>(f, "txtDIENGIAI").Text = "Qua Tet";
-                Field<ComboBox>(f, "CBODONVITINH").Text = "Hop";
+                Field<ComboBox>(f, "CBODONVITINH").SelectedValue = "Hop";
+                Assert.Equal("Hop", Field<ComboBox>(f, "CBODONVITINH").Text);
                 int before = Convert.ToInt32(db.Scalar("select count(*) from DM_QT"));
                 Assert.Empty(Click(f, "btntimkiem"));
                 Assert.Equal(before, Convert.ToInt32(db.Scalar("select count(*) from DM_QT")));

@@ -100,12 +100,12 @@ namespace PellaLio.Tests
         }
 
         [Fact]
-        public void EditMenuItemKeepsCategoryUnitAndSupplier()
+        public void EditMenuItemKeepsCategoryAndSupplierTakesUnitAddedByPlus()
         {
             db.Exec("INSERT INTO DM_LOAI(MALOAI, TENLOAI, [LEVEL], CODE, CUAHANGBAN, HIENTHI) VALUES(N'LM1', N'Món chính', 1, 8, N'', 1)");
-            db.Exec("INSERT INTO DONVITINH(MADV, TENDV) VALUES(N'DV1', N'Đĩa')");
+            db.Exec("INSERT INTO DONVITINH(MaDonVi) VALUES(N'Đĩa')");
             db.Exec("INSERT INTO NGUONCUNGCAP(NCU, TENNCU) VALUES(N'NCC1', N'Chợ')");
-            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, MALOAI, MADV, NCU) VALUES(N'M01', N'Cơm', N'LM1', N'DV1', N'NCC1')");
+            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, MALOAI, MADV, NCU) VALUES(N'M01', N'Cơm', N'LM1', N'Đĩa', N'NCC1')");
             using (frmthucdon_sua form = new frmthucdon_sua { TAIKHOAN_sua = "admin" })
             {
                 form.txtmama.Text = "M01";
@@ -114,11 +114,21 @@ namespace PellaLio.Tests
                 form.txtphantramthue.Text = "10";
                 form.txtphantrampv.Text = "5";
                 Assert.Empty(Open(form));
+                Assert.Equal("Đĩa", form.cmbdvt.Text);
+                // "+" adds a unit; the reloaded list shows it and the item takes it.
+                Assert.Empty(Click(form, "Button10", unit =>
+                {
+                    Set(unit, "txtmadonvitinh", "Bát");
+                    Get<ButtonX>(unit, "btngmoisua").PerformClick();
+                    unit.Close();
+                }));
+                form.cmbdvt.SelectedValue = "Bát";
+                Assert.Equal("Bát", form.cmbdvt.Text);
                 Assert.Empty(Click(form, "Button1"));
             }
             Assert.Equal("Cơm rang", db.Scalar("SELECT TENMA FROM DM_MA WHERE MAMA = N'M01'"));
             Assert.Equal("LM1", db.Scalar("SELECT MALOAI FROM DM_MA WHERE MAMA = N'M01'"));
-            Assert.Equal("DV1", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal("Bát", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'M01'"));
             Assert.Equal("NCC1", db.Scalar("SELECT NCU FROM DM_MA WHERE MAMA = N'M01'"));
             Assert.Equal("admin", db.Scalar("SELECT NSD FROM DM_MA WHERE MAMA = N'M01'"));
         }
