@@ -71,22 +71,11 @@ CREATE TABLE tblDMDVSanXuat (
     Khac BIT NOT NULL DEFAULT 0
 );
 
--- frmkhachhang_sua: areas and districts of a customer.
-CREATE TABLE KHU_VUC (
-    MAKHUVUC NVARCHAR(20) NULL,
-    NAME NVARCHAR(100) NULL
-);
-
+-- frmkhachhang_sua: districts of a customer; its areas are KHU_VUC below.
 CREATE TABLE QUAN (
     MAQUAN NVARCHAR(20) NULL,
     NAME NVARCHAR(100) NULL,
     MAKHUVUC NVARCHAR(20) NULL
-);
-
--- frmquan_them: the area list.
-CREATE TABLE DM_KHUVUC (
-    makhuvuc NVARCHAR(20) NULL,
-    tenkhuvuc NVARCHAR(100) NULL
 );
 
 -- frmkhuvuc_them: new areas; makv like 'KV00000000001'.
@@ -95,6 +84,13 @@ CREATE TABLE db_Kho_DM_KhuVuc (
     tenkv NVARCHAR(100) NULL,
     ghichu NVARCHAR(255) NULL
 );
+GO
+
+-- The area lists of frmquan_them (DM_KHUVUC) and frmkhachhang_sua (KHU_VUC) are the areas frmkhuvuc_them adds.
+CREATE VIEW DM_KHUVUC AS SELECT makv AS makhuvuc, tenkv AS tenkhuvuc FROM db_Kho_DM_KhuVuc;
+GO
+CREATE VIEW KHU_VUC AS SELECT makv AS MAKHUVUC, tenkv AS NAME FROM db_Kho_DM_KhuVuc;
+GO
 
 -- frmdatban_gopban_confims: groups of a table (tl_quoc_hieu) and their records; trang_thai 1/0.
 -- The two date columns are copied from one table to the other as text, so both keep them as text.

@@ -48,14 +48,24 @@ namespace PellaLio.Tests
         {
             db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, PHAI, MANHANVIEN, MAKHUVUC, MAQUAN) values (N'KH101', N'Lan', N'Nữ', N'NV1', N'KV1', N'Q1')");
             db.Exec("insert into [LOGIN] (USERNAME, MANHANVIEN) values (N'thungan', N'NV1')");
-            db.Exec("insert into KHU_VUC (MAKHUVUC, NAME) values (N'KV1', N'Quận trung tâm')");
-            db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'KV1')");
             using (frmkhachhang_sua f = new frmkhachhang_sua())
             {
                 f.txtmakh.Text = "KH101";
                 f.Show();
                 Point save = f.btnluu_them.Location + new Size(5, 5);
                 Assert.Same(f.btnluu_them, f.GetChildAtPoint(save));
+                // "+" adds an area (given a district); a click on the area list reloads it with the new area.
+                string area = null;
+                Assert.Empty(Click(f, "btnkhuvuc", a =>
+                {
+                    area = Field<Control>(a, "this_txtMadv").Text;
+                    Field<Control>(a, "this_txtTenDv").Text = "Quận trung tâm";
+                    Field<Button>(a, "btnok").PerformClick();
+                }));
+                db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'" + area + "')");
+                Reflect.Call(f.cmbkhuvuc, "OnClick", EventArgs.Empty);
+                f.cmbkhuvuc.SelectedValue = area;
+                Assert.Equal("Quận trung tâm", f.cmbkhuvuc.Text);
                 f.txttenkh.Text = "Nguyễn Văn Minh";
                 f.txtsodienthoai.Text = "0909123456";
                 f.chk_nam.Checked = true;
@@ -63,6 +73,7 @@ namespace PellaLio.Tests
                 Assert.Empty(Click(f, "btnluu_them"));
                 Assert.Equal("Nguyễn Văn Minh", db.Scalar("select TENKH from KHACH_HANG where MAKHACH = N'KH101'"));
                 Assert.Equal("Nam", db.Scalar("select PHAI from KHACH_HANG where MAKHACH = N'KH101'"));
+                Assert.Equal(area, db.Scalar("select MAKHUVUC from KHACH_HANG where MAKHACH = N'KH101'"));
                 Assert.Equal("Q1", db.Scalar("select MAQUAN from KHACH_HANG where MAKHACH = N'KH101'"));
                 Assert.Equal(new DateTime(1990, 3, 15), db.Scalar("select NGAYSINH from KHACH_HANG where MAKHACH = N'KH101'"));
                 Assert.True(f.IsDisposed || !f.Visible);

@@ -100,16 +100,24 @@ namespace PellaLio.Tests
         [Fact]
         public void AddStaffComposition()
         {
-            db.Exec("insert into DM_KHUVUC(makhuvuc, tenkhuvuc) values (N'KV-A', N'Sảnh A')");
             using (frmquan_them f = new frmquan_them())
             {
                 f.Show();
                 string code = Field<Control>(f, "txt_makh").Text;
-                Field<ComboBox>(f, "cbo_khuvuc").SelectedValue = "KV-A";
+                // "+" adds an area; the reloaded list shows it.
+                string area = null;
+                Assert.Empty(UiDriver.Run(() => Field<Button>(f, "btn_khuvuc").PerformClick(), onForm: a =>
+                {
+                    area = Field<Control>(a, "this_txtMadv").Text;
+                    Type(a, "this_txtTenDv", "Sảnh A");
+                    Field<Button>(a, "btnok").PerformClick();
+                }));
+                Field<ComboBox>(f, "cbo_khuvuc").SelectedValue = area;
+                Assert.Equal("Sảnh A", Field<ComboBox>(f, "cbo_khuvuc").Text);
                 Type(f, "txt_manv", "NV-Q1");
                 Type(f, "txt_chucvu", "Bếp trưởng");
                 Assert.Empty(Click(f, "btn_luu"));
-                Assert.Equal("KV-A", db.Scalar("select makhuvuc from THANHPHANNHANSU where id = N'" + code + "' and manhansu = N'NV-Q1'"));
+                Assert.Equal(area, db.Scalar("select makhuvuc from THANHPHANNHANSU where id = N'" + code + "' and manhansu = N'NV-Q1'"));
             }
         }
 
