@@ -410,7 +410,9 @@ CREATE TABLE plTDGiaiDoanApDungPhamVi (
 -- ===== goods & stock: warehouses, goods, item types, packing specs, price increases =====
 
 -- frmkhohang_them: a new warehouse and its voucher, in one batch. NGAYNHAP is sent as 'dd/MM/yyyy' text.
+-- Id numbers the warehouses for frmhanghoa_sua, which lists them as NhomKho (a view below).
 CREATE TABLE KHOHANG (
+    Id INT IDENTITY(1,1) PRIMARY KEY,
     MAKHOHANG NVARCHAR(20) NULL,
     TENKHOHANG NVARCHAR(200) NULL,
     DIACHI NVARCHAR(255) NULL,
@@ -424,12 +426,11 @@ CREATE TABLE CHUNGTU (
     TINHTRANGCHUNGTU NVARCHAR(1) NOT NULL DEFAULT '0',
     TIME_CREATE DATETIME NULL
 );
+GO
 
--- frmhanghoa_sua: warehouses, item types, packing specs and goods, joined by id.
-CREATE TABLE NhomKho (
-    Id INT IDENTITY(1,1) PRIMARY KEY,
-    Name NVARCHAR(100) NULL
-);
+-- frmhanghoa_sua: warehouses (those of frmkhohang_them), item types, packing specs and goods, joined by id.
+CREATE VIEW NhomKho AS SELECT Id, TENKHOHANG AS Name FROM KHOHANG;
+GO
 
 -- Item types. MAHANG and DVTINH are the code and unit that frmloaimathang_them saves through spu_insertdata
 -- (its labels name them); the first commit's SQL names only Id and Name.

@@ -87,10 +87,9 @@ namespace PellaLio.Tests
         [Fact]
         public void EditGoodsStoresCodes()
         {
-            db.Exec("insert into NhomKho(Name) values (N'Kho cũ')");
-            int kho1 = Id("select max(Id) from NhomKho");
-            db.Exec("insert into NhomKho(Name) values (N'Kho mới')");
-            int kho2 = Id("select max(Id) from NhomKho");
+            db.Exec("insert into KHOHANG(MAKHOHANG, TENKHOHANG) values (N'KHO-C1', N'Kho cũ')");
+            int kho1 = Id("select max(Id) from KHOHANG");
+            int kho2;
             db.Exec("insert into LoaiMH(Name) values (N'Loại cũ')");
             int loai1 = Id("select max(Id) from LoaiMH");
             db.Exec("insert into LoaiMH(Name) values (N'Loại mới')");
@@ -112,8 +111,18 @@ namespace PellaLio.Tests
                 Assert.Equal(kho1, Convert.ToInt32(kho.SelectedValue));
                 Assert.Equal(loai1, Convert.ToInt32(loai.SelectedValue));
                 Assert.Equal(qc1, Convert.ToInt32(qc.SelectedValue));
+                // "Thêm kho hàng" adds a warehouse; the reloaded list shows it.
+                Assert.Empty(UiDriver.Run(() => Field<Button>(f, "btnThemKho").PerformClick(), onForm: a =>
+                {
+                    Field<TextBox>(a, "txtmakho").Text = "KHO-M1";
+                    Field<TextBox>(a, "txttenkho").Text = "Kho mới";
+                    Field<Button>(a, "btnok").PerformClick();
+                    a.Close();
+                }));
+                kho2 = Id("select Id from KHOHANG where MAKHOHANG = N'KHO-M1'");
                 Raise(kho, "OnDropDown");
                 kho.SelectedValue = kho2;
+                Assert.Equal("Kho mới", kho.Text);
                 Raise(loai, "OnDropDown");
                 loai.SelectedValue = loai2;
                 Raise(qc, "OnDropDown");
