@@ -71,22 +71,11 @@ CREATE TABLE tblDMDVSanXuat (
     Khac BIT NOT NULL DEFAULT 0
 );
 
--- frmkhachhang_sua: areas and districts of a customer.
-CREATE TABLE KHU_VUC (
-    MAKHUVUC NVARCHAR(20) NULL,
-    NAME NVARCHAR(100) NULL
-);
-
+-- frmkhachhang_sua: districts of a customer; its areas are KHU_VUC below.
 CREATE TABLE QUAN (
     MAQUAN NVARCHAR(20) NULL,
     NAME NVARCHAR(100) NULL,
     MAKHUVUC NVARCHAR(20) NULL
-);
-
--- frmquan_them: the area list.
-CREATE TABLE DM_KHUVUC (
-    makhuvuc NVARCHAR(20) NULL,
-    tenkhuvuc NVARCHAR(100) NULL
 );
 
 -- frmkhuvuc_them: new areas; makv like 'KV00000000001'.
@@ -95,6 +84,13 @@ CREATE TABLE db_Kho_DM_KhuVuc (
     tenkv NVARCHAR(100) NULL,
     ghichu NVARCHAR(255) NULL
 );
+GO
+
+-- The area lists of frmquan_them (DM_KHUVUC) and frmkhachhang_sua (KHU_VUC) are the areas frmkhuvuc_them adds.
+CREATE VIEW DM_KHUVUC AS SELECT makv AS makhuvuc, tenkv AS tenkhuvuc FROM db_Kho_DM_KhuVuc;
+GO
+CREATE VIEW KHU_VUC AS SELECT makv AS MAKHUVUC, tenkv AS NAME FROM db_Kho_DM_KhuVuc;
+GO
 
 -- frmdatban_gopban_confims: groups of a table (tl_quoc_hieu) and their records; trang_thai 1/0.
 -- The two date columns are copied from one table to the other as text, so both keep them as text.
@@ -271,11 +267,11 @@ CREATE TABLE DM_LOAI (
     HIENTHI BIT NOT NULL DEFAULT 1
 );
 
--- frmdonvitinh_them inserts MaDonVi; frmthucdon_sua lists MADV, TENDV.
+-- frmdonvitinh_them inserts MaDonVi; frmthucdon_sua lists MADV, TENDV: a unit is its one text, code and name.
 CREATE TABLE DONVITINH (
     MaDonVi NVARCHAR(50) NULL,
-    MADV NVARCHAR(20) NULL,
-    TENDV NVARCHAR(100) NULL
+    MADV AS MaDonVi,
+    TENDV AS MaDonVi
 );
 
 CREATE TABLE NGUONCUNGCAP (
@@ -414,7 +410,9 @@ CREATE TABLE plTDGiaiDoanApDungPhamVi (
 -- ===== goods & stock: warehouses, goods, item types, packing specs, price increases =====
 
 -- frmkhohang_them: a new warehouse and its voucher, in one batch. NGAYNHAP is sent as 'dd/MM/yyyy' text.
+-- Id numbers the warehouses for frmhanghoa_sua, which lists them as NhomKho (a view below).
 CREATE TABLE KHOHANG (
+    Id INT IDENTITY(1,1) PRIMARY KEY,
     MAKHOHANG NVARCHAR(20) NULL,
     TENKHOHANG NVARCHAR(200) NULL,
     DIACHI NVARCHAR(255) NULL,
@@ -428,12 +426,11 @@ CREATE TABLE CHUNGTU (
     TINHTRANGCHUNGTU NVARCHAR(1) NOT NULL DEFAULT '0',
     TIME_CREATE DATETIME NULL
 );
+GO
 
--- frmhanghoa_sua: warehouses, item types, packing specs and goods, joined by id.
-CREATE TABLE NhomKho (
-    Id INT IDENTITY(1,1) PRIMARY KEY,
-    Name NVARCHAR(100) NULL
-);
+-- frmhanghoa_sua: warehouses (those of frmkhohang_them), item types, packing specs and goods, joined by id.
+CREATE VIEW NhomKho AS SELECT Id, TENKHOHANG AS Name FROM KHOHANG;
+GO
 
 -- Item types. MAHANG and DVTINH are the code and unit that frmloaimathang_them saves through spu_insertdata
 -- (its labels name them); the first commit's SQL names only Id and Name.
@@ -561,11 +558,11 @@ CREATE TABLE DM_QT (
     SOLUONG FLOAT NULL,
     DIENGIAI NVARCHAR(255) NULL
 );
+GO
 
-CREATE TABLE DM_DONVITINH (
-    DONVITINHID INT IDENTITY(1,1) PRIMARY KEY,
-    TENDONVITINH NVARCHAR(50) NULL
-);
+-- frmquatang_them lists the units that frmdonvitinh_them adds (it keeps the text, the id is only the list's value).
+CREATE VIEW DM_DONVITINH AS SELECT MaDonVi AS DONVITINHID, MaDonVi AS TENDONVITINH FROM DONVITINH;
+GO
 
 -- ===== staff & admin: staff, users, keyboard groups, rights, limits, hours, devices, counters, funds =====
 
@@ -743,12 +740,13 @@ BEGIN
 END
 GO
 
--- frmkhachhang_thevip_them: the card types, shown as MALOAITHE with LOAITHE as the value.
+-- frmkhachhang_thevip_them: the card types, shown as MALOAITHE with LOAITHE as the value: the code, which the
+-- card row keeps in TB_the.mathe and the order screen's VIP look-up joins on.
 CREATE PROCEDURE SP_SEL_S004_T_DMLOAITHE
 AS
 BEGIN
     SET NOCOUNT ON;
-    SELECT Mathe AS MALOAITHE, Tenthe AS LOAITHE FROM ThongTin_Tiepnhan ORDER BY Mathe;
+    SELECT Mathe AS MALOAITHE, Mathe AS LOAITHE FROM ThongTin_Tiepnhan ORDER BY Mathe;
 END
 GO
 

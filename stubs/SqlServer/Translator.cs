@@ -7,7 +7,7 @@
 //  Names: [bracketed] or "quoted" names; dbo.x; db.dbo.x / db..x (another database = another SQLite file).
 //  Literals: 'x', N'x', numbers, NULL.  Variables: @x (case-insensitive).
 //  DDL: CREATE TABLE (types int bit decimal(p,s) float datetime nvarchar(n); IDENTITY(s,i) on the PRIMARY KEY column;
-//   NULL/NOT NULL; PRIMARY KEY; DEFAULT), CREATE VIEW, CREATE PROC[EDURE] name @p type [= default], ... AS ....
+//   NULL/NOT NULL; PRIMARY KEY; DEFAULT; computed columns col AS expr), CREATE VIEW, CREATE PROC[EDURE] name @p type [= default], ... AS ....
 //  DML: SELECT [DISTINCT] [TOP n] ... FROM/JOIN (INNER, LEFT), comma joins, WHERE, GROUP BY, ORDER BY, UNION [ALL],
 //   subqueries, EXISTS, IN, BETWEEN, LIKE, CASE, alias = expr, 'string' aliases; SELECT @v = expr, ... (assignment);
 //   INSERT [INTO] t [(cols)] VALUES (...),(...) | SELECT ...; UPDATE t SET [t.]col = ... [FROM other WHERE
@@ -1004,6 +1004,7 @@ sealed class Translator
         {
             var colName = t[a];
             if (!colName.IsName) throw Syntax(colName);
+            if (a + 1 < b && t[a + 1].Is("AS")) { defs.Add($"[{colName.Text}] AS ({Emit(a + 2, b)})"); continue; } // computed column
             int tb = a + 1; if (tb >= b || !t[tb].IsName) throw Syntax(t[Math.Min(tb, t.Count - 1)]);
             int te = tb + 1;
             if (te < b && t[te].IsOp("(")) te = Match(te) + 1;

@@ -48,14 +48,24 @@ namespace PellaLio.Tests
         {
             db.Exec("insert into KHACH_HANG (MAKHACH, TENKH, PHAI, DIEN_THOAI, LUONG, SATISFIED_TYPE, MANHANVIEN, MAKHUVUC, MAQUAN) values (N'KH101', N'Lan', N'Nữ', N'0911', 5000, 3, N'NV1', N'KV1', N'Q1')");
             db.Exec("insert into [LOGIN] (USERNAME, MANHANVIEN) values (N'thungan', N'NV1')");
-            db.Exec("insert into KHU_VUC (MAKHUVUC, NAME) values (N'KV1', N'Quận trung tâm')");
-            db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'KV1')");
+            string area = null;
             Assert.Empty(UiDriver.EditFromMenu("mnuSuaKhachHang", "KH101", form =>
             {
                 frmkhachhang_sua f = Assert.IsType<frmkhachhang_sua>(form);
                 Assert.Equal(new object[] { "Lan", false, "0911", "5,000", 3 }, new object[] { f.txttenkh.Text, f.chk_nam.Checked, f.txtsodienthoai.Text, f.txtluong.Text, f.ratingStar1.Value });
                 Point save = f.btnluu_them.Location + new Size(5, 5);
                 Assert.Same(f.btnluu_them, f.GetChildAtPoint(save));
+                // "+" adds an area (given a district); a click on the area list reloads it with the new area.
+                Assert.Empty(Click(f, "btnkhuvuc", a =>
+                {
+                    area = Field<Control>(a, "this_txtMadv").Text;
+                    Field<Control>(a, "this_txtTenDv").Text = "Quận trung tâm";
+                    Field<Button>(a, "btnok").PerformClick();
+                }));
+                db.Exec("insert into QUAN (MAQUAN, NAME, MAKHUVUC) values (N'Q1', N'Quận 1', N'" + area + "')");
+                Reflect.Call(f.cmbkhuvuc, "OnClick", EventArgs.Empty);
+                f.cmbkhuvuc.SelectedValue = area;
+                Assert.Equal("Quận trung tâm", f.cmbkhuvuc.Text);
                 f.txttenkh.Text = "Nguyễn Văn Minh";
                 f.txtsodienthoai.Text = "0909123456";
                 f.chk_nam.Checked = true;
@@ -65,6 +75,7 @@ namespace PellaLio.Tests
             }));
             Assert.Equal("Nguyễn Văn Minh", db.Scalar("select TENKH from KHACH_HANG where MAKHACH = N'KH101'"));
             Assert.Equal("Nam", db.Scalar("select PHAI from KHACH_HANG where MAKHACH = N'KH101'"));
+            Assert.Equal(area, db.Scalar("select MAKHUVUC from KHACH_HANG where MAKHACH = N'KH101'"));
             Assert.Equal("Q1", db.Scalar("select MAQUAN from KHACH_HANG where MAKHACH = N'KH101'"));
             Assert.Equal(5000.0, db.Scalar("select LUONG from KHACH_HANG where MAKHACH = N'KH101'"));
             Assert.Equal(new DateTime(1990, 3, 15), db.Scalar("select NGAYSINH from KHACH_HANG where MAKHACH = N'KH101'"));
@@ -88,11 +99,21 @@ namespace PellaLio.Tests
                     Field<Button>(picker, "btnchon").PerformClick();
                 });
                 Assert.Equal("Hùng", f.txttenkh.Text);
+                f.cmbloaithe.SelectedValue = "VIP1";
                 f.txtmasothe.Text = "0001";
                 f.txtthoihan.Text = "12";
                 Assert.Empty(Click(f, "btnluu"));
                 Assert.Equal("KH201", db.Scalar("select makhachhang from dmkhachhang where makh = " + code));
                 Assert.Equal("0001", db.Scalar("select masothe from TB_the where makh_the = N'" + code + "'"));
+                // The order screen's VIP look-up finds the card and hands back its type's discount.
+                string discount = null;
+                using (frmdatban_thevip look = new frmdatban_thevip { GetThe = d => discount = d })
+                {
+                    look.Show();
+                    Field<TextBox>(look, "txtmasothe").Text = "0001";
+                    Reflect.Call(look, "ChonThe");
+                }
+                Assert.Equal("10", discount);
                 Assert.Equal((code + 1).ToString(), f.txtmakh_the.Text);
 
                 f.txtmakh.Text = "KH201";
@@ -145,14 +166,20 @@ namespace PellaLio.Tests
         [Fact]
         public void RecordGift()
         {
-            db.Exec("insert into DM_DONVITINH (TENDONVITINH) values (N'Hop')");
+            using (frmdonvitinh_them unitForm = new frmdonvitinh_them())
+            {
+                unitForm.Show();
+                Field<Control>(unitForm, "txtmadonvitinh").Text = "Hop";
+                Assert.Empty(Click(unitForm, "btngmoisua"));
+            }
             using (frmquatang_them f = new frmquatang_them())
             {
                 f.Show();
                 Field<Control>(f, "txtTENDONVINHAN").Text = "Cong ty An Phat";
                 Field<Control>(f, "txtSOLUONG").Text = "3";
                 Field<Control>(f, "txtDIENGIAI").Text = "Qua Tet";
-                Field<ComboBox>(f, "CBODONVITINH").Text = "Hop";
+                Field<ComboBox>(f, "CBODONVITINH").SelectedValue = "Hop";
+                Assert.Equal("Hop", Field<ComboBox>(f, "CBODONVITINH").Text);
                 int before = Convert.ToInt32(db.Scalar("select count(*) from DM_QT"));
                 Assert.Empty(Click(f, "btntimkiem"));
                 Assert.Equal(before, Convert.ToInt32(db.Scalar("select count(*) from DM_QT")));

@@ -8,17 +8,25 @@ namespace PellaLio.Tests
 {
     /// <summary>
     /// Plays the user for the dialogs a form opens: every message box shown while an action runs is recorded and
-    /// answered, and any other form that opens is handed to a callback (or closed).
+    /// answered, and any other form that opens is handed to a callback (or closed). Only the innermost of nested runs
+    /// answers. The forms handed on are disposed once the action has returned and they are closed: a form left to the
+    /// finalizer frees its X resources on the finalizer thread, which corrupts Xlib's state under Mono.
     /// </summary>
     public static class UiDriver
     {
+        private static int depth;
+
         public static List<string> Run(Action action, string answer = null, Action<Form> onForm = null)
         {
             List<string> messages = new List<string>();
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<Form> handed = new List<Form>();
+            int level = ++depth;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
+                if (level != depth)
+                    return;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (known.Contains(f) || !f.Visible)
@@ -34,6 +42,7 @@ namespace PellaLio.Tests
                     else
                     {
                         known.Add(f);
+                        handed.Add(f);
                         if (onForm != null) onForm(f); else f.Close();
                     }
                 }
@@ -46,8 +55,11 @@ namespace PellaLio.Tests
             }
             finally
             {
+                depth--;
                 timer.Stop();
                 timer.Dispose();
+                foreach (Form f in handed.Where(f => !f.Visible))
+                    f.Dispose();
             }
             return messages;
         }
