@@ -391,6 +391,16 @@ namespace PellaLio
             }
         }
 
+        //MỞ MỘT FORM DẠNG HỘP THOẠI; ĐÓNG XONG THÌ GIẢI PHÓNG NGAY (FORM ĐỂ LẠI CHO BỘ THU GOM RÁC SẼ GIẢI PHÓNG TÀI NGUYÊN
+        //CỦA CỬA SỔ TRÊN LUỒNG KHÁC, ĐIỀU MÀ MONO TRÊN X11 KHÔNG CHỊU ĐƯỢC)
+        private void OpenDialog(Form form)
+        {
+            using (form)
+            {
+                form.ShowDialog();
+            }
+        }
+
         private void mnuDanhSachBan_Click(object sender, EventArgs e)
         {
             OpenTab("Danh sách bàn", new PellaLio.Admin.frmdanhsachban_old { taikhoan_danhsachban = kzt });
@@ -403,14 +413,14 @@ namespace PellaLio
 
         private void mnuKhoaDatBan_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmkhoadatban().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmkhoadatban());
         }
 
         private void mnuHoaDonDieuChinh_Click(object sender, EventArgs e)
         {
             PellaLio.Admin.frmhoadon_dieuchinh_thanhtoan form = new PellaLio.Admin.frmhoadon_dieuchinh_thanhtoan();
             form.txtthungan.Text = kzt;
-            form.ShowDialog();
+            OpenDialog(form);
         }
 
         private void mnuGioiHanInLai_Click(object sender, EventArgs e)
@@ -420,151 +430,151 @@ namespace PellaLio
 
         private void mnuThemThucDon_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmthucdon_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmthucdon_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuGiaiDoan_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmthucdon_giaidoan_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmthucdon_giaidoan_them { TAIKHOAN_them = kzt });
         }
 
         //CHỌN MÓN, RỒI XEM ĐỊNH MỨC CỦA MÓN
         private void mnuDinhMuc_Click(object sender, EventArgs e)
         {
             string[] dish = null;
-            new PellaLio.Admin.frmthucdon_timkiem { GetData = (mama, tenma, dvtma) => dish = new[] { mama, tenma, dvtma } }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmthucdon_timkiem { GetData = (mama, tenma, dvtma) => dish = new[] { mama, tenma, dvtma } });
             if (dish != null)
-                new PellaLio.Admin.frmthucdon_lapdinhmuc_view { txtmama = { Text = dish[0] }, txttenma = { Text = dish[1] }, textUnit = { Text = dish[2] } }.ShowDialog();
+                OpenDialog(new PellaLio.Admin.frmthucdon_lapdinhmuc_view { txtmama = { Text = dish[0] }, txttenma = { Text = dish[1] }, textUnit = { Text = dish[2] } });
         }
 
         private void mnuDatMonTruoc_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmthucdon_capnhat_giaban_themthoigian().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmthucdon_capnhat_giaban_themthoigian());
         }
 
         private void mnuLoaiNuocUong_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmloainuocuong { TAIKHOAN_nuocuong = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmloainuocuong { TAIKHOAN_nuocuong = kzt });
         }
 
         private void mnuThemHangHoa_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmhanghoa_them { TAIKHOAN = kzt, fullname = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmhanghoa_them { TAIKHOAN = kzt, fullname = kzt });
         }
 
         private void mnuNhaCungCap_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmnhacungcap_them { fullname = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmnhacungcap_them { fullname = kzt });
         }
 
         private void mnuBanTruc_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.SalesCatalogForm().ShowDialog();
+            OpenDialog(new PellaLio.Admin.SalesCatalogForm());
         }
 
         private void mnuTheVip_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmkhachhang_thevip_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmkhachhang_thevip_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuLoaiTheVip_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmloaithevip_them { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmloaithevip_them { TAIKHOAN = kzt });
         }
 
         private void mnuQuaTang_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmquatang_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmquatang_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuQuaTangKhachHang_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmkhachhang_quattang_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmkhachhang_quattang_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuMaKhuyenMai_Click(object sender, EventArgs e)
         {
-            new JalteZo.Admin.frmmasokhuyenmai_them { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new JalteZo.Admin.frmmasokhuyenmai_them { TAIKHOAN = kzt });
         }
 
         private void mnuNhacSinhNhat_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmnhacsinhnhat { taikhoan = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmnhacsinhnhat { taikhoan = kzt });
         }
 
         private void mnuNhanVien_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmnhanvien_them { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmnhanvien_them { TAIKHOAN = kzt });
         }
 
         private void mnuBanPhimNhom_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmnguoidung_nhom_them().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmnguoidung_nhom_them());
         }
 
         private void mnuTaiKhoan_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmngoaite_them().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmngoaite_them());
         }
 
         private void mnuThanhPhanNhanSu_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmquan_them { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmquan_them { TAIKHOAN = kzt });
         }
 
         private void mnuDanhMucBan_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmdanhmucban_them().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmdanhmucban_them());
         }
 
         private void mnuQuay_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmquay_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmquay_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuLoaiPhieuThu_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmphieuthu_loai_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmphieuthu_loai_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuQuyTien_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmquytien_them { TAIKHOAN_them = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmquytien_them { TAIKHOAN_them = kzt });
         }
 
         private void mnuGioiHanKyMoi_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmgioihankymoi_them().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmgioihankymoi_them());
         }
 
         private void mnuGioQuyDinh_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmgioquydinh { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmgioquydinh { TAIKHOAN = kzt });
         }
 
         private void mnuGioLamViec_Click(object sender, EventArgs e)
         {
-            new TimekeeperSoft.Admin.frmthemgiolamviec().ShowDialog();
+            OpenDialog(new TimekeeperSoft.Admin.frmthemgiolamviec());
         }
 
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmconnectprint { TAIKHOAN = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmconnectprint { TAIKHOAN = kzt });
         }
 
         private void mnuDoanhThuMonAn_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmbaocaodoanhthu_tungmonan().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmbaocaodoanhthu_tungmonan());
         }
 
         private void mnuThongKeBooking_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmthongkebooking().ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmthongkebooking());
         }
 
         private void mnuBaoCaoQuay_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmbaocao_quay_cas_time { USER = kzt }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmbaocao_quay_cas_time { USER = kzt });
         }
 
         //CHỌN DÒNG CẦN SỬA: LƯỚI CÁC DÒNG CỦA BẢNG (CÂU SQL KHÔNG NHẬN GIÁ TRỊ NGƯỜI DÙNG)
