@@ -112,6 +112,21 @@ namespace PellaLio.Tests
         }
 
         [Fact]
+        public void HomePageGreetsTheAccountAndLogsIt()
+        {
+            frmMain main = new frmMain();
+            main.USER_MAIN = "admin";
+            db.Exec("DELETE FROM NHATKY_HOATDONG");
+            UiDriver.Run(() => main.Show());
+            Reflect.Call(main, "OpenHomePage");
+            SuperTabControl tabs = Reflect.Get<SuperTabControl>(main, "ksy");
+            PellaLio.Admin.frmtrangchu home = Assert.IsType<PellaLio.Admin.frmtrangchu>(((SuperTabItem)tabs.Tabs[0]).AttachedControl.Controls[0]);
+            Assert.Equal("Xin chào admin", Reflect.Get<Label>(home, "lbltaikhoan").Text);
+            Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM NHATKY_HOATDONG WHERE TENFORM = N'Trang chủ'"));
+            main.Dispose();
+        }
+
+        [Fact]
         public void PriceIncreaseCheckShowsTheTrayBalloonWhileAnOrderIsOpen()
         {
             frmMain main = new frmMain();

@@ -135,17 +135,16 @@ namespace App.Holders
         }
     }
 
-    // Visual Basic's Val: the leading number of the text (0 when there is none).
     internal static class NumberTrimmer
     {
-        internal static double Trim(string value)
+        internal static string Trim(string value)
         {
-            return Conversion.Val(value);
+            return value.Trim();
         }
 
-        internal static double mpm(string value)
+        internal static string mpm(string value)
         {
-            return Conversion.Val(value);
+            return value.Trim();
         }
     }
 
