@@ -56,7 +56,7 @@ namespace PellaLio.Admin
             this.btnLuu.Size = new System.Drawing.Size(75, 23);
             this.btnLuu.Style = eDotNetBarStyle.StyleManagerControlled;
             this.btnLuu.TabIndex = 0;
-            this.btnLuu.Text = "Lưu";
+            this.btnLuu.Text = "";
             this.btnLuu.Click += new EventHandler(this.btnLuu_Click);
             // 
             // tbhscalert
@@ -76,7 +76,7 @@ namespace PellaLio.Admin
             this.labelX1.Name = "labelX1";
             this.labelX1.Size = new System.Drawing.Size(108, 23);
             this.labelX1.TabIndex = 2;
-            this.labelX1.Text = "Hệ số cảnh báo";
+            this.labelX1.Text = "";
             // 
             // labelX2
             // 
@@ -108,7 +108,7 @@ namespace PellaLio.Admin
             this.MaximizeBox = false;
             this.Name = "frmgioquydinh";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Giờ quy định";
+            this.Text = "";
             this.Load += new EventHandler(this.fmGioQuyDinh_Load);
             this.ResumeLayout(false);
         }

@@ -398,7 +398,7 @@ namespace PellaLio.Admin
            this.btnSua.Size = new System.Drawing.Size(100, 28);
            this.btnSua.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
            this.btnSua.TabIndex = 19;
-           this.btnSua.Text = "Lưu và đóng";
+           this.btnSua.Text = "";
            this.btnSua.Click += new System.EventHandler(this.btnSua_Click);
            // 
            // btnthem
@@ -410,7 +410,7 @@ namespace PellaLio.Admin
            this.btnthem.Size = new System.Drawing.Size(100, 28);
            this.btnthem.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
            this.btnthem.TabIndex = 18;
-           this.btnthem.Text = "Thêm";
+           this.btnthem.Text = "";
            this.btnthem.Click += new System.EventHandler(this.btnthem_Click);
            // 
            // dtngaysinh
@@ -456,7 +456,7 @@ namespace PellaLio.Admin
            this.ckpass.Size = new System.Drawing.Size(250, 22);
            this.ckpass.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
            this.ckpass.TabIndex = 15;
-           this.ckpass.Text = "Khóa";
+           this.ckpass.Text = "";
            // 
            // labelX1
            // 
@@ -465,7 +465,7 @@ namespace PellaLio.Admin
            this.labelX1.Name = "labelX1";
            this.labelX1.Size = new System.Drawing.Size(110, 22);
            this.labelX1.TabIndex = 2;
-           this.labelX1.Text = "Mã nhân viên";
+           this.labelX1.Text = "";
            // 
            // labelX2
            // 
@@ -474,7 +474,7 @@ namespace PellaLio.Admin
            this.labelX2.Name = "labelX2";
            this.labelX2.Size = new System.Drawing.Size(110, 22);
            this.labelX2.TabIndex = 3;
-           this.labelX2.Text = "Mật khẩu";
+           this.labelX2.Text = "";
            // 
            // labelX3
            // 
@@ -483,7 +483,7 @@ namespace PellaLio.Admin
            this.labelX3.Name = "labelX3";
            this.labelX3.Size = new System.Drawing.Size(110, 22);
            this.labelX3.TabIndex = 4;
-           this.labelX3.Text = "Tên đăng nhập";
+           this.labelX3.Text = "";
            // 
            // labelX4
            // 
@@ -492,7 +492,7 @@ namespace PellaLio.Admin
            this.labelX4.Name = "labelX4";
            this.labelX4.Size = new System.Drawing.Size(110, 22);
            this.labelX4.TabIndex = 5;
-           this.labelX4.Text = "Số điện thoại";
+           this.labelX4.Text = "";
            // 
            // labelX5
            // 
@@ -501,7 +501,7 @@ namespace PellaLio.Admin
            this.labelX5.Name = "labelX5";
            this.labelX5.Size = new System.Drawing.Size(110, 22);
            this.labelX5.TabIndex = 6;
-           this.labelX5.Text = "Số CMND";
+           this.labelX5.Text = "";
            // 
            // labelX6
            // 
@@ -510,7 +510,7 @@ namespace PellaLio.Admin
            this.labelX6.Name = "labelX6";
            this.labelX6.Size = new System.Drawing.Size(110, 22);
            this.labelX6.TabIndex = 7;
-           this.labelX6.Text = "Ngày sinh";
+           this.labelX6.Text = "";
            // 
            // labelX7
            // 
@@ -519,7 +519,7 @@ namespace PellaLio.Admin
            this.labelX7.Name = "labelX7";
            this.labelX7.Size = new System.Drawing.Size(110, 22);
            this.labelX7.TabIndex = 8;
-           this.labelX7.Text = "Danh xưng";
+           this.labelX7.Text = "";
            // 
            // txtusename
            // 
@@ -609,7 +609,7 @@ namespace PellaLio.Admin
            this.labelX8.Name = "labelX8";
            this.labelX8.Size = new System.Drawing.Size(110, 22);
            this.labelX8.TabIndex = 21;
-           this.labelX8.Text = "Tình trạng";
+           this.labelX8.Text = "";
            // 
            // timer2
            // 
@@ -623,7 +623,7 @@ namespace PellaLio.Admin
            this.labelX9.Name = "labelX9";
            this.labelX9.Size = new System.Drawing.Size(110, 22);
            this.labelX9.TabIndex = 22;
-           this.labelX9.Text = "Bán hàng";
+           this.labelX9.Text = "";
            // 
            // ckintrang
            // 
@@ -633,7 +633,7 @@ namespace PellaLio.Admin
            this.ckintrang.Size = new System.Drawing.Size(250, 22);
            this.ckintrang.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
            this.ckintrang.TabIndex = 17;
-           this.ckintrang.Text = "Khóa";
+           this.ckintrang.Text = "";
            // 
            // frmnhanvien_them
            // 
@@ -663,7 +663,7 @@ namespace PellaLio.Admin
            this.MaximizeBox = false;
            this.Name = "frmnhanvien_them";
            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-           this.Text = "Thêm nhân viên";
+           this.Text = "";
            this.Load += new System.EventHandler(this.frmnhanvien_them_Load);
            this.groupPanel1.ResumeLayout(false);
            ((System.ComponentModel.ISupportInitialize)(this.dtngaysinh)).EndInit();
