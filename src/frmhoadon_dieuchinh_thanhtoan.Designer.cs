@@ -749,7 +749,7 @@ namespace PellaLio.Admin
             // 
             // frmhoadon_dieuchinh_thanhtoan
             // 
-            this.ClientSize = new System.Drawing.Size(910, 336);
+            this.ClientSize = new System.Drawing.Size(910, 366);
             this.Controls.Add(this.labelX1);
             this.Controls.Add(this.txtmadatban);
             this.Controls.Add(this.labelX2);
