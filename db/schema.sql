@@ -624,6 +624,8 @@ CREATE TABLE CV_CHUCNANG (
     TINHTRANG INT NOT NULL DEFAULT 1,
     DANHSACHQUYEN NVARCHAR(500) NULL
 );
+-- seed: the main window hands the form its own name as ID_CHUCNANG and the account as ID_CV.
+INSERT INTO CV_CHUCNANG (ID_CHUCNANG, ID_CV, TINHTRANG, DANHSACHQUYEN) VALUES (N'frmgioihaninlaihoadon', N'admin', 1, N'Thêm;Xóa');
 
 -- frmgioihankymoi_them: signing limits of a staff member; xoadong = 1 closes an open one.
 CREATE TABLE tbl_baolanh (

@@ -415,7 +415,7 @@ namespace PellaLio
 
         private void mnuGioiHanInLai_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmgioihaninlaihoadon { taikhoan = kzt }.ShowDialog();
+            new PellaLio.Admin.frmgioihaninlaihoadon { taikhoan = kzt, IDNV = kzt, ID_CHUCNANG = "frmgioihaninlaihoadon" }.ShowDialog();
         }
 
         private void mnuThemThucDon_Click(object sender, EventArgs e)

@@ -92,32 +92,40 @@ namespace PellaLio.Tests
         [Fact]
         public void ReprintLimitsAreAddedToTheListAndDeletedOneByOne()
         {
-            string right = NewKey("CN");
-            db.Exec("INSERT INTO CV_CHUCNANG(ID_CHUCNANG, ID_CV, TINHTRANG, DANHSACHQUYEN) VALUES(N'" + right + "', N'CV01', 1, N'Thêm;Xóa')");
-            frmgioihaninlaihoadon form = new frmgioihaninlaihoadon { taikhoan = "admin", IDNV = "CV01", ID_CHUCNANG = right };
-            form.Show();
             string first = NewKey("In lại "), second = NewKey("In lại ");
-            foreach (string name in new[] { first, second })
+            bool added = false, deleted = false;
+            List<string> asked = null;
+            Form form = null;
+            using (frmMain main = new frmMain())
             {
-                UiDriver.Run(Reflect.Get<ButtonX>(form, "buttonX_Them").PerformClick, onForm: f =>
+                main.USER_MAIN = "admin";
+                UiDriver.Run(Reflect.Get<ToolStripMenuItem>(main, "mnuGioiHanInLai").PerformClick, onForm: f =>
                 {
-                    Reflect.Get<TextBoxX>(f, "txttenchuongtrinh").Text = name;
-                    Reflect.Get<ButtonX>(f, "btnluu").PerformClick();
+                    form = f;
+                    foreach (string name in new[] { first, second })
+                    {
+                        UiDriver.Run(Reflect.Get<ButtonX>(form, "buttonX_Them").PerformClick, onForm: add =>
+                        {
+                            Reflect.Get<TextBoxX>(add, "txttenchuongtrinh").Text = name;
+                            Reflect.Get<ButtonX>(add, "btnluu").PerformClick();
+                        });
+                    }
+                    DataGridViewX grid = Reflect.Get<DataGridViewX>(form, "dataGridViewX_chuongtrinh");
+                    Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["TENCHUONGTRINH"].Value) == name);
+                    added = row(first) != null && row(second) != null;
+                    grid.ClearSelection();
+                    if (added) row(first).Selected = true;
+                    asked = UiDriver.Run(Reflect.Get<ButtonX>(form, "buttonXXoa").PerformClick, "Yes");
+                    deleted = row(first) == null && row(second) != null;
+                    f.Close();
                 });
+                form.Dispose();
             }
-            DataGridViewX grid = Reflect.Get<DataGridViewX>(form, "dataGridViewX_chuongtrinh");
-            Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["TENCHUONGTRINH"].Value) == name);
-            Assert.NotNull(row(first));
-            Assert.NotNull(row(second));
-
-            grid.ClearSelection();
-            row(first).Selected = true;
-            Assert.Single(UiDriver.Run(Reflect.Get<ButtonX>(form, "buttonXXoa").PerformClick, "Yes"));
-            Assert.Null(row(first));
-            Assert.NotNull(row(second));
+            Assert.True(added);
+            Assert.Single(asked);
+            Assert.True(deleted);
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT TINHTRANG FROM CHUONGTRINH_INBILL WHERE TENCHUONGTRINH = N'" + first + "'")));
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT TINHTRANG FROM CHUONGTRINH_INBILL WHERE TENCHUONGTRINH = N'" + second + "'")));
-            form.Close();
         }
 
         [Fact]
