@@ -94,7 +94,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ShowRowGridIndex { get; set; }
         public bool ShowRowHeaders { get; set; }
 
-        /// <summary>Binds the rows (if not yet bound) and shows them; child panels are bound with their parent rows.</summary>
+        /// <summary>Binds the rows from the data source as it is now and shows them; child panels are bound with their parent rows.</summary>
         public void ExpandAll() { if (Grid != null) Grid.Bind(); }
 
         internal DataTable Table()
@@ -148,7 +148,7 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class SuperGridControl : Control
     {
         readonly DataGridView view = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
-        object boundSource; string boundMember; bool binding;
+        bool binding;
 
         public SuperGridControl()
         {
@@ -164,9 +164,8 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal void Bind()
         {
             GridPanel p = PrimaryGrid;
-            if (!ReferenceEquals(boundSource, p.DataSource) || boundMember != p.DataMember)
+            if (!binding)
             {
-                boundSource = p.DataSource; boundMember = p.DataMember;
                 DataTable t = p.Table();
                 binding = true;
                 try { if (t == null) p.Rows.Clear(); else p.Load(t.Rows.Cast<DataRow>(), t); } finally { binding = false; }

@@ -49,6 +49,12 @@ namespace PellaLio.Tests
                 Assert.Equal(new[] { "Phở bò", "Cơm gà" }, rows.Select(r => Convert.ToString(r.Cells["MonAn"].Value)));
                 Assert.Equal(new[] { 5.0, 1.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongSoLuong"].Value)));
                 Assert.Equal(new[] { 250000.0, 40000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
+
+                Get<DateTimeInput>(f, "dataTimerEnd").Value = new DateTime(2031, 3, 13);
+                Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick));
+                rows = Get<SuperGridControl>(f, "superGridControl1").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
+                Assert.Equal(new[] { "Phở bò", "Cơm gà", "Bún chả" }, rows.Select(r => Convert.ToString(r.Cells["MonAn"].Value)));
+                Assert.Equal(new[] { 250000.0, 40000.0, 180000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
             }
         }
 
