@@ -64,7 +64,7 @@ namespace PellaLio.Admin
         }
 
         /// <summary>
-        /// Local update. On success it disposes the form, so it must be the last step of the save.
+        /// Local update. On success it closes the form, so it must be the last step of the save.
         /// </summary>
         private void luunhacsinhnhat()
         {
@@ -82,9 +82,9 @@ namespace PellaLio.Admin
                 int ts = clsDb.RuncomChange(Comm);
                 clsDb.CommitTran(transSQL);
                 System.Windows.Forms.DialogResult dr = MessageBox.Show("Đã lưu !", "Thông báo");
-                // Dispose runs inside the try block. After it, the finally block still reads
-                // myConn and Comm, which are fields, not controls.
-                this.Dispose();
+                // Close runs inside the try block and ends the dialog. After it, the finally block
+                // still reads myConn and Comm, which are fields, not controls.
+                this.Close();
             }
             catch (Exception ex)
             {
@@ -139,7 +139,7 @@ namespace PellaLio.Admin
             if (txtso.Text != "")
             {
                 // The central-server update must come before the local one, because
-                // luunhacsinhnhat disposes the form and its text box afterwards.
+                // luunhacsinhnhat closes the form afterwards.
                 if (cl.KetnoiQT(kn) && cl.KiemTraKetNoi(kn))
                 {
                     xuligmoithemnhacsinhnhat();

@@ -188,11 +188,20 @@ namespace PellaLio.Tests
         public void BirthdayReminderStampsCustomer()
         {
             db.Exec("insert into danhsachkhachhang (makhachhang) values (N'501')");
-            frmnhacsinhnhat f = new frmnhacsinhnhat();
-            f.Show();
-            f.txtso.Text = "501";
-            Assert.Single(Click(f, "btnluu"));
-            Assert.True(f.IsDisposed);
+            List<string> messages = null;
+            Form form = null;
+            using (frmMain main = new frmMain())
+            {
+                main.USER_MAIN = "admin";
+                UiDriver.Run(Reflect.Get<ToolStripMenuItem>(main, "mnuNhacSinhNhat").PerformClick, onForm: f =>
+                {
+                    form = f;
+                    ((frmnhacsinhnhat)f).txtso.Text = "501";
+                    messages = Click(f, "btnluu");
+                });
+                form.Dispose();
+            }
+            Assert.Single(messages);
             Assert.NotEqual(DBNull.Value, db.Scalar("select ngaysandk from danhsachkhachhang where makhachhang = N'501'"));
         }
     }
