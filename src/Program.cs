@@ -20,7 +20,9 @@ namespace PellaLio
             {
                 frmMain main = global_var.GetFormMain();
                 main.USER_MAIN = dangnhap.taikhoan_dangnhap;
-                Application.Run(main);
+                // Cancelling the registration dialog in the main window's Load quits the program and disposes the
+                // window before Run shows it (Mono then throws); the program ends there.
+                try { Application.Run(main); } catch (ObjectDisposedException) when (main.IsDisposed) { }
             }
         }
     }

@@ -98,6 +98,28 @@ namespace PellaLio.Tests
         }
 
         [Fact]
+        public void CancellingTheRegistrationAtTheStartEndsTheProgramQuietly()
+        {
+            Form asked = null;
+            UiDriver.Run(() => typeof(frmMain).Assembly.GetType("PellaLio.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null), onForm: f =>
+            {
+                if (f is frmdangnhap)
+                {
+                    Reflect.Get<TextBoxX>(f, "accountTextBox").Text = "admin";
+                    Reflect.Get<TextBoxX>(f, "txtmatkhau").Text = "admin";
+                    Reflect.Get<ButtonX>(f, "btnrun").PerformClick();
+                }
+                else if (f is frmdangkybanquyen)
+                {
+                    asked = f;
+                    Reflect.Get<ButtonX>(f, "btnthoat").PerformClick();
+                }
+            });
+            Assert.NotNull(asked);
+            asked.Dispose();
+        }
+
+        [Fact]
         public void TableMapMenuOpensTheMapAsATabWithTheAccount()
         {
             frmMain main = new frmMain();
