@@ -98,6 +98,28 @@ namespace PellaLio.Tests
         }
 
         [Fact]
+        public void CancellingTheRegistrationAtTheStartEndsTheProgramQuietly()
+        {
+            Form asked = null;
+            UiDriver.Run(() => typeof(frmMain).Assembly.GetType("PellaLio.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null), onForm: f =>
+            {
+                if (f is frmdangnhap)
+                {
+                    Reflect.Get<TextBoxX>(f, "accountTextBox").Text = "admin";
+                    Reflect.Get<TextBoxX>(f, "txtmatkhau").Text = "admin";
+                    Reflect.Get<ButtonX>(f, "btnrun").PerformClick();
+                }
+                else if (f is frmdangkybanquyen)
+                {
+                    asked = f;
+                    Reflect.Get<ButtonX>(f, "btnthoat").PerformClick();
+                }
+            });
+            Assert.NotNull(asked);
+            asked.Dispose();
+        }
+
+        [Fact]
         public void TableMapMenuOpensTheMapAsATabWithTheAccount()
         {
             frmMain main = new frmMain();
@@ -108,6 +130,21 @@ namespace PellaLio.Tests
             Assert.Equal("admin", map.taikhoan_danhsachban);
             Reflect.Get<ToolStripMenuItem>(main, "mnuDanhSachBan").PerformClick();
             Assert.Single(tabs.Tabs);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void HomePageGreetsTheAccountAndLogsIt()
+        {
+            frmMain main = new frmMain();
+            main.USER_MAIN = "admin";
+            db.Exec("DELETE FROM NHATKY_HOATDONG");
+            UiDriver.Run(() => main.Show());
+            Reflect.Call(main, "OpenHomePage");
+            SuperTabControl tabs = Reflect.Get<SuperTabControl>(main, "ksy");
+            PellaLio.Admin.frmtrangchu home = Assert.IsType<PellaLio.Admin.frmtrangchu>(((SuperTabItem)tabs.Tabs[0]).AttachedControl.Controls[0]);
+            Assert.Equal("Xin chào admin", Reflect.Get<Label>(home, "lbltaikhoan").Text);
+            Assert.Equal("admin", db.Scalar("SELECT TAIKHOAN FROM NHATKY_HOATDONG WHERE TENFORM = N'Trang chủ'"));
             main.Dispose();
         }
 
