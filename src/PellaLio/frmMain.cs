@@ -425,7 +425,7 @@ namespace PellaLio
 
         private void mnuGioiHanInLai_Click(object sender, EventArgs e)
         {
-            new PellaLio.Admin.frmgioihaninlaihoadon { taikhoan = kzt, IDNV = kzt, ID_CHUCNANG = "frmgioihaninlaihoadon" }.ShowDialog();
+            OpenDialog(new PellaLio.Admin.frmgioihaninlaihoadon { taikhoan = kzt, IDNV = kzt, ID_CHUCNANG = "frmgioihaninlaihoadon" });
         }
 
         private void mnuThemThucDon_Click(object sender, EventArgs e)

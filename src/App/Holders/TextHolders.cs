@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 using DevComponents.DotNetBar.Controls;
 
 namespace App.Holders
