@@ -245,13 +245,15 @@ namespace PellaLio.Admin
         /// <summary>Opens the bill cancel form for the open order: its code (bill and booking), table and cashier.</summary>
         private void btnhuybill_Click(object sender, EventArgs e)
         {
-            frmhoadon_dieuchinh_huybill huybill = new frmhoadon_dieuchinh_huybill();
-            huybill.txtmahoadon.Text = txtmadatban.Text;
-            huybill.txtdatban.Text = txtmadatban.Text;
-            huybill.txtsoban.Text = cmbban.Text;
-            huybill.txtmanv.Text = txtmanv.Text;
-            huybill.txthotennv.Text = txthotennv.Text;
-            huybill.ShowDialog();
+            using (frmhoadon_dieuchinh_huybill huybill = new frmhoadon_dieuchinh_huybill())
+            {
+                huybill.txtmahoadon.Text = txtmadatban.Text;
+                huybill.txtdatban.Text = txtmadatban.Text;
+                huybill.txtsoban.Text = cmbban.Text;
+                huybill.txtmanv.Text = txtmanv.Text;
+                huybill.txthotennv.Text = txthotennv.Text;
+                huybill.ShowDialog();
+            }
         }
 
         /// <summary>Lists the lines of the table's order: the cart lines of the groups whose header names the table (sttnhom).</summary>

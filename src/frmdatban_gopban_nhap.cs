@@ -47,7 +47,7 @@ namespace PellaLio.Admin
                 "UPDATE tblSanPhamCho SET soban = @moi WHERE soban = @cu",
                 "DELETE FROM tblsobandathem WHERE soban = @cu",
                 "UPDATE dmban SET trangthai = '0' WHERE maban = @cu");
-            new frmdatban_gopban_confims { banthunhat = cu, banthuhai = moi }.ShowDialog();
+            using (frmdatban_gopban_confims confims = new frmdatban_gopban_confims { banthunhat = cu, banthuhai = moi }) confims.ShowDialog();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -86,7 +86,7 @@ namespace PellaLio.Admin
                 lblwarning.Text = "Thêm mới thành công";
                 SqlCommand phase = new SqlCommand("SELECT MAX(Id_TDGiaiDoanApDung) FROM TDGiaiDoanApDung WHERE Ten = @ten", cn);
                 phase.Parameters.AddWithValue("@ten", txttengd.Text);
-                new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = Convert.ToString(phase.ExecuteScalar()) }.ShowDialog();
+                using (frmthucdon_giaidoan_phamviapdung_them phamvi = new frmthucdon_giaidoan_phamviapdung_them { idgiadoan = Convert.ToString(phase.ExecuteScalar()) }) phamvi.ShowDialog();
 
 
                 this.Close();

@@ -357,7 +357,7 @@ namespace PellaLio.Admin
         /// <summary>Adds a norm line to this dish, then lists the norms again.</summary>
         private void btnthem_Click(object sender, System.EventArgs e)
         {
-            new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = txtmama.Text }.ShowDialog();
+            using (frmthucdon_lapdinhmuc_capnhat_add add = new frmthucdon_lapdinhmuc_capnhat_add { mathucdon = txtmama.Text }) add.ShowDialog();
             LoadDinhMuc();
         }
     }
