@@ -104,7 +104,6 @@ sealed class Session
     public SqliteConnection Conn; public DbInfo Db; public string DbName;
     public readonly int Spid;
     public int TranCount; public bool NoCount; public string DateFormat = "mdy";
-    public readonly HashSet<string> IdentityInsert = new(StringComparer.OrdinalIgnoreCase);
     readonly HashSet<string> savepoints = new(StringComparer.OrdinalIgnoreCase), attached = new(StringComparer.OrdinalIgnoreCase);
     long tranId; byte[] tranDesc = new byte[8]; string loginDb;
 
@@ -282,7 +281,7 @@ sealed class Session
     void Reset(bool preserveTran, TokenWriter w)
     {
         if (!preserveTran && TranCount > 0) { try { Exec("ROLLBACK"); } catch (SqliteException) { } TranCount = 0; savepoints.Clear(); }
-        NoCount = false; DateFormat = "mdy"; IdentityInsert.Clear();
+        NoCount = false; DateFormat = "mdy";
         if (TranCount == 0 && !loginDb.Equals(DbName, StringComparison.OrdinalIgnoreCase)) Use(loginDb, w);
     }
 
