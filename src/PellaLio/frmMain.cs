@@ -581,11 +581,7 @@ namespace PellaLio
         private DataRow ChonDong(string sql)
         {
             DataRow chon = null;
-            using (PellaLio.Admin.frmchondong form = new PellaLio.Admin.frmchondong { sql = sql })
-            {
-                form.GetData = row => chon = row;
-                form.ShowDialog();
-            }
+            OpenDialog(new PellaLio.Admin.frmchondong { sql = sql, GetData = row => chon = row });
             return chon;
         }
 
@@ -609,11 +605,7 @@ namespace PellaLio
         private void mnuSuaThucDon_Click(object sender, EventArgs e)
         {
             string ma = null;
-            using (PellaLio.Admin.frmthucdon_timkiem tim = new PellaLio.Admin.frmthucdon_timkiem())
-            {
-                tim.GetData = (mama, tenma, dvtma) => ma = mama;
-                tim.ShowDialog();
-            }
+            OpenDialog(new PellaLio.Admin.frmthucdon_timkiem { GetData = (mama, tenma, dvtma) => ma = mama });
             DataRow r = DocDong("select MAMA, TENMA, TENMAKHAC, ISNULL(VAT, 0) AS VAT, ISNULL(SERVICECHARRGE, 0) AS SERVICECHARRGE from DM_MA where MAMA = @ma", ma);
             if (r == null)
             {
@@ -649,11 +641,7 @@ namespace PellaLio
         private void mnuSuaHangHoa_Click(object sender, EventArgs e)
         {
             string ma = null;
-            using (PellaLio.Admin.frmhanghoa_timkiem tim = new PellaLio.Admin.frmhanghoa_timkiem())
-            {
-                tim.GetData = (mama, tenma, dvtma) => ma = mama;
-                tim.ShowDialog();
-            }
+            OpenDialog(new PellaLio.Admin.frmhanghoa_timkiem { GetData = (mama, tenma, dvtma) => ma = mama });
             DataRow r = DocDong("select id, TenHangHoa, TonKho from DMHangHoa where id = @ma", ma);
             if (r == null)
             {
