@@ -2,10 +2,13 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: PellaLio.Tests.FinalizeBetweenTests]
 
 namespace PellaLio.Tests
 {
@@ -74,6 +77,20 @@ namespace PellaLio.Tests
             try { _server.Kill(); } catch (InvalidOperationException) { }
             _server.WaitForExit(5000);
             try { Directory.Delete(DataFolder, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// After each test the garbage it left (Mono's own controls drop brushes and message boxes undisposed) is finalized
+    /// while this thread waits, so that the finalizer thread does not free GDI+ and X resources while a later test
+    /// draws: libgdiplus does not bear that, and the native heap broke at random.
+    /// </summary>
+    public sealed class FinalizeBetweenTestsAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 

@@ -9,8 +9,9 @@ namespace PellaLio.Tests
     /// <summary>
     /// Plays the user for the dialogs a form opens: every message box shown while an action runs is recorded and
     /// answered, and any other form that opens is handed to a callback (or closed). Only the innermost of nested runs
-    /// answers. The forms handed on are disposed once the action has returned and they are closed: a form left to the
-    /// finalizer frees its X resources on the finalizer thread, which corrupts Xlib's state under Mono.
+    /// answers. The forms handed on and the message boxes answered (Mono never disposes those) are disposed once the
+    /// action has returned and they are closed: a form left to the finalizer frees its X resources on the finalizer
+    /// thread while the UI thread draws, which corrupts the native heap under Mono.
     /// </summary>
     public static class UiDriver
     {
@@ -38,6 +39,7 @@ namespace PellaLio.Tests
                         Button button = f.Controls.OfType<Button>().FirstOrDefault(b => answer != null && b.Text == answer)
                                         ?? f.Controls.OfType<Button>().First();
                         button.PerformClick();
+                        handed.Add(f);
                     }
                     else
                     {
