@@ -441,11 +441,6 @@ CREATE TABLE LoaiMH (
     DVTINH NVARCHAR(50) NULL
 );
 
-CREATE TABLE QuyCachDongGoi (
-    Id INT IDENTITY(1,1) PRIMARY KEY,
-    Name NVARCHAR(100) NULL
-);
-
 -- Goods. The code names id, Idkho, IdloaiMH and IdQuyCach; TenHangHoa, TonKho, NgaySua and NguoiSua are what
 -- udp_hanghoa_sua saves (its parameters name them). NgaySua is sent as text 'yyyy/M/d h:mm:ss tt'.
 CREATE TABLE DMHangHoa (
@@ -466,11 +461,18 @@ SELECT CAST(id AS NVARCHAR(20)) AS mama, TenHangHoa AS tenma
 FROM DMHangHoa;
 GO
 
--- frmquycach_them: packing specs, reached as [THONGTINCHUNG].[dbo].[tb_quycach].
+-- frmquycach_them: packing specs, reached as [THONGTINCHUNG].[dbo].[tb_quycach]. Id numbers them for the goods,
+-- which list them as QuyCachDongGoi (a view below).
 CREATE TABLE tb_quycach (
+    Id INT IDENTITY(1,1) PRIMARY KEY,
     ten NVARCHAR(100) NULL,
     ghichu NVARCHAR(255) NULL
 );
+GO
+
+-- frmhanghoa_sua, frmhanghoa_timkiem: the packing specs that frmquycach_them adds.
+CREATE VIEW QuyCachDongGoi AS SELECT Id, ten AS Name FROM [THONGTINCHUNG].[dbo].[tb_quycach];
+GO
 
 -- frmMain: price-increase orders still open (NhapXuat = '0').
 CREATE TABLE TangGiam (

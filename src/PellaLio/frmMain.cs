@@ -604,9 +604,7 @@ namespace PellaLio
 
         private void mnuSuaThucDon_Click(object sender, EventArgs e)
         {
-            string ma = null;
-            OpenDialog(new PellaLio.Admin.frmthucdon_timkiem { GetData = (mama, tenma, dvtma) => ma = mama });
-            DataRow r = DocDong("select MAMA, TENMA, TENMAKHAC, ISNULL(VAT, 0) AS VAT, ISNULL(SERVICECHARRGE, 0) AS SERVICECHARRGE from DM_MA where MAMA = @ma", ma);
+            DataRow r = ChonDong("select MAMA, TENMA, TENMAKHAC, ISNULL(VAT, 0) AS VAT, ISNULL(SERVICECHARRGE, 0) AS SERVICECHARRGE from DM_MA order by MAMA");
             if (r == null)
             {
                 return;

@@ -30,6 +30,7 @@ static class Values
             case double d: return d != 0;
             case string s:
                 s = s.Trim();
+                if (s.Length == 0) return false;
                 if (s.Equals("true", StringComparison.OrdinalIgnoreCase)) return true;
                 if (s.Equals("false", StringComparison.OrdinalIgnoreCase)) return false;
                 if (double.TryParse(s, NumberStyles.Float, Inv, out var x)) return x != 0;
@@ -45,6 +46,7 @@ static class Values
         {
             case long l: r = l; break;
             case double d: r = (long)Math.Truncate(d); break;
+            case string s when s.Trim().Length == 0: r = 0; break;
             case string s when long.TryParse(s.Trim(), NumberStyles.AllowLeadingSign | NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, Inv, out var p): r = p; break;
             default: throw Failed(v, t?.Name ?? "int");
         }
@@ -60,6 +62,7 @@ static class Values
     public static double ToDouble(object v, SqlType t) => v switch
     {
         long l => l, double d => d,
+        string s when s.Trim().Length == 0 => 0,
         string s when double.TryParse(s.Trim(), NumberStyles.Float, Inv, out var x) => x,
         _ => throw new SqlError(8114, $"Error converting data type nvarchar to {t?.Name ?? "float"}.")
     };

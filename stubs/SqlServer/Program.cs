@@ -119,6 +119,10 @@ sealed class Session
         Exec("PRAGMA journal_mode=WAL; PRAGMA busy_timeout=10000; PRAGMA foreign_keys=ON; " +
              "CREATE TABLE IF NOT EXISTS _tds_meta(kind TEXT, name TEXT COLLATE NOCASE, col TEXT, info TEXT)");
         Db = d; DbName = d.Name; attached.Clear();
+        var views = new List<(string dbs, string sql)>();
+        using (var c = new SqliteCommand("SELECT col, info FROM _tds_meta WHERE kind = 'view'", Conn))
+        using (var r = c.ExecuteReader()) while (r.Read()) views.Add((r.GetString(0), r.GetString(1)));
+        foreach (var v in views) { foreach (var db in v.dbs.Split(',')) Attach(db); Exec(v.sql); }
     }
 
     public void Close() { Conn?.Dispose(); Conn = null; }

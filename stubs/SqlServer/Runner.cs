@@ -24,16 +24,17 @@ sealed class DbInfo
         {
             if (tables != null) return tables;
             var r = new Dictionary<string, TableInfo>(StringComparer.OrdinalIgnoreCase);
-            var names = new List<string>();
-            using (var cmd = new SqliteCommand("SELECT name FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND name <> '_tds_meta'", c))
-            using (var rd = cmd.ExecuteReader()) while (rd.Read()) names.Add(rd.GetString(0));
+            var names = new List<(string schema, string name)>();
+            using (var cmd = new SqliteCommand("SELECT 'main', name FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND name <> '_tds_meta'" +
+                                               " UNION ALL SELECT 'temp', name FROM temp.sqlite_master WHERE type = 'view'", c))
+            using (var rd = cmd.ExecuteReader()) while (rd.Read()) names.Add((rd.GetString(0), rd.GetString(1)));
             var ident = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             using (var cmd = new SqliteCommand("SELECT name, col, info FROM main._tds_meta WHERE kind = 'identity'", c))
             using (var rd = cmd.ExecuteReader()) while (rd.Read()) ident[rd.GetString(0) + "." + rd.GetString(1)] = rd.GetString(2);
-            foreach (var n in names)
+            foreach (var (schema, n) in names)
             {
                 var ti = new TableInfo { Name = n };
-                using var cmd = new SqliteCommand($"PRAGMA main.table_info([{n}])", c);
+                using var cmd = new SqliteCommand($"PRAGMA {schema}.table_info([{n}])", c);
                 using var rd = cmd.ExecuteReader();
                 while (rd.Read())
                 {

@@ -373,6 +373,7 @@ sealed class Translated
     public List<string> Assign;               // SELECT @a = ..., @b = ...: the variables, in column order
     public string Kind;                       // SELECT INSERT UPDATE DELETE DDL
     public string Table;                      // DDL: table whose triggers must be rebuilt
+    public List<string> Databases = new();    // other databases the statement names
 }
 
 // ---------------------------------------------------------------- statement translation
@@ -906,7 +907,7 @@ sealed class Translator
         if (p.Count >= 3 && (p[1] == null || p[1].Equals("dbo", StringComparison.OrdinalIgnoreCase)))
         {
             string db = p[0]; p.RemoveRange(0, 2);
-            if (!db.Equals(ctx.Database, StringComparison.OrdinalIgnoreCase)) schema = ctx.Attach(db);
+            if (!db.Equals(ctx.Database, StringComparison.OrdinalIgnoreCase)) result.Databases.Add(schema = ctx.Attach(db));
         }
         else if (p.Count >= 2 && p[0] != null && p[0].Equals("dbo", StringComparison.OrdinalIgnoreCase)) p.RemoveAt(0);
         if (p.Any(x => x == null)) throw new SqlError(102, "Incorrect syntax near '.'.");
@@ -987,7 +988,13 @@ sealed class Translator
             var (parts, next) = NameChain(2);
             if (next >= t.Count || !t[next].Is("AS")) throw Syntax(t[Math.Min(next, t.Count - 1)]);
             var tr = new Translator(ctx, t.GetRange(next + 1, t.Count - next - 1)).Run();
-            result.Sql.Add($"CREATE VIEW [{parts[^1]}] AS {tr.Sql[^1]}");
+            if (tr.Databases.Count == 0) { result.Sql.Add($"CREATE VIEW [{parts[^1]}] AS {tr.Sql[^1]}"); return; }
+            // SQLite keeps no view over another database's file: it is kept as text and each session that opens
+            // this database makes it a temporary view (Session.Open).
+            static string Q(string x) => "'" + x.Replace("'", "''") + "'";
+            string view = $"CREATE TEMP VIEW [{parts[^1]}] AS {tr.Sql[^1]}";
+            result.Sql.Add(view);
+            result.Sql.Add($"INSERT INTO _tds_meta(kind, name, col, info) VALUES ('view', {Q(parts[^1])}, {Q(string.Join(",", tr.Databases.Distinct()))}, {Q(view)})");
             return;
         }
         throw Syntax(t[Math.Min(1, t.Count - 1)]);

@@ -71,17 +71,24 @@ namespace PellaLio.Tests
             }
         }
 
-        [Fact]
-        public void AddPackingSpec()
+        /// <summary>Adds a packing spec through its form; returns the id the goods list it under.</summary>
+        internal static int AddPackingSpecThroughForm(ServerFixture db, string name, string note)
         {
             using (frmquycach_them f = new frmquycach_them())
             {
                 f.Show();
-                f.txttenquycach.Text = "Thùng 24 lon";
-                f.txtghichu.Text = "bia";
+                f.txttenquycach.Text = name;
+                f.txtghichu.Text = note;
                 Assert.Empty(Click(f, "btnthemdanhmuc"));
-                Assert.Equal("bia", db.Scalar("select ghichu from [THONGTINCHUNG].[dbo].[tb_quycach] where ten = N'Thùng 24 lon'"));
             }
+            return Convert.ToInt32(db.Scalar("select Id from QuyCachDongGoi where Name = N'" + name + "'"));
+        }
+
+        [Fact]
+        public void AddPackingSpec()
+        {
+            int id = AddPackingSpecThroughForm(db, "Thùng 24 lon", "bia");
+            Assert.Equal("bia", db.Scalar("select ghichu from [THONGTINCHUNG].[dbo].[tb_quycach] where Id = " + id));
         }
 
         [Fact]
@@ -94,10 +101,8 @@ namespace PellaLio.Tests
             int loai1 = Id("select max(Id) from LoaiMH");
             db.Exec("insert into LoaiMH(Name) values (N'Loại mới')");
             int loai2 = Id("select max(Id) from LoaiMH");
-            db.Exec("insert into QuyCachDongGoi(Name) values (N'Gói')");
-            int qc1 = Id("select max(Id) from QuyCachDongGoi");
-            db.Exec("insert into QuyCachDongGoi(Name) values (N'Hộp')");
-            int qc2 = Id("select max(Id) from QuyCachDongGoi");
+            int qc1 = AddPackingSpecThroughForm(db, "Gói", "");
+            int qc2 = 0;
             db.Exec("insert into DMHangHoa(TenHangHoa, IdloaiMH, IdQuyCach, Idkho) values (N'Đường', " + loai1 + ", " + qc1 + ", " + kho1 + ")");
             int id = Id("select max(id) from DMHangHoa");
 
@@ -126,8 +131,16 @@ namespace PellaLio.Tests
                 Assert.Equal("Kho mới", kho.Text);
                 Raise(loai, "OnDropDown");
                 loai.SelectedValue = loai2;
-                Raise(qc, "OnDropDown");
+                // "Thêm quy cách" adds a spec; the reloaded list shows it.
+                Assert.Empty(UiDriver.Run(() => Field<Button>(f, "btnThemQuyCach").PerformClick(), onForm: a =>
+                {
+                    ((frmquycach_them)a).txttenquycach.Text = "Hộp";
+                    Field<Button>(a, "btnthemdanhmuc").PerformClick();
+                    a.Close();
+                }));
+                qc2 = Id("select Id from QuyCachDongGoi where Name = N'Hộp'");
                 qc.SelectedValue = qc2;
+                Assert.Equal("Hộp", qc.Text);
                 f.chk_tonkho.Checked = true;
                 Field<Button>(f, "btnLuu").PerformClick();
             }));
@@ -136,6 +149,25 @@ namespace PellaLio.Tests
             Assert.Equal(qc2, Id("select IdQuyCach from DMHangHoa where id = " + id));
             Assert.Equal("Đường cát", db.Scalar("select TenHangHoa from DMHangHoa where id = " + id));
             Assert.Equal("admin", db.Scalar("select NguoiSua from DMHangHoa where id = " + id));
+        }
+
+        [Fact]
+        public void EditGoodsWithoutListsChecksNameThenStoresZero()
+        {
+            db.Exec("insert into DMHangHoa(TenHangHoa) values (N'Muối')");
+            int id = Id("select max(id) from DMHangHoa");
+            List<string> shown = null;
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaHangHoa", id.ToString(), form =>
+            {
+                frmhanghoa_sua f = (frmhanghoa_sua)form;
+                f.txttenhanghoa.Text = "";
+                shown = UiDriver.Run(() => Field<Button>(f, "btnLuu").PerformClick());
+                f.txttenhanghoa.Text = "Muối hạt";
+                Field<Button>(f, "btnLuu").PerformClick();
+            }));
+            Assert.Contains("Bạn phải nhập mã hàng hóa", Assert.Single(shown));
+            Assert.Equal("Muối hạt", db.Scalar("select TenHangHoa from DMHangHoa where id = " + id));
+            Assert.Equal(0, Id("select IdloaiMH + IdQuyCach + Idkho from DMHangHoa where id = " + id));
         }
 
         [Fact]

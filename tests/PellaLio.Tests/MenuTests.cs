@@ -121,12 +121,11 @@ namespace PellaLio.Tests
             db.Exec("INSERT INTO DM_LOAI(MALOAI, TENLOAI, [LEVEL], CODE, CUAHANGBAN, HIENTHI) VALUES(N'LM1', N'Món chính', 1, 8, N'', 1)");
             db.Exec("INSERT INTO DONVITINH(MaDonVi) VALUES(N'Đĩa')");
             db.Exec("INSERT INTO NGUONCUNGCAP(NCU, TENNCU) VALUES(N'NCC1', N'Chợ')");
-            db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'M01', N'Cơm', N'Đĩa')");
-            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, TENMAKHAC, MALOAI, MADV, VAT, NCU) VALUES(N'M01', N'Cơm', N'Rice', N'LM1', N'Đĩa', 8, N'NCC1')");
-            Assert.Empty(UiDriver.EditFromMenu("mnuSuaThucDon", "M01", f =>
+            db.Exec("INSERT INTO DM_MA(MAMA, TENMA, TENMAKHAC, MALOAI, MADV, VAT, NCU) VALUES(N'MS1', N'Cơm', N'Rice', N'LM1', N'Đĩa', 8, N'NCC1')");
+            Assert.Empty(UiDriver.EditFromMenu("mnuSuaThucDon", "MS1", f =>
             {
                 frmthucdon_sua form = Assert.IsType<frmthucdon_sua>(f);
-                Assert.Equal(new[] { "M01", "Cơm", "Rice", "8", "0" }, new[] { form.txtmama.Text, form.txttenma.Text, form.txttenkhac.Text, form.txtphantramthue.Text, form.txtphantrampv.Text });
+                Assert.Equal(new[] { "MS1", "Cơm", "Rice", "8", "0" }, new[] { form.txtmama.Text, form.txttenma.Text, form.txttenkhac.Text, form.txtphantramthue.Text, form.txtphantrampv.Text });
                 form.txttenma.Text = "Cơm rang";
                 form.txtphantrampv.Text = "5";
                 Assert.Equal("Đĩa", form.cmbdvt.Text);
@@ -141,12 +140,12 @@ namespace PellaLio.Tests
                 Assert.Equal("Bát", form.cmbdvt.Text);
                 Get<ButtonX>(form, "Button1").PerformClick();
             }));
-            Assert.Equal(5.0, Convert.ToDouble(db.Scalar("SELECT SERVICECHARRGE FROM DM_MA WHERE MAMA = N'M01'")));
-            Assert.Equal("Cơm rang", db.Scalar("SELECT TENMA FROM DM_MA WHERE MAMA = N'M01'"));
-            Assert.Equal("LM1", db.Scalar("SELECT MALOAI FROM DM_MA WHERE MAMA = N'M01'"));
-            Assert.Equal("Bát", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'M01'"));
-            Assert.Equal("NCC1", db.Scalar("SELECT NCU FROM DM_MA WHERE MAMA = N'M01'"));
-            Assert.Equal("admin", db.Scalar("SELECT NSD FROM DM_MA WHERE MAMA = N'M01'"));
+            Assert.Equal(5.0, Convert.ToDouble(db.Scalar("SELECT SERVICECHARRGE FROM DM_MA WHERE MAMA = N'MS1'")));
+            Assert.Equal("Cơm rang", db.Scalar("SELECT TENMA FROM DM_MA WHERE MAMA = N'MS1'"));
+            Assert.Equal("LM1", db.Scalar("SELECT MALOAI FROM DM_MA WHERE MAMA = N'MS1'"));
+            Assert.Equal("Bát", db.Scalar("SELECT MADV FROM DM_MA WHERE MAMA = N'MS1'"));
+            Assert.Equal("NCC1", db.Scalar("SELECT NCU FROM DM_MA WHERE MAMA = N'MS1'"));
+            Assert.Equal("admin", db.Scalar("SELECT NSD FROM DM_MA WHERE MAMA = N'MS1'"));
         }
 
         [Fact]
@@ -259,8 +258,7 @@ namespace PellaLio.Tests
         public void AddNormLineAndSeeItInNormsView()
         {
             db.Exec("INSERT INTO thucdon(MATHUCDON, TENTHUCDON, DONVITINH) VALUES(N'TD9', N'Chè đỗ đen', N'Cốc')");
-            db.Exec("INSERT INTO QuyCachDongGoi(Name) VALUES(N'kg')");
-            db.Exec("INSERT INTO DMHangHoa(TenHangHoa, IdQuyCach) VALUES(N'Đường', (SELECT MAX(Id) FROM QuyCachDongGoi))");
+            db.Exec("INSERT INTO DMHangHoa(TenHangHoa, IdQuyCach) VALUES(N'Đường', " + GoodsTests.AddPackingSpecThroughForm(db, "kg", "") + ")");
             string goods = Convert.ToString(db.Scalar("SELECT id FROM DMHangHoa WHERE TenHangHoa = N'Đường'"));
             List<Form> opened = new List<Form>();
             string header = null, picked = null;
