@@ -10,6 +10,16 @@ namespace DevComponents.DotNetBar
         /// <summary>Windows Forms has no close button of its own: hiding it hides the whole control box.</summary>
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
 
+        /// <summary>Under Mono a message box shown while this form's loop runs is owned by this form, and Mono's
+        /// Form.Dispose, which the finalizer also runs on forms nobody disposed, lays the owner out again to release
+        /// it, reading fonts that may be freed by then (at exit). A closed form disposes what it owns, so nothing is
+        /// left for the finalizer to lay out.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in OwnedForms) owned.Dispose();
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             ButtonX b = FindShortcut(this, (eShortcut)keyData);
