@@ -575,14 +575,15 @@ namespace PellaLio.Admin
             }
         }
 
-        /// <summary>Loads the table's open order: its code, its dish lines and the totals.</summary>
+        /// <summary>Loads the table's open order: its code, the dish lines of every open bill on the table (a merge leaves
+        /// two) and the totals.</summary>
         private void Lien_Ket()
         {
             DataTable order = Query("SELECT TOP 1 mahd FROM hoa_don WHERE soban = @soban AND ISNULL(TRANGTHAIHOADON, N'') <> N'Đã thanh toán' ORDER BY mahd DESC", "@soban", soban);
             txtmadatban.Text = order.Rows.Count > 0 ? Convert.ToString(order.Rows[0][0]) : "";
             DataTable lines = Query("SELECT d.madatban, d.autoid, d.mamonan, t.TENTHUCDON AS tenmonan, d.soluong, d.dongia, d.phantramvat, d.tinhvat, "
                 + "d.phantram_pv, d.tinhpv, d.thanhtienchuathue, d.thanhtien FROM tbl_datban_monan d LEFT JOIN thucdon t ON t.MATHUCDON = d.mamonan "
-                + "WHERE d.madatban = @madatban ORDER BY d.autoid", "@madatban", txtmadatban.Text);
+                + "WHERE d.madatban IN (SELECT mahd FROM hoa_don WHERE soban = @soban AND ISNULL(TRANGTHAIHOADON, N'') <> N'Đã thanh toán') ORDER BY d.autoid", "@soban", soban);
             dataGrid.DataSource = lines;
             double vat = 0, total = 0;
             foreach (DataRow row in lines.Rows)

@@ -242,14 +242,18 @@ namespace PellaLio.Admin
             ReloadAfterSave();
         }
 
-        /// <summary>Opens the bill cancel form for the open order: its code (bill and booking), table and cashier.</summary>
+        /// <summary>Opens the bill cancel form for the open order: its code (bill and booking), the bill's own table (this
+        /// form's table is the one chosen on the order screen) and the cashier.</summary>
         private void btnhuybill_Click(object sender, EventArgs e)
         {
             using (frmhoadon_dieuchinh_huybill huybill = new frmhoadon_dieuchinh_huybill())
             {
                 huybill.txtmahoadon.Text = txtmadatban.Text;
                 huybill.txtdatban.Text = txtmadatban.Text;
-                huybill.txtsoban.Text = cmbban.Text;
+                foreach (System.Data.DataRow bill in Query("select soban from hoa_don where mahd = @hd").Rows)
+                {
+                    huybill.txtsoban.Text = bill["soban"].ToString();
+                }
                 huybill.txtmanv.Text = txtmanv.Text;
                 huybill.txthotennv.Text = txthotennv.Text;
                 huybill.ShowDialog();
@@ -270,6 +274,7 @@ namespace PellaLio.Admin
             using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sql, con))
             {
                 da.SelectCommand.Parameters.AddWithValue("@ban", cmbban.Text);
+                da.SelectCommand.Parameters.AddWithValue("@hd", txtmadatban.Text);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 da.Fill(dt);
                 return dt;

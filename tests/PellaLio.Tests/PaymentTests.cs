@@ -27,8 +27,8 @@ namespace PellaLio.Tests
 
         /// <summary>
         /// The cancel form as the split form's cancel button opens it for the open order on the table (the order code is
-        /// the bill in Phonguser and the booking in DatBan); the split is for the occupied table chosen on the order screen.
-        /// The steps run on the form; returns the order code and the split form's table.
+        /// the bill in Phonguser and the booking in DatBan); the split is for another table chosen on the order screen,
+        /// which holds its own open order. The steps run on the form; returns the order code and the chosen table.
         /// </summary>
         private string OnCancelForm(string table, out string chosen, Action<frmhoadon_dieuchinh_huybill> steps)
         {
@@ -36,7 +36,7 @@ namespace PellaLio.Tests
             string split = chosen = NewKey("B");
             db.Exec("INSERT INTO Phonguser(sopp, stopp, makh) VALUES(N'" + order + "', 0, N'KH01')");
             db.Exec("INSERT INTO DatBan(DatBan) VALUES(N'" + order + "')");
-            db.Exec("INSERT INTO dmban(maban, tenban, trangthai) VALUES(N'" + split + "', N'" + split + "', '1')");
+            SplitMergeTests.OpenOrder(db, split);
             string seen = null;
             SplitMergeTests.ThroughSplitForm(table, split, form =>
             {
@@ -48,7 +48,7 @@ namespace PellaLio.Tests
                 });
                 form.Close();
             });
-            Assert.Equal(string.Join("|", order, order, split, "thungan"), seen);
+            Assert.Equal(string.Join("|", order, order, table, "thungan"), seen);
             return order;
         }
 
@@ -56,7 +56,7 @@ namespace PellaLio.Tests
         public void CancellingABillWithAReasonMarksItAndFreesTheTable()
         {
             bool closed = false;
-            string order = OnCancelForm("108", out string table, form =>
+            string order = OnCancelForm("108", out string chosen, form =>
             {
                 form.ManagerCodeBox.Text = "QL01";
                 Reflect.Get<TextBoxX>(form, "lbldispla").Text = "Khách đổi ý";
@@ -67,7 +67,9 @@ namespace PellaLio.Tests
             Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM chiettinhphong WHERE Bill = N'" + order + "' AND KieuCN = 'HUY' AND MaQL = N'QL01'"));
             Assert.Equal("Khách đổi ý", db.Scalar("SELECT LyDo FROM Phonguser WHERE sopp = N'" + order + "'"));
             Assert.Equal("thungan", db.Scalar("SELECT MaNV FROM DatBan WHERE DatBan = N'" + order + "'"));
-            Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + table + "'"));
+            Assert.Equal("0", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'108'"));
+            Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + chosen + "'"));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM hoa_don WHERE soban = N'" + chosen + "' AND TRANGTHAIHOADON = N'Chưa thanh toán'")));
         }
 
         [Fact]
@@ -75,7 +77,7 @@ namespace PellaLio.Tests
         {
             List<string> messages = null;
             bool open = false;
-            string order = OnCancelForm("109", out string table, form =>
+            string order = OnCancelForm("109", out _, form =>
             {
                 form.ManagerCodeBox.Text = "QL01";
                 messages = UiDriver.Run(Reflect.Get<ButtonX>(form, "btthuy").PerformClick);
@@ -85,7 +87,7 @@ namespace PellaLio.Tests
             Assert.Contains("Hãy nhập lý do huỷ!", Assert.Single(messages));
             Assert.True(open);
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM chiettinhphong WHERE Bill = N'" + order + "'")));
-            Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'" + table + "'"));
+            Assert.Equal("1", db.Scalar("SELECT trangthai FROM dmban WHERE maban = N'109'"));
         }
 
         [Fact]

@@ -52,6 +52,18 @@ namespace PellaLio.Tests
         internal static string ThroughSplitForm(string table, string chosen, Action<frmdatban_cashier_tachban> steps)
         {
             string loaded = null;
+            ThroughOrderScreen(table, order =>
+            {
+                ComboBox box = order.cmbban;
+                loaded = box.SelectedItem + " " + box.Items.Contains(chosen);
+                UiDriver.Through(() => box.SelectedItem = chosen, split => steps((frmdatban_cashier_tachban)split));
+            });
+            return loaded;
+        }
+
+        /// <summary>The order screen of a table's open order, opened from the table map (main menu); the steps run on it.</summary>
+        internal static void ThroughOrderScreen(string table, Action<frmdatban_cashier_sua_main> steps)
+        {
             frmMain main = new frmMain { USER_MAIN = "thungan" };
             try
             {
@@ -59,9 +71,7 @@ namespace PellaLio.Tests
                 Control map = ((SuperTabItem)Reflect.Get<SuperTabControl>(main, "ksy").Tabs[0]).AttachedControl.Controls[0];
                 UiDriver.Through(() => Reflect.Call(Reflect.Get<Button>(map, "TableButton" + table), "OnClick", EventArgs.Empty), order =>
                 {
-                    ComboBox box = ((frmdatban_cashier_sua_main)order).cmbban;
-                    loaded = box.SelectedItem + " " + box.Items.Contains(chosen);
-                    UiDriver.Through(() => box.SelectedItem = chosen, split => steps((frmdatban_cashier_tachban)split));
+                    steps((frmdatban_cashier_sua_main)order);
                     order.Close();
                 });
             }
@@ -69,7 +79,6 @@ namespace PellaLio.Tests
             {
                 main.Dispose();
             }
-            return loaded;
         }
 
         [Fact]
@@ -125,9 +134,14 @@ namespace PellaLio.Tests
         [Fact]
         public void MergeJoinsTheOrdersAndCopiesTheTickedRecordsOfTheFirstTableToTheSecond()
         {
-            string first = NewTable(), second = NewTable();
+            string first = "221", second = "222";
             foreach (string table in new[] { first, second })
+            {
+                db.Exec("INSERT INTO dmban(maban, tenban) VALUES(N'" + table + "', N'Bàn " + table + "')");
                 db.Exec("INSERT INTO hoa_don(soban, TRANGTHAIHOADON) VALUES(N'" + table + "', N'Chưa thanh toán')");
+                db.Exec("INSERT INTO tbl_datban_monan(madatban, mamonan, soluong, dongia, thanhtien) SELECT MAX(mahd), N'M" + table + "', 1, "
+                    + (table == first ? "109500, 109500" : "125000, 125000") + " FROM hoa_don WHERE soban = N'" + table + "'");
+            }
             db.Exec("UPDATE dmban SET trangthai = '1' WHERE maban = N'" + first + "'");
             foreach (string record in new[] { "LS1", "LS2" })
                 db.Exec("INSERT INTO tta_tochuc_lylich(tl_quoc_hieu, tl_to_chuc, ten_to, ma_lso, trang_thai) VALUES(N'" + first + "', N'O" + first + "', N'Tổ 1', N'" + record + "', 1)");
@@ -167,6 +181,12 @@ namespace PellaLio.Tests
             {
                 main.Dispose();
             }
+            // The receiving table's order screen lists the dishes of both bills and their total.
+            ThroughOrderScreen(second, order =>
+            {
+                Assert.Equal(2, Reflect.Get<DataGridViewX>(order, "dataGrid").Rows.Count);
+                Assert.Equal("234500", Reflect.Get<TextBoxX>(order, "txttongtien_vat_pv").Text);
+            });
         }
 
         [Fact]
