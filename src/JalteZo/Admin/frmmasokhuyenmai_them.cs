@@ -340,6 +340,10 @@ namespace JalteZo.Admin {
             string[] lines = text.Split(new char[] { (char)ConstantTable.Lookup(122940) });
             List<string> codes = new List<string>(lines);
             foreach( string code in codes ) {
+                // Empty pieces, such as the one after a trailing separator, are not looked up.
+                if( code.Length == 0 ) {
+                    continue;
+                }
                 // Single quotes are doubled so the code can sit inside a quoted SQL string
                 // literal.
                 string sql = ResourceStrings.GetString2(131080) + code.Replace("'", "''") + ResourceStrings.GetString2(1087);
@@ -514,7 +518,13 @@ namespace JalteZo.Admin {
 
         private void buttonX4_Click(object sender, EventArgs e) {
             if( (textBoxX8.Text == "" ? 1 : 0) != ConstantTable.Lookup(123224) ) {
-                int count = Convert.ToInt32(SingletonHolder337.mgq(textBoxX8.Text));
+                int count;
+                try {
+                    count = Convert.ToInt32(SingletonHolder337.mgq(textBoxX8.Text));
+                } catch( Exception ex ) {
+                    MessageBox.Show(ExceptionFormatter.Get(ex), ResourceStrings.GetString2(36135));
+                    return;
+                }
                 double number = ConstantTable.sen(123228);
                 while( (!(number <= count) ? 1 : 0) == ConstantTable.Lookup(123248) ) {
                     // Each code is the running sequence number followed by a random part. This
