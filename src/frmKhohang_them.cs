@@ -424,15 +424,7 @@ namespace PellaLio.Admin
 
         private void btncancel_Click(object sender, EventArgs e)
         {
-            string kq = checkvalue();
-            if (kq == "")
-            {
-                Add_button(); 
-            }
-            else
-            {
-                DialogResult kq_1 = MessageBox.Show("Vui lòng quyền cho phép " + kq, "Thông báo lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            this.Close();
         }
 
         private void btnok_Click(object sender, EventArgs e)

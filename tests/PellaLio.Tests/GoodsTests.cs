@@ -53,6 +53,15 @@ namespace PellaLio.Tests
                 Assert.Equal("Kho bếp", db.Scalar("select TENKHOHANG from KHOHANG where MAKHOHANG = N'KHO-T1'"));
                 Assert.Equal(1, Id("select count(*) from CHUNGTU where MANGUOINHAP = N'thukho'"));
             }
+            // "Thoát" closes the dialog and saves nothing.
+            using (frmkhohang_them f = new frmkhohang_them { fullname = "thukho" })
+            {
+                f.Show();
+                Field<TextBox>(f, "txtmakho").Text = "KHO-T2";
+                Assert.Empty(Click(f, "btncancel"));
+                Assert.True(f.IsDisposed || !f.Visible);
+                Assert.Equal(0, Id("select count(*) from KHOHANG where MAKHOHANG = N'KHO-T2'"));
+            }
         }
 
         [Fact]
