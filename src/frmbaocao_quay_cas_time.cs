@@ -210,7 +210,7 @@ namespace PellaLio.Admin
 
         private void TinhTongTam()
         {
-            if (txtdoanhthupk.Text != "")
+            if (txtdoanhthupk.Text != "" && txtdoanhthudv.Text != "" && txttienmat.Text != "")
             {
                 try
                 {
