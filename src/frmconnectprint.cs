@@ -192,7 +192,7 @@ namespace PellaLio.Admin
             wmiScope.Connect();
 
             SelectQuery qryLPTPort = new SelectQuery();
-            qryLPTPort.QueryString = "SELECT * FROM Win32_TCPIPPrinterPort WHERE Name = '" + sPrinterName.Replace("\\", "\\\\") + "'";
+            qryLPTPort.QueryString = "SELECT * FROM Win32_Printer WHERE Name = '" + sPrinterName.Replace("\\", "\\\\") + "'";
 
             ManagementObjectSearcher mgntObjSrch =
                 new ManagementObjectSearcher(wmiScope, qryLPTPort);
@@ -201,7 +201,7 @@ namespace PellaLio.Admin
             {
                 foreach (ManagementObject mgntObj in mgntObjCollection)
                 {
-                    mgntObj.InvokeMethod("Rename", new object[] { newName });
+                    mgntObj.InvokeMethod("RenamePrinter", new object[] { newName });
                     return;
                 }
             }
@@ -217,7 +217,7 @@ namespace PellaLio.Admin
             wmiScope.Connect();
 
             SelectQuery qryLPTPort = new SelectQuery();
-            qryLPTPort.QueryString = "SELECT * FROM Win32_TCPIPPrinterPort WHERE Name = '" + sPrinterName.Replace("\\", "\\\\") + "'";
+            qryLPTPort.QueryString = "SELECT * FROM Win32_Printer WHERE Name = '" + sPrinterName.Replace("\\", "\\\\") + "'";
 
             ManagementObjectSearcher mgntObjSrch =
                 new ManagementObjectSearcher(wmiScope, qryLPTPort);
@@ -226,7 +226,7 @@ namespace PellaLio.Admin
             {
                 foreach (ManagementObject mgntObj in mgntObjCollection)
                 {
-                    mgntObj.InvokeMethod("SetDefaultPrinter", new object[] { sPrinterName });
+                    mgntObj.InvokeMethod("SetDefaultPrinter", null);
                     return;
                 }
             }
