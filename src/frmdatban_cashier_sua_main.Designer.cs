@@ -501,18 +501,19 @@ namespace PellaLio.Admin
         }
         private void OpenEditDialogClick(object sender, EventArgs e)
         {
-            string sMaDatBan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaDatBan"].Value.ToString();
-            string sidct = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnAutoID"].Value.ToString();
-            string smamonan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaMonAn"].Value.ToString();
-            string stenmonan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTenMonAn"].Value.ToString();
-            string ssoluong = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnSoLuong"].Value.ToString();
-            string sdongia = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnDonGia"].Value.ToString();
-            string sphantramvat = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnPhanTramVAT"].Value.ToString();
-            string stinhvat = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTinhVAT"].Value.ToString();
-            string sphantram_pv = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnPhanTram_PV"].Value.ToString();
-            string stinhpv = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTinhPV"].Value.ToString();
-            string stongtienchuathue = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnThanhTienChuaThue"].Value.ToString();
-            string stongtiencothue = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnThanhTien"].Value.ToString();
+            if (dataGrid.CurrentRow == null) return;
+            string sMaDatBan = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaDatBan"].Value);
+            string sidct = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnAutoID"].Value);
+            string smamonan = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaMonAn"].Value);
+            string stenmonan = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTenMonAn"].Value);
+            string ssoluong = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnSoLuong"].Value);
+            string sdongia = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnDonGia"].Value);
+            string sphantramvat = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnPhanTramVAT"].Value);
+            string stinhvat = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTinhVAT"].Value);
+            string sphantram_pv = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnPhanTram_PV"].Value);
+            string stinhpv = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnTinhPV"].Value);
+            string stongtienchuathue = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnThanhTienChuaThue"].Value);
+            string stongtiencothue = Convert.ToString(dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnThanhTien"].Value);
             frmdatban_tachtungmon objf = frmcashier_main.CreateOrGetInstance();
             objf.txtdatban.Text = sMaDatBan;
             objf.txtidct.Text = sidct;
@@ -532,6 +533,7 @@ namespace PellaLio.Admin
         }
         private void OpenCommonDialogClick(object sender, EventArgs e)
         {
+            if (dataGrid.CurrentRow == null) return;
             string sMaDatBan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaDatBan"].Value.ToString();
             string sidct = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnAutoID"].Value.ToString();
             string smamonan = dataGrid.Rows[dataGrid.CurrentRow.Index].Cells["ColumnMaMonAn"].Value.ToString();
