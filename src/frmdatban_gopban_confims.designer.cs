@@ -337,14 +337,28 @@ namespace PellaLio.Admin
                     }
                 }
             }
-            string query_ten_to = "update tta_tochuc_lylich set trang_thai = 0 where ten_to = N'" + chuoi_sql(ten_to) + "'";
-            thu_vien_chung.excute_query(cls_connect, query_ten_to);
-            string query_ma_to = "update tta_tochuc_lylich set trang_thai = 1 where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
-            thu_vien_chung.excute_query(cls_connect, query_ma_to);
-            string query_lylich = "update tta_ly_lich_to_chuc_doan_the set trang_thai = 0 where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
-            thu_vien_chung.excute_query(cls_connect, query_lylich);
-            string query_tochuc = "update tta_tochuc_lylich set tl_quoc_hieu = null where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
-            thu_vien_chung.excute_query(cls_connect, query_tochuc);
+            for (int i = 0; i < dgv_tlso.Rows.Count; i++)
+            {
+                if (dgv_tlso.Rows[i].Cells["chon"].Value != null && (Boolean)dgv_tlso.Rows[i].Cells["chon"].Value)
+                {
+                    ten_to = Convert.ToString(dgv_tlso.Rows[i].Cells["ten_to"].Value);
+                    string query_ten_to = "update tta_tochuc_lylich set trang_thai = 0 where ten_to = N'" + chuoi_sql(ten_to) + "'";
+                    thu_vien_chung.excute_query(cls_connect, query_ten_to);
+                }
+            }
+            for (int i = 0; i < dgv_tlso.Rows.Count; i++)
+            {
+                if (dgv_tlso.Rows[i].Cells["chon"].Value != null && (Boolean)dgv_tlso.Rows[i].Cells["chon"].Value)
+                {
+                    ma_to = Convert.ToString(dgv_tlso.Rows[i].Cells["tl_to_chuc"].Value);
+                    string query_ma_to = "update tta_tochuc_lylich set trang_thai = 1 where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
+                    thu_vien_chung.excute_query(cls_connect, query_ma_to);
+                    string query_lylich = "update tta_ly_lich_to_chuc_doan_the set trang_thai = 0 where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
+                    thu_vien_chung.excute_query(cls_connect, query_lylich);
+                    string query_tochuc = "update tta_tochuc_lylich set tl_quoc_hieu = null where tl_to_chuc = N'" + chuoi_sql(ma_to) + "'";
+                    thu_vien_chung.excute_query(cls_connect, query_tochuc);
+                }
+            }
             this.Close();
         }
         #endregion
