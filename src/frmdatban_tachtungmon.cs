@@ -478,9 +478,9 @@ namespace PellaLio.Admin
                     parts = new string[ConstantTable.Lookup(169432)];
                     parts[ConstantTable.Lookup(169436)] = sql;
                     parts[ConstantTable.Lookup(169440)] = ResourceStrings.GetString2(697);
-                    parts[ConstantTable.Lookup(169444)] = TextReader.GetText(txtdatban);
+                    parts[ConstantTable.Lookup(169444)] = TextReader.GetText(txtdatban).Replace("'", "''");
                     parts[ConstantTable.Lookup(169448)] = ResourceStrings.GetString2(718);
-                    parts[ConstantTable.Lookup(169452)] = TextReader.GetText(txtmamonan);
+                    parts[ConstantTable.Lookup(169452)] = TextReader.GetText(txtmamonan).Replace("'", "''");
                     parts[ConstantTable.Lookup(169456)] = ResourceStrings.GetString2(718);
                     parts[ConstantTable.Lookup(169460)] = SingletonHolder396.Format(ref soluongtach);
                     parts[ConstantTable.Lookup(169464)] = ResourceStrings.GetString2(170990);
@@ -518,9 +518,9 @@ namespace PellaLio.Admin
                     parts = new string[ConstantTable.Lookup(169548)];
                     parts[ConstantTable.Lookup(169552)] = sql;
                     parts[ConstantTable.Lookup(169556)] = ResourceStrings.GetString2(697);
-                    parts[ConstantTable.Lookup(169560)] = TextReader.GetText(txtdatban);
+                    parts[ConstantTable.Lookup(169560)] = TextReader.GetText(txtdatban).Replace("'", "''");
                     parts[ConstantTable.Lookup(169564)] = ResourceStrings.GetString2(718);
-                    parts[ConstantTable.Lookup(169568)] = TextReader.GetText(txtmamonan);
+                    parts[ConstantTable.Lookup(169568)] = TextReader.GetText(txtmamonan).Replace("'", "''");
                     parts[ConstantTable.Lookup(169572)] = ResourceStrings.GetString2(718);
                     parts[ConstantTable.Lookup(169576)] = SingletonHolder396.Format(ref soluongtach);
                     parts[ConstantTable.Lookup(169580)] = ResourceStrings.GetString2(718);
