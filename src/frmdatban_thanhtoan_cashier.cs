@@ -397,6 +397,11 @@ namespace PellaLio.Admin
             return SingletonHolder407.mma(StringHelper.qqv(text, new char[] { (char)ConstantTable.Lookup(trimKey) }));
         }
 
+        private static string EscapeSql(string text)
+        {
+            return text == null ? text : text.Replace("'", "''");
+        }
+
         private void ExecuteInTransaction(string sql, SqlTransaction transaction)
         {
             isb = SingletonHolder347.Create(sql, isa, transaction);
@@ -407,9 +412,9 @@ namespace PellaLio.Admin
         {
             string sql = StringConcatenator.Join(ResourceStrings.GetString2(196546), ResourceStrings.GetString2(196742));
             DateTime debtDate = DateConverter.mqe(dt_ngayghino);
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(718), DateFormatter.mrq(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtthungan), ResourceStrings.GetString2(718), TextReader.GetText(txtmanv_baolanh), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(143692), TextReader.GetText(isr), ResourceStrings.GetString2(727) });
+            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(718), DateFormatter.mrq(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtthungan)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh)), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(143692), EscapeSql(TextReader.GetText(isr)), ResourceStrings.GetString2(727) });
             ExecuteInTransaction(sql, transaction);
         }
 
@@ -419,7 +424,7 @@ namespace PellaLio.Admin
             DateTime debtDate = DateConverter.mqe(dt_ngayghino);
             sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(718), DateFormatter.mrq(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
             sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtthungan), ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197609), TextReader.GetText(itn), ResourceStrings.GetString2(718), TextReader.GetText(itm), ResourceStrings.GetString2(718), TextReader.GetText(ist), ResourceStrings.GetString2(718), TextReader.GetText(itl), ResourceStrings.GetString2(718), TextReader.GetText(txtmanv_baolanh_kh), ResourceStrings.GetString2(727) });
+            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197609), EscapeSql(TextReader.GetText(itn)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itm)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(ist)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itl)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh_kh)), ResourceStrings.GetString2(727) });
             ExecuteInTransaction(sql, transaction);
         }
 
@@ -433,7 +438,7 @@ namespace PellaLio.Admin
         private void UpdateBill(ref double customerPaid, ref double debtAmount, int closingKey, SqlTransaction transaction)
         {
             string sql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(196941), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(159249), SingletonHolder396.mle(ref debtAmount), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(closingKey), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(closingKey), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(1087) });
             ExecuteInTransaction(sql, transaction);
         }
 
@@ -452,7 +457,7 @@ namespace PellaLio.Admin
 
         private void ReleaseBooking(SqlTransaction transaction)
         {
-            ExecuteInTransaction(QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087)), transaction);
+            ExecuteInTransaction(QueryBuilder.Format(ResourceStrings.GetString2(197166), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087)), transaction);
         }
 
         private void ReleaseTable(SqlTransaction transaction)
