@@ -219,7 +219,7 @@ namespace PellaLio.Admin
             this.btndelete_in.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.btndelete_in.TabIndex = 5;
             this.btndelete_in.Text = "Thoát";
-            this.btndelete_in.Click += new System.EventHandler(this.btndelete_in_Click);
+            this.btndelete_in.Click += new System.EventHandler(this.btnthoat_Click);
             // 
             // timer1
             // 
@@ -558,6 +558,11 @@ namespace PellaLio.Admin
                 // This handler takes the save-and-continue path once validation passes.
                 LuuTiepTuc();
             }
+        }
+
+        private void btnthoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void btnhienthi_Click(object sender, EventArgs e)
