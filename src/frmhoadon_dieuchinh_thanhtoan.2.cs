@@ -39,7 +39,7 @@ namespace PellaLio.Admin
                             proceed = (SingletonHolder370.mje(lhv) ? 1 : 0) == ConstantTable.Lookup(283216);
                             if (!proceed)
                             {
-                                string selectQuery = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                                string selectQuery = QueryBuilder.Format(ResourceStrings.GetString2(199923), QuoteSqlLiteralText(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                                 DataTable existing = SingletonHolder446.mpa(ljc, selectQuery);
                                 if (!(RowCounter.nag(TableRows.nbh(existing)) > ConstantTable.Lookup(283220)))
                                 {
@@ -147,7 +147,7 @@ namespace PellaLio.Admin
                                 {
                                     debtQuery,
                                     ResourceStrings.GetString2(697),
-                                    TextReader.GetText(txtmakh),
+                                    QuoteSqlLiteralText(TextReader.GetText(txtmakh)),
                                     ResourceStrings.GetString2(718),
                                     SingletonHolder396.mle(ref debtAmount),
                                     ResourceStrings.GetString2(718),
@@ -171,7 +171,7 @@ namespace PellaLio.Admin
                                     ResourceStrings.GetString2(12564),
                                     TextReader.GetText(txtmahoadon),
                                     ResourceStrings.GetString2(143692),
-                                    TextReader.GetText(lhs),
+                                    QuoteSqlLiteralText(TextReader.GetText(lhs)),
                                     ResourceStrings.GetString2(727)
                                 });
                                 lji = SingletonHolder347.Create(debtQuery, ljh, transaction);
@@ -349,15 +349,15 @@ namespace PellaLio.Admin
                                     {
                                         debtQuery,
                                         ResourceStrings.GetString2(197609),
-                                        TextReader.GetText(lio),
+                                        QuoteSqlLiteralText(TextReader.GetText(lio)),
                                         ResourceStrings.GetString2(718),
-                                        TextReader.GetText(lin),
+                                        QuoteSqlLiteralText(TextReader.GetText(lin)),
                                         ResourceStrings.GetString2(718),
-                                        TextReader.GetText(lhu),
+                                        QuoteSqlLiteralText(TextReader.GetText(lhu)),
                                         ResourceStrings.GetString2(718),
-                                        TextReader.GetText(lim),
+                                        QuoteSqlLiteralText(TextReader.GetText(lim)),
                                         ResourceStrings.GetString2(718),
-                                        TextReader.GetText(txtmanv_baolanh_kh),
+                                        QuoteSqlLiteralText(TextReader.GetText(txtmanv_baolanh_kh)),
                                         ResourceStrings.GetString2(727)
                                     });
                                     lji = SingletonHolder347.Create(debtQuery, ljh, transaction);
@@ -547,7 +547,10 @@ namespace PellaLio.Admin
                     {
                         StaticHolder049.oie(ljc, ExceptionFormatter.Get(exception), SingletonHolder337.mgq(StaticHolder088.ole(exception)));
                         MessageShower.Show(ExceptionFormatter.Get(exception), ResourceStrings.GetString2(51084));
-                        TransactionRollback.Rollback(transaction);
+                        if (transaction.Connection != null)
+                        {
+                            TransactionRollback.Rollback(transaction);
+                        }
                     }
                 }
                 finally
@@ -562,5 +565,10 @@ namespace PellaLio.Admin
             }
         }
         #endregion
+
+        private static string QuoteSqlLiteralText(string value)
+        {
+            return value == null ? value : value.Replace("'", "''");
+        }
     }
 }
