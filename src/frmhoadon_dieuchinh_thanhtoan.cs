@@ -75,7 +75,7 @@ namespace PellaLio.Admin
 								ResourceStrings.GetString2(12564),
 								TextReader.GetText(this.txtmahoadon),
 								ResourceStrings.GetString2(143692),
-								TextReader.GetText(this.txtGuaranteeNote),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuaranteeNote)),
 								ResourceStrings.GetString2(727)
 							});
 							this.command = SingletonHolder347.Create(debtSql, this.connection, sqlTransaction);
@@ -114,10 +114,10 @@ namespace PellaLio.Admin
 								SingletonHolder396.ToText(ref remaining),
 								ResourceStrings.GetString2(6860)
 							});
-							invoiceSql = QueryBuilder2.Build(invoiceSql, ResourceStrings.GetString2(281444), TextReader.GetText(this.txtmahoadon), ResourceStrings.GetString2(1087));
+							invoiceSql = QueryBuilder2.Build(invoiceSql, ResourceStrings.GetString2(281444), QuoteSqlLiteralText(TextReader.GetText(this.txtmahoadon)), ResourceStrings.GetString2(1087));
 							this.command = SingletonHolder347.Create(invoiceSql, this.connection, sqlTransaction);
 							SingletonHolder336.Execute(this.command);
-							string reservationSql = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(this.txtmadatban), ResourceStrings.GetString2(1087));
+							string reservationSql = QueryBuilder.Format(ResourceStrings.GetString2(197166), QuoteSqlLiteralText(TextReader.GetText(this.txtmadatban)), ResourceStrings.GetString2(1087));
 							this.command = SingletonHolder347.Create(reservationSql, this.connection, sqlTransaction);
 							SingletonHolder336.Execute(this.command);
 							string tableSql = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.Normalize(NumberTrimmer.Trim(TextReader.GetText(this.txtsoban))), ResourceStrings.GetString2(1087));
@@ -172,13 +172,13 @@ namespace PellaLio.Admin
 								{
 									debtSql,
 									ResourceStrings.GetString2(197609),
-									TextReader.GetText(this.txtGuarantorName),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorName)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorPhone),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorPhone)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorAddress),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorAddress)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorIdCard),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorIdCard)),
 									ResourceStrings.GetString2(718),
 									TextReader.GetText(this.txtmanv_baolanh_kh),
 									ResourceStrings.GetString2(727)
@@ -332,7 +332,7 @@ namespace PellaLio.Admin
 									ResourceStrings.GetString2(12564),
 									TextReader.GetText(this.txtmahoadon),
 									ResourceStrings.GetString2(143692),
-									TextReader.GetText(this.txtGuaranteeNote),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuaranteeNote)),
 									ResourceStrings.GetString2(727)
 								});
 								this.command = SingletonHolder347.Create(debtSql, this.connection, sqlTransaction);
@@ -429,13 +429,13 @@ namespace PellaLio.Admin
 									{
 										debtSql,
 										ResourceStrings.GetString2(197609),
-										TextReader.GetText(this.txtGuarantorName),
+										QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorName)),
 										ResourceStrings.GetString2(718),
-										TextReader.GetText(this.txtGuarantorPhone),
+										QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorPhone)),
 										ResourceStrings.GetString2(718),
-										TextReader.GetText(this.txtGuarantorAddress),
+										QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorAddress)),
 										ResourceStrings.GetString2(718),
-										TextReader.GetText(this.txtGuarantorIdCard),
+										QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorIdCard)),
 										ResourceStrings.GetString2(718),
 										TextReader.GetText(this.txtmanv_baolanh_kh),
 										ResourceStrings.GetString2(727)
@@ -595,7 +595,7 @@ namespace PellaLio.Admin
 								ResourceStrings.GetString2(12564),
 								TextReader.GetText(this.txtmahoadon),
 								ResourceStrings.GetString2(143692),
-								TextReader.GetText(this.txtGuaranteeNote),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuaranteeNote)),
 								ResourceStrings.GetString2(727)
 							});
 							this.command = SingletonHolder347.Create(debtSql, this.connection, sqlTransaction);
@@ -612,7 +612,7 @@ namespace PellaLio.Admin
 							{
 								invoiceSql,
 								ResourceStrings.GetString2(281922),
-								TextReader.GetText(this.txtCurrencyCode),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtCurrencyCode)),
 								ResourceStrings.GetString2(198156),
 								SingletonHolder396.ToText(ref rate),
 								ResourceStrings.GetString2(6860)
@@ -625,7 +625,7 @@ namespace PellaLio.Admin
 								ResourceStrings.GetString2(198216),
 								SingletonHolder396.ToText(ref amount),
 								ResourceStrings.GetString2(198247),
-								TextReader.GetText(this.txtmahoadon),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtmahoadon)),
 								ResourceStrings.GetString2(1087)
 							});
 							this.command = SingletonHolder347.Create(invoiceSql, this.connection, sqlTransaction);
@@ -715,13 +715,13 @@ namespace PellaLio.Admin
 							{
 								debtSql,
 								ResourceStrings.GetString2(197609),
-								TextReader.GetText(this.txtGuarantorName),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorName)),
 								ResourceStrings.GetString2(718),
-								TextReader.GetText(this.txtGuarantorPhone),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorPhone)),
 								ResourceStrings.GetString2(718),
-								TextReader.GetText(this.txtGuarantorAddress),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorAddress)),
 								ResourceStrings.GetString2(718),
-								TextReader.GetText(this.txtGuarantorIdCard),
+								QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorIdCard)),
 								ResourceStrings.GetString2(718),
 								TextReader.GetText(this.txtmanv_baolanh_kh),
 								ResourceStrings.GetString2(727)
@@ -927,7 +927,7 @@ namespace PellaLio.Admin
 									ResourceStrings.GetString2(12564),
 									TextReader.GetText(this.txtmahoadon),
 									ResourceStrings.GetString2(143692),
-									TextReader.GetText(this.txtGuaranteeNote),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuaranteeNote)),
 									ResourceStrings.GetString2(727)
 								});
 								this.command = SingletonHolder347.Create(debtSql, this.connection, sqlTransaction);
@@ -1047,13 +1047,13 @@ namespace PellaLio.Admin
 								{
 									debtSql,
 									ResourceStrings.GetString2(197609),
-									TextReader.GetText(this.txtGuarantorName),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorName)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorPhone),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorPhone)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorAddress),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorAddress)),
 									ResourceStrings.GetString2(718),
-									TextReader.GetText(this.txtGuarantorIdCard),
+									QuoteSqlLiteralText(TextReader.GetText(this.txtGuarantorIdCard)),
 									ResourceStrings.GetString2(718),
 									TextReader.GetText(this.txtmanv_baolanh_kh),
 									ResourceStrings.GetString2(727)
@@ -1204,7 +1204,10 @@ namespace PellaLio.Admin
 			catch (Exception ex)
 			{
 				DialogResult dialogResult = MessageShower.Show(ExceptionFormatter.Get(ex), ResourceStrings.GetString2(767));
-				TransactionRollback.Rollback(sqlTransaction);
+				if (sqlTransaction.Connection != null)
+				{
+					TransactionRollback.Rollback(sqlTransaction);
+				}
 				ErrorLogger.Log(this.connectionString, ExceptionFormatter.Get(ex));
 			}
 			finally
