@@ -921,7 +921,7 @@ namespace PellaLio.Admin
 				if (this.connect1.State != ConnectionState.Closed)
 				{
 					this.connect1.Close();
-					this.sqlCommand1.Dispose();
+					if (this.sqlCommand1 != null) this.sqlCommand1.Dispose();
 				}
 			}
 		}
@@ -983,7 +983,7 @@ namespace PellaLio.Admin
 				if (this.connect.State != ConnectionState.Closed)
 				{
 					this.connect.Close();
-					this.sqlCommand.Dispose();
+					if (this.sqlCommand != null) this.sqlCommand.Dispose();
 				}
 			}
 		}

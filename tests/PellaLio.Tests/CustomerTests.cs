@@ -70,6 +70,10 @@ namespace PellaLio.Tests
                 f.txtsodienthoai.Text = "0909123456";
                 f.chk_nam.Checked = true;
                 f.dt_ngaysinh.Value = new DateTime(1990, 3, 15);
+                // A salary that is not a number: each of the two updates says so, and the form stays open.
+                f.txtluong.Text = "abc";
+                Assert.Equal(2, Click(f, "btnluu_them").Count);
+                f.txtluong.Text = "5000";
                 f.btnluu_them.PerformClick();
                 Assert.True(f.IsDisposed || !f.Visible);
             }));
