@@ -744,13 +744,13 @@ BEGIN
 END
 GO
 
--- frmkhachhang_thevip_them: the card types, shown as MALOAITHE with LOAITHE as the value: the code, which the
--- card row keeps in TB_the.mathe and the order screen's VIP look-up joins on.
+-- frmkhachhang_thevip_them: the card types by code (MALOAITHE, shown and chosen), which the card row keeps in
+-- TB_the.mathe and the order screen's VIP look-up joins on.
 CREATE PROCEDURE SP_SEL_S004_T_DMLOAITHE
 AS
 BEGIN
     SET NOCOUNT ON;
-    SELECT Mathe AS MALOAITHE, Mathe AS LOAITHE FROM ThongTin_Tiepnhan ORDER BY Mathe;
+    SELECT Mathe AS MALOAITHE FROM ThongTin_Tiepnhan ORDER BY Mathe;
 END
 GO
 

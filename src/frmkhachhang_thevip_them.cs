@@ -77,9 +77,9 @@ namespace PellaLio.Admin
               string st="EXEC [SP_SEL_S004_T_DMLOAITHE]";
               DataTable dssp = ClsKetNoiSQL.GetDataTable(clsKetNoi, st);
                 cmbloaithe.DataSource = dssp;
-                // The list shows MALOAITHE, but the selected value is LOAITHE.
+                // The list shows MALOAITHE, and the selected value is MALOAITHE.
                 cmbloaithe.DisplayMember = "MALOAITHE";
-                cmbloaithe.ValueMember = "LOAITHE";
+                cmbloaithe.ValueMember = "MALOAITHE";
             }
             catch (Exception ex)
             {
@@ -158,9 +158,8 @@ namespace PellaLio.Admin
             SqlCommand sqlcmd = new SqlCommand(strSQL, sqlcn, transaction);
             sqlcmd.Parameters.AddWithValue("@MAKH_THE", txtmakh_the.Text);
             sqlcmd.Parameters.AddWithValue("@MAKH", txtmakh.Text);
-            // SelectedValue comes from the LOAITHE column set as ValueMember in loaithe(), not
-            // from the MALOAITHE text shown in the list. Convert.ToString turns a null selection
-            // into an empty string.
+            // SelectedValue comes from the MALOAITHE column set as ValueMember in loaithe().
+            // Convert.ToString turns a null selection into an empty string.
             sqlcmd.Parameters.AddWithValue("@MALOAITHE", Convert.ToString(cmbloaithe.SelectedValue));
             sqlcmd.Parameters.AddWithValue("@MASOTHE", txtmasothe.Text);
             sqlcmd.Parameters.AddWithValue("@NGAYKICHHOAT", dt_ngaykichhoat.Value.ToString("yyyy-MM-dd"));
