@@ -24,8 +24,8 @@ namespace PellaLio.Admin
             {
                 // Sets active = 0 only on rows that are active with no parent_id and whose hopDong
                 // matches the hopdong of an active row that has a parent_id. The subquery is
-                // compared with "=", so it must return at most one row.
-                string sql = "update HopDong_KhoaDat_BenhVien set active = 0 where hopDong = (  select hopdong from HopDong_KhoaDat_BenhVien where parent_id is not null and active = 1)  and IDhopDong in (select IDhopDong from HopDong_KhoaDat_BenhVien  where active = 1 and parent_id is null)  ";
+                // compared with "in", so it may return several rows.
+                string sql = "update HopDong_KhoaDat_BenhVien set active = 0 where hopDong in (  select hopdong from HopDong_KhoaDat_BenhVien where parent_id is not null and active = 1)  and IDhopDong in (select IDhopDong from HopDong_KhoaDat_BenhVien  where active = 1 and parent_id is null)  ";
                 cmd = new SqlCommand(sql, conn, t);
                 int kq = cmd.ExecuteNonQuery();
                 t.Commit();               

@@ -195,11 +195,15 @@ namespace PellaLio.Tests
             db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD1', NULL, 1)");
             int parent = Convert.ToInt32(db.Scalar("SELECT MAX(IDhopDong) FROM HopDong_KhoaDat_BenhVien"));
             db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD1', " + parent + ", 1)");
+            db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD2', NULL, 1)");
+            int second = Convert.ToInt32(db.Scalar("SELECT MAX(IDhopDong) FROM HopDong_KhoaDat_BenhVien"));
+            db.Exec("INSERT INTO HopDong_KhoaDat_BenhVien(hopDong, parent_id, active) VALUES(N'HD2', " + second + ", 1)");
             frmkhoadatban form = new frmkhoadatban();
             form.Show();
             List<string> messages = UiDriver.Run(() => Reflect.Get<ButtonX>(form, "btnThoat").PerformClick());
             Assert.Single(messages);
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE IDhopDong = " + parent)));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE IDhopDong = " + second)));
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT active FROM HopDong_KhoaDat_BenhVien WHERE parent_id = " + parent)));
             Assert.True(form.IsDisposed);
         }
