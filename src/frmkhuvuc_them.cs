@@ -401,6 +401,7 @@ namespace PellaLio.Admin
 
                 // Attempt to commit the transaction. 
                 transaction.Commit();
+                luu_f7 = true;
             }
             catch (Exception e)
             {
@@ -494,6 +495,7 @@ namespace PellaLio.Admin
 
                 // Attempt to commit the transaction. 
                 transaction.Commit();
+                luu_f7 = true;
             }
             catch (Exception e)
             {
@@ -531,8 +533,9 @@ namespace PellaLio.Admin
                     // Order matters: connectAndInsert2 reads the code, name and note from the form
                     // before connectAndInsert clears the name and puts a new code in place, so
                     // swapping the calls would send different values to the KetNoi_f7 database.
+                    luu_f7 = false;
                     connectAndInsert2();
-                    connectAndInsert();
+                    if (luu_f7) connectAndInsert();
                 }
             }
         }
@@ -554,10 +557,11 @@ namespace PellaLio.Admin
                 else
                 {
                     // The KetNoi_f7 insert runs first because insertAndClose closes the form on
-                    // success; the two inserts are separate transactions, so a failure in one
-                    // leaves the other's row in place.
+                    // success; the two inserts are separate transactions, so a failure in the
+                    // main insert leaves the KetNoi_f7 row in place.
+                    luu_f7 = false;
                     insertAndClose2();
-                    insertAndClose();
+                    if (luu_f7) insertAndClose();
                 }
             }
         }
@@ -577,6 +581,8 @@ namespace PellaLio.Admin
 
         private SqlConnection cnn4;
         private SqlCommand command4;
+
+        private bool luu_f7;
         #endregion
     }
 }
