@@ -102,7 +102,7 @@ namespace PellaLio.Admin
             this.gradearengPass_2.DrawTitleBox = false;
             this.gradearengPass_2.Location = new System.Drawing.Point(0, 0);
             this.gradearengPass_2.Name = "gradearengPass_2";
-            this.gradearengPass_2.Size = new System.Drawing.Size(521, 171);
+            this.gradearengPass_2.Size = new System.Drawing.Size(521, 205);
             // 
             // 
             // 
@@ -275,7 +275,7 @@ namespace PellaLio.Admin
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(521, 171);
+            this.ClientSize = new System.Drawing.Size(521, 205);
             this.Controls.Add(this.gradearengPass_2);
             this.DoubleBuffered = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
