@@ -347,7 +347,7 @@ CREATE TABLE thucdon_tungban (
     GioDatHangTruoc NVARCHAR(8) NULL
 );
 
--- frmloainuocuong: drink renames.
+-- frmloainuocuong: drink renames; a new code is the next 'KH' code after the largest mamonmoi.
 CREATE TABLE tenuongdatcu (
     mamonmoi NVARCHAR(20) NULL,
     tennuongdatmoi NVARCHAR(200) NULL,
@@ -497,11 +497,6 @@ CREATE TABLE KHACH_HANG (
     SATISFIED_TYPE INT NULL,
     MAKHUVUC NVARCHAR(20) NULL,
     MAQUAN NVARCHAR(20) NULL
-);
-
--- frmloainuocuong: its new code is the next 'KH' code after the largest makh.
-CREATE TABLE KhachHang (
-    makh NVARCHAR(20) NULL
 );
 
 -- frmkhachhang_thevip_them: VIP-card holders; a new card's code follows the largest makh.

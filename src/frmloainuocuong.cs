@@ -15,16 +15,16 @@ namespace PellaLio.Admin
 
         public string makh_new()
         {
-            // The new code is derived from the highest existing "makh" value in KhachHang, with
-            // "KH" passed as the prefix.
-            string maxmakh = ClassHethong.getMaxHoaDonDB(Ketnoi, "makh", "KhachHang");
+            // The new code is derived from the highest existing "mamonmoi" value in tenuongdatcu,
+            // with "KH" passed as the prefix.
+            string maxmakh = ClassHethong.getMaxHoaDonDB(Ketnoi, "mamonmoi", "tenuongdatcu");
             string makhmoi = ClassHethong.getCodeNumberNew(Ketnoi, maxmakh, "KH");
             return makhmoi;
         }
 
         private void frmloainuocuong_Load(object sender, EventArgs e)
         {
-            // The code is generated only once, when the form loads, and Clear never resets it.
+            // The code is generated when the form loads and again after each save; Clear never resets it.
             txtMaKHMoi.Text = makh_new();
         }
 
@@ -92,6 +92,7 @@ namespace PellaLio.Admin
 
                 lblmakh_new.Text = "HÓA ĐƠN NHẬP MỚI";
                 Clear();
+                txtMaKHMoi.Text = makh_new();
                 lblNgayCT.Text = ClassHethong.GetDateString();
 
             }

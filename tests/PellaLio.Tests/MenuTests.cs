@@ -204,6 +204,15 @@ namespace PellaLio.Tests
             }
             Assert.Equal("Coca Cola", db.Scalar("SELECT tennuongdatmoi FROM tenuongdatcu WHERE tencu = N'Coca'"));
             Assert.Equal("KH0001", db.Scalar("SELECT mamonmoi FROM tenuongdatcu WHERE tencu = N'Coca'"));
+            // Opened again, and after a save that keeps it open, the form offers the next code.
+            using (frmloainuocuong form = new frmloainuocuong())
+            {
+                Open(form);
+                Assert.Equal("KH0002", Get<TextBoxX>(form, "txtMaKHMoi").Text);
+                Set(form, "txtMaKHcu", "Pepsi");
+                Assert.Empty(Click(form, "btnNhap"));
+                Assert.Equal("KH0003", Get<TextBoxX>(form, "txtMaKHMoi").Text);
+            }
         }
 
         [Fact]
