@@ -334,7 +334,7 @@ namespace PellaLio.Admin
         private void txtdonvitinh_KeyPress(object sender, KeyPressEventArgs e)
         {
             var _c = '"';
-            if (!char.IsDigit(e.KeyChar) && !char.IsLetter(e.KeyChar))
+            if (!char.IsDigit(e.KeyChar) && !char.IsLetter(e.KeyChar) && !char.IsControl(e.KeyChar) && !char.IsWhiteSpace(e.KeyChar))
             {
                 if (e.KeyChar != _c || cbotenloai.Text.IndexOf(_c.ToString()) != -1)
                 {
