@@ -216,6 +216,11 @@ namespace PellaLio.Admin
             }
         }
 
+        private void CancelButton_Click(object e, EventArgs s)
+        {
+            SingletonHolder413.Close(this);
+        }
+
         private void CityTextBox_TextChanged(object e, EventArgs s)
         {
         }
@@ -371,7 +376,7 @@ namespace PellaLio.Admin
             SingletonHolder411.Set(this.saveButton, (eDotNetBarStyle)ConstantTable.Lookup(253524));
             TabIndexSetter.Set(this.saveButton, ConstantTable.Lookup(253528));
             CaptionSetter.Set(this.saveButton, "Huỷ");
-            SingletonHolder400.Bind(this.saveButton, new EventHandler(this.SaveButton_Click));
+            SingletonHolder400.Bind(this.saveButton, new EventHandler(this.CancelButton_Click));
             SingletonHolder356.Set(SingletonHolder389.Get(this.cityLabel), (eCornerType)ConstantTable.Lookup(253532));
             SingletonHolder345.Set(this.cityLabel, new Point(ConstantTable.Lookup(253536), ConstantTable.Lookup(253540)));
             TextSetter.SetText(this.cityLabel, ResourceStrings.GetString2(4869));
