@@ -246,7 +246,11 @@ namespace PellaLio.Admin
         {
             string sThongBao = "";
           
-            // Only the quantity is checked, and only for being empty.
+            // The item code and the quantity are checked, and only for being empty.
+            if (this.txtmamathang.Text == "")
+            {
+                sThongBao += "- Mặt hàng ";
+            }
             if (this.txtsoluong.Text == "")
             {
                 sThongBao += "- Số lượng định mức";

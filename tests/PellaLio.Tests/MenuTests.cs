@@ -300,6 +300,8 @@ namespace PellaLio.Tests
                                 picked = form.txtmamathang.Text + "|" + form.txttenmathang.Text + "|" + form.txtquycach.Text;
                                 form.txtsoluong.Text = "2";
                                 Assert.Empty(Click(form, "btnthem"));
+                                // Saved and cleared: no item is chosen, so a second save is refused.
+                                Assert.Single(Click(form, "btnthem"));
                                 form.Close();
                             });
                             DataGridViewX grid = Get<DataGridViewX>(view, "dataGridViewX1");
