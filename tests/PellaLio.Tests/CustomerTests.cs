@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Customers, VIP cards and card types, gifts and birthdays (issue 11).</summary>
+    /// <summary>Customers, VIP cards and card types, gifts and birthdays.</summary>
     [Collection("db")]
     public class CustomerTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Issue 9: the menu catalogue forms (menu items, groups, categories, units, drinks, phases, norms).</summary>
+    /// <summary>The menu catalogue forms (menu items, groups, categories, units, drinks, phases, norms).</summary>
     [Collection("db")]
     public class MenuTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Payment and bill adjustment (issue 7): cancelling a bill, reprint limits, opening the payment.</summary>
+    /// <summary>Payment and bill adjustment: cancelling a bill, reprint limits, opening the payment.</summary>
     [Collection("db")]
     public class PaymentTests
     {

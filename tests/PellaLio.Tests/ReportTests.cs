@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Issue 8: the dish-revenue report and the booking statistics.</summary>
+    /// <summary>The dish-revenue report and the booking statistics.</summary>
     [Collection("db")]
     public class ReportTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Split table, split by dish, merge and lock (issue 6).</summary>
+    /// <summary>Split table, split by dish, merge and lock.</summary>
     [Collection("db")]
     public class SplitMergeTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Staff, areas, counters, funds, limits, hours and printer forms (issue 12).</summary>
+    /// <summary>Staff, areas, counters, funds, limits, hours and printer forms.</summary>
     [Collection("db")]
     public class StaffAreaTests
     {

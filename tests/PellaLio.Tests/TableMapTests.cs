@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PellaLio.Tests
 {
-    /// <summary>Issue 4: the table maps (frmdanhsachban_old, frmdanhsachban_telrizo) and the forms they open.</summary>
+    /// <summary>The table maps (frmdanhsachban_old, frmdanhsachban_telrizo) and the forms they open.</summary>
     [Collection("db")]
     public class TableMapTests
     {
