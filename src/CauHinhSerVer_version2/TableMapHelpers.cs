@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 
-// Helpers of the table map (frmdanhsachban_old.6).
+// Helpers of the table map (frmdanhsachban_old.Area5Buttons).
 namespace CauHinhSerVer_version2
 {
     public static class clsGlobalVariablesOfProgram

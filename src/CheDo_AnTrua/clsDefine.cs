@@ -1,7 +1,7 @@
 using System;
 using DevComponents.DotNetBar.Controls;
 
-// Helpers of the table map (frmdanhsachban_old.11).
+// Helpers of the table map (frmdanhsachban_old.Area10Buttons).
 namespace CheDo_AnTrua
 {
     public static class clsmaTN

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-// Refresh helper of the table map (frmdanhsachban_old.9).
+// Refresh helper of the table map (frmdanhsachban_old.Area2Buttons).
 namespace Controls_danhsachsan
 {
     public static class CommonControl

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 
-// Helpers of the table map (frmdanhsachban_old.7); the other parts' refresh helpers call DoiMauManHinhBan.
+// Helpers of the table map (frmdanhsachban_old.Area4Buttons); the other parts' refresh helpers call DoiMauManHinhBan.
 namespace ThuThuat
 {
     public static class Modules

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using DevComponents.DotNetBar.Controls;
 using CauHinhSerVer_version2;
 
-// Helpers of the table map (frmdanhsachban_old.3, .6 and .9).
+// Helpers of the table map (frmdanhsachban_old.Area8Buttons, .Area5Buttons and .Area2Buttons).
 namespace PellaLio.Admin
 {
     public static class TimKiemThongTin

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 
-// Helpers of the table map (frmdanhsachban_old.9).
+// Helpers of the table map (frmdanhsachban_old.Area2Buttons).
 namespace PellaLio.DataProvider
 {
     public static class CommonFunction

@@ -1,7 +1,7 @@
 using System.Data;
 using CauHinhSerVer_version2;
 
-// Query helpers of the table map (frmdanhsachban_old.7 and .11). The builders return SQL text, so the value
+// Query helpers of the table map (frmdanhsachban_old.Area4Buttons and .Area10Buttons). The builders return SQL text, so the value
 // is put in a quoted literal with its quotes doubled.
 namespace PellaLio.Database
 {

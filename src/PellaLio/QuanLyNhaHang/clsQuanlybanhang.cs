@@ -1,6 +1,6 @@
 using System.Data;
 
-// Names and counts used by the table map (frmdanhsachban_old.11).
+// Names and counts used by the table map (frmdanhsachban_old.Area10Buttons).
 namespace PellaLio.QuanLyNhaHang
 {
     public static class clsQuanlybanhang
