@@ -60,14 +60,14 @@ namespace PellaLio.Admin
 
         public string maDOANHTHU_new()
         {
-            string dk = CodeGenerator.mpu(clsKetNoi1, ResourceStrings.GetString2(299537), ResourceStrings.GetString2(299558));
-            string maDT = SingletonHolder445.moy(clsKetNoi1, dk, ResourceStrings.GetString2(299567));
+            string dk = CodeGenerator.GetLastCode(clsKetNoi1, ResourceStrings.GetString2(299537), ResourceStrings.GetString2(299558));
+            string maDT = SingletonHolder445.NextCode(clsKetNoi1, dk, ResourceStrings.GetString2(299567));
             return maDT;
         }
 
         private DataTable QueryTable(string sql)
         {
-            return em.mpa(clsKetNoi1, sql);
+            return em.GetDataTable(clsKetNoi1, sql);
         }
 
         private static double ParseAmount(string text)
@@ -99,11 +99,11 @@ namespace PellaLio.Admin
 
         private void frmbaocao_quaycas_Load(object sender, EventArgs e)
         {
-            time_run = DateProvider2.mxu(clsKetNoi1);
+            time_run = DateProvider2.GetServerDateTime(clsKetNoi1);
             dateTimeInput1.Value = time_run;
             dateTimeInput2.Value = time_run;
             getThuNgan();
-            txtquaycas.Text = StaticHolder451.pnf(this);
+            txtquaycas.Text = StaticHolder451.GetMachineName(this);
             Promt_group_Report();
         }
 
@@ -415,9 +415,9 @@ namespace PellaLio.Admin
                     double tongcong = ParseAmount(txttongcong.Text);
                     double doanhthuthuc = ParseAmount(ActualRevenue.Text);
                     double phainop = ParseAmount(txtphainop.Text);
-                    string maUser = UserCodeProvider.pun();
-                    string tenUser = UserNameProvider.prp();
-                    string donVi = UserUnitProvider.por();
+                    string maUser = UserCodeProvider.GetUserCode();
+                    string tenUser = UserNameProvider.GetUserName();
+                    string donVi = UserUnitProvider.GetUserUnit();
 
                     string insertSql = string.Concat(ResourceStrings.GetString2(301283), ResourceStrings.GetString2(301481));
                     insertSql = string.Concat(insertSql, ResourceStrings.GetString2(697), txtquaycas.Text, ResourceStrings.GetString2(718), doanhthupk.ToString(), ResourceStrings.GetString2(718), doanhthudv.ToString(), ResourceStrings.GetString2(6860));
@@ -498,7 +498,7 @@ namespace PellaLio.Admin
 
             DataSet dset = new DataSet();
             ReportDocument cryRpt = new ReportDocument();
-            string str_trai_path = string.Concat(SingletonHolder420.mna(), ResourceStrings.GetString2(163109));
+            string str_trai_path = string.Concat(SingletonHolder420.Get(), ResourceStrings.GetString2(163109));
             cryRpt.Load(str_trai_path);
             cryRpt.Refresh();
             AttachSubreportData(cryRpt, dset, dt_phongban, ResourceStrings.GetString2(302916), ResourceStrings.GetString2(302929));

@@ -16,8 +16,8 @@ namespace PellaLio.Admin
                 try
                 {
                     bool skip;
-                    if (SingletonHolder370.mje(isx))
-                        skip = (SingletonHolder370.mje(ism) ? 1 : 0) == ConstantTable.Lookup(193024);
+                    if (SingletonHolder370.IsChecked(isx))
+                        skip = (SingletonHolder370.IsChecked(ism) ? 1 : 0) == ConstantTable.Lookup(193024);
                     else
                         skip = ConstantTable.Lookup(193028) != 0;
 
@@ -28,7 +28,7 @@ namespace PellaLio.Admin
                         skip = (debtLeft > ConstantTable.sen(193056) ? 1 : 0) == ConstantTable.Lookup(193064);
                         if (!skip)
                         {
-                            skip = (SingletonHolder370.mje(isu) ? 1 : 0) == ConstantTable.Lookup(193068);
+                            skip = (SingletonHolder370.IsChecked(isu) ? 1 : 0) == ConstantTable.Lookup(193068);
                             if (!skip)
                             {
                                 double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 193080);
@@ -49,7 +49,7 @@ namespace PellaLio.Admin
                             }
                             else
                             {
-                                skip = (SingletonHolder370.mje(isv) ? 1 : 0) == ConstantTable.Lookup(193332);
+                                skip = (SingletonHolder370.IsChecked(isv) ? 1 : 0) == ConstantTable.Lookup(193332);
                                 if (!skip)
                                 {
                                     double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 193344);
@@ -76,7 +76,7 @@ namespace PellaLio.Admin
                             if (!skip)
                             {
                                 double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 193640);
-                                string billSql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(197047), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+                                string billSql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(197047), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
                                 ExecuteInTransaction(billSql, transaction);
                                 InsertPaymentHistory(ref totalPaid, transaction);
                                 ReleaseTable(transaction);
@@ -90,8 +90,8 @@ namespace PellaLio.Admin
                                 if (!skip)
                                 {
                                     double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 193752);
-                                    double roundedDebt = Rounder.nsy(debtLeft);
-                                    string billSql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(197735), SingletonHolder396.mle(ref roundedDebt), ResourceStrings.GetString2(197758), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+                                    double roundedDebt = Rounder.Round(debtLeft);
+                                    string billSql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(197735), SingletonHolder396.ToText(ref roundedDebt), ResourceStrings.GetString2(197758), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
                                     ExecuteInTransaction(billSql, transaction);
                                     InsertPaymentHistory(ref totalPaid, transaction);
                                     ReleaseTable(transaction);
@@ -104,7 +104,7 @@ namespace PellaLio.Admin
                     }
                     else
                     {
-                        skip = (!SingletonHolder370.mje(isx) ? ConstantTable.Lookup(193856) : ((SingletonHolder370.mje(iso) ? 1 : 0) == ConstantTable.Lookup(193852) ? 1 : 0)) != 0;
+                        skip = (!SingletonHolder370.IsChecked(isx) ? ConstantTable.Lookup(193856) : ((SingletonHolder370.IsChecked(iso) ? 1 : 0) == ConstantTable.Lookup(193852) ? 1 : 0)) != 0;
                         if (!skip)
                         {
                             double debtLeft = ParseAmount(TextReader.GetText(txtnolai_tienvietnam), 193868);
@@ -112,7 +112,7 @@ namespace PellaLio.Admin
                             skip = (debtLeft > ConstantTable.sen(193884) ? 1 : 0) == ConstantTable.Lookup(193892);
                             if (!skip)
                             {
-                                skip = (SingletonHolder370.mje(isu) ? 1 : 0) == ConstantTable.Lookup(193896);
+                                skip = (SingletonHolder370.IsChecked(isu) ? 1 : 0) == ConstantTable.Lookup(193896);
                                 if (!skip)
                                 {
                                     double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 193908);
@@ -133,7 +133,7 @@ namespace PellaLio.Admin
                                 }
                                 else
                                 {
-                                    skip = (SingletonHolder370.mje(isv) ? 1 : 0) == ConstantTable.Lookup(194160);
+                                    skip = (SingletonHolder370.IsChecked(isv) ? 1 : 0) == ConstantTable.Lookup(194160);
                                     if (!skip)
                                     {
                                         double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 194172);
@@ -161,7 +161,7 @@ namespace PellaLio.Admin
                                 {
                                     double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 194468);
                                     InsertPaymentHistory(ref totalPaid, transaction);
-                                    string billSql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(197853), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+                                    string billSql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(197853), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
                                     ExecuteInTransaction(billSql, transaction);
                                     ReleaseTable(transaction);
                                     ReleaseBooking(transaction);
@@ -174,9 +174,9 @@ namespace PellaLio.Admin
                                     if (!skip)
                                     {
                                         double customerPaid = ParseAmount(TextReader.GetText(txtkhachtra_vietnam), 194580);
-                                        double roundedDebt = Rounder.nsy(debtLeft);
+                                        double roundedDebt = Rounder.Round(debtLeft);
                                         InsertPaymentHistory(ref totalPaid, transaction);
-                                        string billSql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(197735), SingletonHolder396.mle(ref roundedDebt), ResourceStrings.GetString2(197974), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+                                        string billSql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(197735), SingletonHolder396.ToText(ref roundedDebt), ResourceStrings.GetString2(197974), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
                                         ExecuteInTransaction(billSql, transaction);
                                         ReleaseTable(transaction);
                                         ReleaseBooking(transaction);
@@ -188,22 +188,22 @@ namespace PellaLio.Admin
                         }
                     }
 
-                    skip = (!SingletonHolder370.mje(isw) ? ConstantTable.Lookup(194684) : ((SingletonHolder370.mje(ism) ? 1 : 0) == ConstantTable.Lookup(194680) ? 1 : 0)) != 0;
+                    skip = (!SingletonHolder370.IsChecked(isw) ? ConstantTable.Lookup(194684) : ((SingletonHolder370.IsChecked(ism) ? 1 : 0) == ConstantTable.Lookup(194680) ? 1 : 0)) != 0;
                     if (!skip)
                     {
                         double remainingDebt = ParseAmount(TextReader.GetText(itj), 194696);
                         skip = (remainingDebt > ConstantTable.sen(194700) ? 1 : 0) == ConstantTable.Lookup(194708);
                         if (!skip)
                         {
-                            skip = (SingletonHolder370.mje(isu) ? 1 : 0) == ConstantTable.Lookup(194712);
+                            skip = (SingletonHolder370.IsChecked(isu) ? 1 : 0) == ConstantTable.Lookup(194712);
                             if (!skip)
                             {
                                 double paidAmount = ParseAmount(TextReader.GetText(itb), 194724);
-                                double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                 double payAmount = ParseAmount(TextReader.GetText(ite), 194736);
                                 double extraAmount = ParseAmount(TextReader.GetText(iti), 194748);
                                 double payWithExtra = ConstantTable.sen(194752);
-                                payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(194760));
+                                payWithExtra += MathHelper.Round(payAmount + extraAmount, ConstantTable.Lookup(194760));
                                 InsertDebtWithStaffGuarantor(ref remainingDebt, transaction);
                                 UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
                                 ReleaseTable(transaction);
@@ -221,11 +221,11 @@ namespace PellaLio.Admin
                             else
                             {
                                 double paidAmount = ParseAmount(TextReader.GetText(itb), 195052);
-                                double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                 double payAmount = ParseAmount(TextReader.GetText(ite), 195064);
                                 double extraAmount = ParseAmount(TextReader.GetText(iti), 195076);
                                 double payWithExtra = ConstantTable.sen(195080);
-                                payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(195088));
+                                payWithExtra += MathHelper.Round(payAmount + extraAmount, ConstantTable.Lookup(195088));
                                 InsertDebtWithCustomerGuarantor(ref remainingDebt, transaction);
                                 UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198071, transaction);
                                 ReleaseTable(transaction);
@@ -247,9 +247,9 @@ namespace PellaLio.Admin
                             if (!skip)
                             {
                                 double paidAmount = ParseAmount(TextReader.GetText(itb), 195416);
-                                double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                 double payAmount = ParseAmount(TextReader.GetText(ite), 195428);
-                                string head = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(198071), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.mle(ref discount), ResourceStrings.GetString2(6860) });
+                                string head = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(198071), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.ToText(ref discount), ResourceStrings.GetString2(6860) });
                                 UpdateInvoiceTotals(head, ref paidAmount, ref payAmount, transaction);
                                 ReleaseTable(transaction);
                                 ReleaseBooking(transaction);
@@ -264,10 +264,10 @@ namespace PellaLio.Admin
                                 if (!skip)
                                 {
                                     double paidAmount = ParseAmount(TextReader.GetText(itb), 195596);
-                                    double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                    double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                     double payAmount = ParseAmount(TextReader.GetText(ite), 195608);
-                                    double roundedDebt = Rounder.nsy(remainingDebt);
-                                    string head = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(197735), SingletonHolder396.mle(ref roundedDebt), ResourceStrings.GetString2(198276), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.mle(ref discount), ResourceStrings.GetString2(6860) });
+                                    double roundedDebt = Rounder.Round(remainingDebt);
+                                    string head = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(197735), SingletonHolder396.ToText(ref roundedDebt), ResourceStrings.GetString2(198276), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.ToText(ref discount), ResourceStrings.GetString2(6860) });
                                     UpdateInvoiceTotals(head, ref paidAmount, ref payAmount, transaction);
                                     ReleaseTable(transaction);
                                     ReleaseBooking(transaction);
@@ -281,22 +281,22 @@ namespace PellaLio.Admin
                     }
                     else
                     {
-                        skip = (!SingletonHolder370.mje(isw) ? ConstantTable.Lookup(195768) : ((SingletonHolder370.mje(iso) ? 1 : 0) == ConstantTable.Lookup(195764) ? 1 : 0)) != 0;
+                        skip = (!SingletonHolder370.IsChecked(isw) ? ConstantTable.Lookup(195768) : ((SingletonHolder370.IsChecked(iso) ? 1 : 0) == ConstantTable.Lookup(195764) ? 1 : 0)) != 0;
                         if (!skip)
                         {
                             double remainingDebt = ParseAmount(TextReader.GetText(itj), 195780);
                             skip = (remainingDebt > ConstantTable.sen(195784) ? 1 : 0) == ConstantTable.Lookup(195792);
                             if (!skip)
                             {
-                                skip = (SingletonHolder370.mje(isu) ? 1 : 0) == ConstantTable.Lookup(195796);
+                                skip = (SingletonHolder370.IsChecked(isu) ? 1 : 0) == ConstantTable.Lookup(195796);
                                 if (!skip)
                                 {
                                     double paidAmount = ParseAmount(TextReader.GetText(itb), 195808);
-                                    double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                    double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                     double payAmount = ParseAmount(TextReader.GetText(ite), 195820);
                                     double extraAmount = ParseAmount(TextReader.GetText(iti), 195832);
                                     double payWithExtra = ConstantTable.sen(195836);
-                                    payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(195844));
+                                    payWithExtra += MathHelper.Round(payAmount + extraAmount, ConstantTable.Lookup(195844));
                                     InsertDebtWithStaffGuarantor(ref remainingDebt, transaction);
                                     UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198337, transaction);
                                     ReleaseTable(transaction);
@@ -314,11 +314,11 @@ namespace PellaLio.Admin
                                 else
                                 {
                                     double paidAmount = ParseAmount(TextReader.GetText(itb), 196136);
-                                    double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                    double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                     double payAmount = ParseAmount(TextReader.GetText(ite), 196148);
                                     double extraAmount = ParseAmount(TextReader.GetText(iti), 196160);
                                     double payWithExtra = ConstantTable.sen(196164);
-                                    payWithExtra += MathHelper.prt(payAmount + extraAmount, ConstantTable.Lookup(196172));
+                                    payWithExtra += MathHelper.Round(payAmount + extraAmount, ConstantTable.Lookup(196172));
                                     InsertDebtWithCustomerGuarantor(ref remainingDebt, transaction);
                                     UpdateInvoice(ref payWithExtra, ref remainingDebt, ref payAmount, ref discount, ref paidAmount, 198337, transaction);
                                     ReleaseTable(transaction);
@@ -340,9 +340,9 @@ namespace PellaLio.Admin
                                 if (!skip)
                                 {
                                     double paidAmount = ParseAmount(TextReader.GetText(itb), 196500);
-                                    double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                    double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                     double payAmount = ParseAmount(TextReader.GetText(ite), 196512);
-                                    string head = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(198337), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.mle(ref discount), ResourceStrings.GetString2(6860) });
+                                    string head = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(198337), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.ToText(ref discount), ResourceStrings.GetString2(6860) });
                                     UpdateInvoiceTotals(head, ref paidAmount, ref payAmount, transaction);
                                     ReleaseTable(transaction);
                                     ReleaseBooking(transaction);
@@ -357,10 +357,10 @@ namespace PellaLio.Admin
                                     if (!skip)
                                     {
                                         double paidAmount = ParseAmount(TextReader.GetText(itb), 196680);
-                                        double discount = SingletonHolder407.mma(SingletonHolder337.mgq(TextReader.GetText(isq)));
+                                        double discount = SingletonHolder407.ToDouble(SingletonHolder337.ToText(TextReader.GetText(isq)));
                                         double payAmount = ParseAmount(TextReader.GetText(ite), 196692);
-                                        double roundedDebt = Rounder.nsy(remainingDebt);
-                                        string head = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(197735), SingletonHolder396.mle(ref roundedDebt), ResourceStrings.GetString2(198424), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.mle(ref discount), ResourceStrings.GetString2(6860) });
+                                        double roundedDebt = Rounder.Round(remainingDebt);
+                                        string head = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(197652), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(197735), SingletonHolder396.ToText(ref roundedDebt), ResourceStrings.GetString2(198424), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.ToText(ref discount), ResourceStrings.GetString2(6860) });
                                         UpdateInvoiceTotals(head, ref paidAmount, ref payAmount, transaction);
                                         ReleaseTable(transaction);
                                         ReleaseBooking(transaction);
@@ -378,7 +378,7 @@ namespace PellaLio.Admin
                 {
                     MessageShower.Show(ExceptionFormatter.Get(ex), ResourceStrings.GetString2(767));
                     TransactionRollback.Rollback(transaction);
-                    ErrorLogger.mwe(irz, ExceptionFormatter.Get(ex));
+                    ErrorLogger.Log(irz, ExceptionFormatter.Get(ex));
                 }
             }
             finally
@@ -394,7 +394,7 @@ namespace PellaLio.Admin
 
         private static double ParseAmount(string text, int trimKey)
         {
-            return SingletonHolder407.mma(StringHelper.qqv(text, new char[] { (char)ConstantTable.Lookup(trimKey) }));
+            return SingletonHolder407.ToDouble(StringHelper.Trim(text, new char[] { (char)ConstantTable.Lookup(trimKey) }));
         }
 
         private static string EscapeSql(string text)
@@ -411,47 +411,47 @@ namespace PellaLio.Admin
         private void InsertDebtWithStaffGuarantor(ref double amount, SqlTransaction transaction)
         {
             string sql = StringConcatenator.Join(ResourceStrings.GetString2(196546), ResourceStrings.GetString2(196742));
-            DateTime debtDate = DateConverter.mqe(dt_ngayghino);
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(718), DateFormatter.mrq(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtthungan)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh)), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(143692), EscapeSql(TextReader.GetText(isr)), ResourceStrings.GetString2(727) });
+            DateTime debtDate = DateConverter.GetValue(dt_ngayghino);
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)), ResourceStrings.GetString2(718), SingletonHolder396.ToText(ref amount), ResourceStrings.GetString2(718), DateFormatter.Format(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtthungan)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh)), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(143692), EscapeSql(TextReader.GetText(isr)), ResourceStrings.GetString2(727) });
             ExecuteInTransaction(sql, transaction);
         }
 
         private void InsertDebtWithCustomerGuarantor(ref double amount, SqlTransaction transaction)
         {
             string sql = StringConcatenator.Join(ResourceStrings.GetString2(197263), ResourceStrings.GetString2(197469));
-            DateTime debtDate = DateConverter.mqe(dt_ngayghino);
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(718), DateFormatter.mrq(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtthungan), ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197609), EscapeSql(TextReader.GetText(itn)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itm)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(ist)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itl)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh_kh)), ResourceStrings.GetString2(727) });
+            DateTime debtDate = DateConverter.GetValue(dt_ngayghino);
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), SingletonHolder396.ToText(ref amount), ResourceStrings.GetString2(718), DateFormatter.Format(ref debtDate, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtthungan), ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(197609), EscapeSql(TextReader.GetText(itn)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itm)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(ist)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(itl)), ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh_kh)), ResourceStrings.GetString2(727) });
             ExecuteInTransaction(sql, transaction);
         }
 
         private void InsertPaymentHistory(ref double amount, SqlTransaction transaction)
         {
-            string sql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(196805), ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(718), SingletonHolder396.mle(ref amount), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtmanhanvienchamsoc), ResourceStrings.GetString2(727) });
+            string sql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(196805), ResourceStrings.GetString2(697), TextReader.GetText(txtmakh), ResourceStrings.GetString2(718), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(718), SingletonHolder396.ToText(ref amount), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(718), TextReader.GetText(txtmanhanvienchamsoc), ResourceStrings.GetString2(727) });
             ExecuteInTransaction(sql, transaction);
         }
 
         private void UpdateBill(ref double customerPaid, ref double debtAmount, int closingKey, SqlTransaction transaction)
         {
-            string sql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(196941), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(159249), SingletonHolder396.mle(ref debtAmount), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.mle(ref customerPaid), ResourceStrings.GetString2(closingKey), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(1087) });
+            string sql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(196941), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(159249), SingletonHolder396.ToText(ref debtAmount), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.ToText(ref customerPaid), ResourceStrings.GetString2(closingKey), EscapeSql(TextReader.GetText(txtmahoadon)), ResourceStrings.GetString2(1087) });
             ExecuteInTransaction(sql, transaction);
         }
 
         private void UpdateInvoice(ref double firstAmount, ref double remainingDebt, ref double payAmount, ref double discount, ref double paidAmount, int staffKey, SqlTransaction transaction)
         {
-            string sql = SingletonHolder358.mig(new string[] { ResourceStrings.GetString2(196941), SingletonHolder396.mle(ref firstAmount), ResourceStrings.GetString2(159249), SingletonHolder396.mle(ref remainingDebt), ResourceStrings.GetString2(6860) });
-            sql = SingletonHolder358.mig(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(staffKey), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.mle(ref discount), ResourceStrings.GetString2(6860) });
+            string sql = SingletonHolder358.Concat(new string[] { ResourceStrings.GetString2(196941), SingletonHolder396.ToText(ref firstAmount), ResourceStrings.GetString2(159249), SingletonHolder396.ToText(ref remainingDebt), ResourceStrings.GetString2(6860) });
+            sql = SingletonHolder358.Concat(new string[] { sql, ResourceStrings.GetString2(197014), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(staffKey), TextReader.GetText(isy), ResourceStrings.GetString2(198156), SingletonHolder396.ToText(ref discount), ResourceStrings.GetString2(6860) });
             UpdateInvoiceTotals(sql, ref paidAmount, ref payAmount, transaction);
         }
 
         private void UpdateInvoiceTotals(string head, ref double paidAmount, ref double payAmount, SqlTransaction transaction)
         {
-            string sql = SingletonHolder358.mig(new string[] { head, ResourceStrings.GetString2(198197), SingletonHolder396.mle(ref paidAmount), ResourceStrings.GetString2(198216), SingletonHolder396.mle(ref payAmount), ResourceStrings.GetString2(198247), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
+            string sql = SingletonHolder358.Concat(new string[] { head, ResourceStrings.GetString2(198197), SingletonHolder396.ToText(ref paidAmount), ResourceStrings.GetString2(198216), SingletonHolder396.ToText(ref payAmount), ResourceStrings.GetString2(198247), TextReader.GetText(txtmahoadon), ResourceStrings.GetString2(1087) });
             ExecuteInTransaction(sql, transaction);
         }
 
@@ -462,7 +462,7 @@ namespace PellaLio.Admin
 
         private void ReleaseTable(SqlTransaction transaction)
         {
-            ExecuteInTransaction(QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.mgq(NumberTrimmer.mpm(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087)), transaction);
+            ExecuteInTransaction(QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.ToText(NumberTrimmer.Trim(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087)), transaction);
         }
     }
 }

@@ -29,22 +29,22 @@ namespace PellaLio.Admin
                 {
                     try
                     {
-                        double guestAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(txttientiepkhach), new char[] { (char)ConstantTable.Lookup(283176) }));
-                        double settledAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(lix), new char[] { (char)ConstantTable.Lookup(283188) }));
-                        double debtAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(liv), new char[] { (char)ConstantTable.Lookup(283200) }));
+                        double guestAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(txttientiepkhach), new char[] { (char)ConstantTable.Lookup(283176) }));
+                        double settledAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(lix), new char[] { (char)ConstantTable.Lookup(283188) }));
+                        double debtAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(liv), new char[] { (char)ConstantTable.Lookup(283200) }));
                         DateTime recordDate;
                         proceed = (debtAmount > ConstantTable.sen(283204) ? 1 : 0) == ConstantTable.Lookup(283212);
                         if (!proceed)
                         {
-                            proceed = (SingletonHolder370.mje(lhv) ? 1 : 0) == ConstantTable.Lookup(283216);
+                            proceed = (SingletonHolder370.IsChecked(lhv) ? 1 : 0) == ConstantTable.Lookup(283216);
                             if (!proceed)
                             {
                                 string selectQuery = QueryBuilder.Format(ResourceStrings.GetString2(199923), QuoteSqlLiteralText(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
-                                DataTable existing = SingletonHolder446.mpa(ljc, selectQuery);
-                                if (!(RowCounter.nag(TableRows.nbh(existing)) > ConstantTable.Lookup(283220)))
+                                DataTable existing = SingletonHolder446.GetDataTable(ljc, selectQuery);
+                                if (!(RowCounter.Count(TableRows.GetRows(existing)) > ConstantTable.Lookup(283220)))
                                 {
                                     string saveQuery = ResourceStrings.GetString2(200010);
-                                    saveQuery = SingletonHolder358.mig(new string[]
+                                    saveQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         saveQuery,
                                         ResourceStrings.GetString2(697),
@@ -52,29 +52,29 @@ namespace PellaLio.Admin
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(lis),
                                         ResourceStrings.GetString2(718),
-                                        SingletonHolder396.mle(ref guestAmount),
+                                        SingletonHolder396.ToText(ref guestAmount),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    recordDate = DateConverter.mqe(dt_ngayghino);
-                                    saveQuery = ArgFormatter.mqu(new object[]
+                                    recordDate = DateConverter.GetValue(dt_ngayghino);
+                                    saveQuery = ArgFormatter.Concat(new object[]
                                     {
                                         saveQuery,
                                         ResourceStrings.GetString2(12564),
-                                        ComboSelector.mrs(cmbloaitiepkhach),
+                                        ComboSelector.GetValue(cmbloaitiepkhach),
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(lit),
                                         ResourceStrings.GetString2(718),
-                                        DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                        DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    recordDate = DateConverter.mqe(dt_ngayghino);
-                                    saveQuery = SingletonHolder358.mig(new string[]
+                                    recordDate = DateConverter.GetValue(dt_ngayghino);
+                                    saveQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         saveQuery,
                                         ResourceStrings.GetString2(12564),
                                         TextReader.GetText(txtthungan),
                                         ResourceStrings.GetString2(718),
-                                        DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                        DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(txtmahoadon),
                                         ResourceStrings.GetString2(727)
@@ -84,34 +84,34 @@ namespace PellaLio.Admin
                                 }
                                 else
                                 {
-                                    string saveQuery = SingletonHolder358.mig(new string[]
+                                    string saveQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         ResourceStrings.GetString2(200200),
                                         TextReader.GetText(lis),
                                         ResourceStrings.GetString2(200277),
-                                        SingletonHolder396.mle(ref guestAmount),
+                                        SingletonHolder396.ToText(ref guestAmount),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    recordDate = DateConverter.mqe(dt_ngayghino);
-                                    saveQuery = ArgFormatter.mqu(new object[]
+                                    recordDate = DateConverter.GetValue(dt_ngayghino);
+                                    saveQuery = ArgFormatter.Concat(new object[]
                                     {
                                         saveQuery,
                                         ResourceStrings.GetString2(200300),
-                                        ComboSelector.mrs(cmbloaitiepkhach),
+                                        ComboSelector.GetValue(cmbloaitiepkhach),
                                         ResourceStrings.GetString2(200321),
                                         TextReader.GetText(lit),
                                         ResourceStrings.GetString2(200346),
-                                        DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                        DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    recordDate = DateConverter.mqe(dt_ngayghino);
-                                    saveQuery = SingletonHolder358.mig(new string[]
+                                    recordDate = DateConverter.GetValue(dt_ngayghino);
+                                    saveQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         saveQuery,
                                         ResourceStrings.GetString2(41165),
                                         TextReader.GetText(txtthungan),
                                         ResourceStrings.GetString2(190219),
-                                        DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                        DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                         ResourceStrings.GetString2(200365),
                                         TextReader.GetText(txtmahoadon),
                                         ResourceStrings.GetString2(282262),
@@ -121,15 +121,15 @@ namespace PellaLio.Admin
                                     lji = SingletonHolder347.Create(saveQuery, ljh, transaction);
                                     SingletonHolder336.Execute(lji);
                                 }
-                                string amountQuery = SingletonHolder358.mig(new string[]
+                                string amountQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     ResourceStrings.GetString2(200421),
-                                    SingletonHolder396.mle(ref guestAmount),
+                                    SingletonHolder396.ToText(ref guestAmount),
                                     ResourceStrings.GetString2(200498),
-                                    SingletonHolder396.mle(ref settledAmount),
+                                    SingletonHolder396.ToText(ref settledAmount),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                amountQuery = ArgFormatter.mqu(new object[]
+                                amountQuery = ArgFormatter.Concat(new object[]
                                 {
                                     amountQuery,
                                     ResourceStrings.GetString2(200525),
@@ -142,30 +142,30 @@ namespace PellaLio.Admin
                                 SingletonHolder336.Execute(lji);
                                 string debtQuery = ResourceStrings.GetString2(196546);
                                 debtQuery = StringConcatenator.Join(debtQuery, ResourceStrings.GetString2(196742));
-                                recordDate = DateConverter.mqe(dt_ngayghino);
-                                debtQuery = SingletonHolder358.mig(new string[]
+                                recordDate = DateConverter.GetValue(dt_ngayghino);
+                                debtQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     debtQuery,
                                     ResourceStrings.GetString2(697),
                                     QuoteSqlLiteralText(TextReader.GetText(txtmakh)),
                                     ResourceStrings.GetString2(718),
-                                    SingletonHolder396.mle(ref debtAmount),
+                                    SingletonHolder396.ToText(ref debtAmount),
                                     ResourceStrings.GetString2(718),
-                                    DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(24673)),
+                                    DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(24673)),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                debtQuery = SingletonHolder358.mig(new string[]
+                                debtQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     debtQuery,
                                     ResourceStrings.GetString2(12564),
-                                    DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)),
+                                    DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(txtthungan),
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(txtmanv_baolanh),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                debtQuery = SingletonHolder358.mig(new string[]
+                                debtQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     debtQuery,
                                     ResourceStrings.GetString2(12564),
@@ -176,31 +176,31 @@ namespace PellaLio.Admin
                                 });
                                 lji = SingletonHolder347.Create(debtQuery, ljh, transaction);
                                 SingletonHolder336.Execute(lji);
-                                double extraAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(283596) }));
+                                double extraAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(283596) }));
                                 string staffQuery = ResourceStrings.GetString2(196805);
-                                staffQuery = SingletonHolder358.mig(new string[]
+                                staffQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     staffQuery,
                                     ResourceStrings.GetString2(697),
                                     TextReader.GetText(txtmakh),
                                     ResourceStrings.GetString2(718),
-                                    DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(24673)),
+                                    DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                                     ResourceStrings.GetString2(718),
-                                    SingletonHolder396.mle(ref settledAmount),
+                                    SingletonHolder396.ToText(ref settledAmount),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                staffQuery = SingletonHolder358.mig(new string[]
+                                staffQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     staffQuery,
                                     ResourceStrings.GetString2(12564),
-                                    DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)),
+                                    DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(txtmanhanvienchamsoc),
                                     ResourceStrings.GetString2(727)
                                 });
                                 lji = SingletonHolder347.Create(staffQuery, ljh, transaction);
                                 SingletonHolder336.Execute(lji);
-                                string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.mgq(NumberTrimmer.mpm(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
+                                string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.ToText(NumberTrimmer.Trim(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
                                 lji = SingletonHolder347.Create(tableQuery, ljh, transaction);
                                 SingletonHolder336.Execute(lji);
                                 string bookingQuery = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
@@ -216,15 +216,15 @@ namespace PellaLio.Admin
                             }
                             else
                             {
-                                proceed = (SingletonHolder370.mje(lhw) ? 1 : 0) == ConstantTable.Lookup(283672);
+                                proceed = (SingletonHolder370.IsChecked(lhw) ? 1 : 0) == ConstantTable.Lookup(283672);
                                 if (!proceed)
                                 {
                                     string selectQuery = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
-                                    DataTable existing = SingletonHolder446.mpa(ljc, selectQuery);
-                                    if (!(RowCounter.nag(TableRows.nbh(existing)) > ConstantTable.Lookup(283676)))
+                                    DataTable existing = SingletonHolder446.GetDataTable(ljc, selectQuery);
+                                    if (!(RowCounter.Count(TableRows.GetRows(existing)) > ConstantTable.Lookup(283676)))
                                     {
                                         string saveQuery = ResourceStrings.GetString2(200010);
-                                        saveQuery = SingletonHolder358.mig(new string[]
+                                        saveQuery = SingletonHolder358.Concat(new string[]
                                         {
                                             saveQuery,
                                             ResourceStrings.GetString2(697),
@@ -232,29 +232,29 @@ namespace PellaLio.Admin
                                             ResourceStrings.GetString2(718),
                                             TextReader.GetText(lis),
                                             ResourceStrings.GetString2(718),
-                                            SingletonHolder396.mle(ref guestAmount),
+                                            SingletonHolder396.ToText(ref guestAmount),
                                             ResourceStrings.GetString2(6860)
                                         });
-                                        recordDate = DateConverter.mqe(dt_ngayghino);
-                                        saveQuery = ArgFormatter.mqu(new object[]
+                                        recordDate = DateConverter.GetValue(dt_ngayghino);
+                                        saveQuery = ArgFormatter.Concat(new object[]
                                         {
                                             saveQuery,
                                             ResourceStrings.GetString2(12564),
-                                            ComboSelector.mrs(cmbloaitiepkhach),
+                                            ComboSelector.GetValue(cmbloaitiepkhach),
                                             ResourceStrings.GetString2(718),
                                             TextReader.GetText(lit),
                                             ResourceStrings.GetString2(718),
-                                            DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                            DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                             ResourceStrings.GetString2(6860)
                                         });
-                                        recordDate = DateConverter.mqe(dt_ngayghino);
-                                        saveQuery = SingletonHolder358.mig(new string[]
+                                        recordDate = DateConverter.GetValue(dt_ngayghino);
+                                        saveQuery = SingletonHolder358.Concat(new string[]
                                         {
                                             saveQuery,
                                             ResourceStrings.GetString2(12564),
                                             TextReader.GetText(txtthungan),
                                             ResourceStrings.GetString2(718),
-                                            DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                            DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                             ResourceStrings.GetString2(718),
                                             TextReader.GetText(txtmahoadon),
                                             ResourceStrings.GetString2(727)
@@ -264,34 +264,34 @@ namespace PellaLio.Admin
                                     }
                                     else
                                     {
-                                        string saveQuery = SingletonHolder358.mig(new string[]
+                                        string saveQuery = SingletonHolder358.Concat(new string[]
                                         {
                                             ResourceStrings.GetString2(200200),
                                             TextReader.GetText(lis),
                                             ResourceStrings.GetString2(200277),
-                                            SingletonHolder396.mle(ref guestAmount),
+                                            SingletonHolder396.ToText(ref guestAmount),
                                             ResourceStrings.GetString2(6860)
                                         });
-                                        recordDate = DateConverter.mqe(dt_ngayghino);
-                                        saveQuery = ArgFormatter.mqu(new object[]
+                                        recordDate = DateConverter.GetValue(dt_ngayghino);
+                                        saveQuery = ArgFormatter.Concat(new object[]
                                         {
                                             saveQuery,
                                             ResourceStrings.GetString2(200300),
-                                            ComboSelector.mrs(cmbloaitiepkhach),
+                                            ComboSelector.GetValue(cmbloaitiepkhach),
                                             ResourceStrings.GetString2(200321),
                                             TextReader.GetText(lit),
                                             ResourceStrings.GetString2(200346),
-                                            DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                            DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                             ResourceStrings.GetString2(6860)
                                         });
-                                        recordDate = DateConverter.mqe(dt_ngayghino);
-                                        saveQuery = SingletonHolder358.mig(new string[]
+                                        recordDate = DateConverter.GetValue(dt_ngayghino);
+                                        saveQuery = SingletonHolder358.Concat(new string[]
                                         {
                                             saveQuery,
                                             ResourceStrings.GetString2(41165),
                                             TextReader.GetText(txtthungan),
                                             ResourceStrings.GetString2(190219),
-                                            DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                            DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                             ResourceStrings.GetString2(200365),
                                             TextReader.GetText(txtmahoadon),
                                             ResourceStrings.GetString2(282262),
@@ -301,15 +301,15 @@ namespace PellaLio.Admin
                                         lji = SingletonHolder347.Create(saveQuery, ljh, transaction);
                                         SingletonHolder336.Execute(lji);
                                     }
-                                    string amountQuery = SingletonHolder358.mig(new string[]
+                                    string amountQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         ResourceStrings.GetString2(200421),
-                                        SingletonHolder396.mle(ref guestAmount),
+                                        SingletonHolder396.ToText(ref guestAmount),
                                         ResourceStrings.GetString2(200498),
-                                        SingletonHolder396.mle(ref settledAmount),
+                                        SingletonHolder396.ToText(ref settledAmount),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    amountQuery = ArgFormatter.mqu(new object[]
+                                    amountQuery = ArgFormatter.Concat(new object[]
                                     {
                                         amountQuery,
                                         ResourceStrings.GetString2(200525),
@@ -322,30 +322,30 @@ namespace PellaLio.Admin
                                     SingletonHolder336.Execute(lji);
                                     string debtQuery = ResourceStrings.GetString2(197263);
                                     debtQuery = StringConcatenator.Join(debtQuery, ResourceStrings.GetString2(197469));
-                                    recordDate = DateConverter.mqe(dt_ngayghino);
-                                    debtQuery = SingletonHolder358.mig(new string[]
+                                    recordDate = DateConverter.GetValue(dt_ngayghino);
+                                    debtQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         debtQuery,
                                         ResourceStrings.GetString2(697),
                                         TextReader.GetText(txtmakh),
                                         ResourceStrings.GetString2(718),
-                                        SingletonHolder396.mle(ref debtAmount),
+                                        SingletonHolder396.ToText(ref debtAmount),
                                         ResourceStrings.GetString2(718),
-                                        DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(24673)),
+                                        DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(24673)),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    debtQuery = SingletonHolder358.mig(new string[]
+                                    debtQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         debtQuery,
                                         ResourceStrings.GetString2(12564),
-                                        DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)),
+                                        DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(txtthungan),
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(txtmahoadon),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    debtQuery = SingletonHolder358.mig(new string[]
+                                    debtQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         debtQuery,
                                         ResourceStrings.GetString2(197609),
@@ -362,31 +362,31 @@ namespace PellaLio.Admin
                                     });
                                     lji = SingletonHolder347.Create(debtQuery, ljh, transaction);
                                     SingletonHolder336.Execute(lji);
-                                    double extraAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(284076) }));
+                                    double extraAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(284076) }));
                                     string staffQuery = ResourceStrings.GetString2(196805);
-                                    staffQuery = SingletonHolder358.mig(new string[]
+                                    staffQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         staffQuery,
                                         ResourceStrings.GetString2(697),
                                         TextReader.GetText(txtmakh),
                                         ResourceStrings.GetString2(718),
-                                        DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(24673)),
+                                        DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                                         ResourceStrings.GetString2(718),
-                                        SingletonHolder396.mle(ref settledAmount),
+                                        SingletonHolder396.ToText(ref settledAmount),
                                         ResourceStrings.GetString2(6860)
                                     });
-                                    staffQuery = SingletonHolder358.mig(new string[]
+                                    staffQuery = SingletonHolder358.Concat(new string[]
                                     {
                                         staffQuery,
                                         ResourceStrings.GetString2(12564),
-                                        DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)),
+                                        DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
                                         ResourceStrings.GetString2(718),
                                         TextReader.GetText(txtmanhanvienchamsoc),
                                         ResourceStrings.GetString2(727)
                                     });
                                     lji = SingletonHolder347.Create(staffQuery, ljh, transaction);
                                     SingletonHolder336.Execute(lji);
-                                    string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.mgq(NumberTrimmer.mpm(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
+                                    string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.ToText(NumberTrimmer.Trim(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
                                     lji = SingletonHolder347.Create(tableQuery, ljh, transaction);
                                     SingletonHolder336.Execute(lji);
                                     string bookingQuery = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
@@ -405,11 +405,11 @@ namespace PellaLio.Admin
                         else
                         {
                             string selectQuery = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
-                            DataTable existing = SingletonHolder446.mpa(ljc, selectQuery);
-                            if (!(RowCounter.nag(TableRows.nbh(existing)) > ConstantTable.Lookup(284152)))
+                            DataTable existing = SingletonHolder446.GetDataTable(ljc, selectQuery);
+                            if (!(RowCounter.Count(TableRows.GetRows(existing)) > ConstantTable.Lookup(284152)))
                             {
                                 string saveQuery = ResourceStrings.GetString2(200010);
-                                saveQuery = SingletonHolder358.mig(new string[]
+                                saveQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     saveQuery,
                                     ResourceStrings.GetString2(697),
@@ -417,29 +417,29 @@ namespace PellaLio.Admin
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(lis),
                                     ResourceStrings.GetString2(718),
-                                    SingletonHolder396.mle(ref guestAmount),
+                                    SingletonHolder396.ToText(ref guestAmount),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                recordDate = DateConverter.mqe(dt_ngayghino);
-                                saveQuery = ArgFormatter.mqu(new object[]
+                                recordDate = DateConverter.GetValue(dt_ngayghino);
+                                saveQuery = ArgFormatter.Concat(new object[]
                                 {
                                     saveQuery,
                                     ResourceStrings.GetString2(12564),
-                                    ComboSelector.mrs(cmbloaitiepkhach),
+                                    ComboSelector.GetValue(cmbloaitiepkhach),
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(lit),
                                     ResourceStrings.GetString2(718),
-                                    DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                    DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                recordDate = DateConverter.mqe(dt_ngayghino);
-                                saveQuery = SingletonHolder358.mig(new string[]
+                                recordDate = DateConverter.GetValue(dt_ngayghino);
+                                saveQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     saveQuery,
                                     ResourceStrings.GetString2(12564),
                                     TextReader.GetText(txtthungan),
                                     ResourceStrings.GetString2(718),
-                                    DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                    DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                     ResourceStrings.GetString2(718),
                                     TextReader.GetText(txtmahoadon),
                                     ResourceStrings.GetString2(727)
@@ -449,34 +449,34 @@ namespace PellaLio.Admin
                             }
                             else
                             {
-                                string saveQuery = SingletonHolder358.mig(new string[]
+                                string saveQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     ResourceStrings.GetString2(200200),
                                     TextReader.GetText(lis),
                                     ResourceStrings.GetString2(200277),
-                                    SingletonHolder396.mle(ref guestAmount),
+                                    SingletonHolder396.ToText(ref guestAmount),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                recordDate = DateConverter.mqe(dt_ngayghino);
-                                saveQuery = ArgFormatter.mqu(new object[]
+                                recordDate = DateConverter.GetValue(dt_ngayghino);
+                                saveQuery = ArgFormatter.Concat(new object[]
                                 {
                                     saveQuery,
                                     ResourceStrings.GetString2(200300),
-                                    ComboSelector.mrs(cmbloaitiepkhach),
+                                    ComboSelector.GetValue(cmbloaitiepkhach),
                                     ResourceStrings.GetString2(200321),
                                     TextReader.GetText(lit),
                                     ResourceStrings.GetString2(200346),
-                                    DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(50707)),
+                                    DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860)
                                 });
-                                recordDate = DateConverter.mqe(dt_ngayghino);
-                                saveQuery = SingletonHolder358.mig(new string[]
+                                recordDate = DateConverter.GetValue(dt_ngayghino);
+                                saveQuery = SingletonHolder358.Concat(new string[]
                                 {
                                     saveQuery,
                                     ResourceStrings.GetString2(41165),
                                     TextReader.GetText(txtthungan),
                                     ResourceStrings.GetString2(190219),
-                                    DateFormatter.mrq(ref recordDate, ResourceStrings.GetString2(3765)),
+                                    DateFormatter.Format(ref recordDate, ResourceStrings.GetString2(3765)),
                                     ResourceStrings.GetString2(200365),
                                     TextReader.GetText(txtmahoadon),
                                     ResourceStrings.GetString2(282262),
@@ -486,15 +486,15 @@ namespace PellaLio.Admin
                                 lji = SingletonHolder347.Create(saveQuery, ljh, transaction);
                                 SingletonHolder336.Execute(lji);
                             }
-                            string amountQuery = SingletonHolder358.mig(new string[]
+                            string amountQuery = SingletonHolder358.Concat(new string[]
                             {
                                 ResourceStrings.GetString2(200421),
-                                SingletonHolder396.mle(ref guestAmount),
+                                SingletonHolder396.ToText(ref guestAmount),
                                 ResourceStrings.GetString2(200498),
-                                SingletonHolder396.mle(ref settledAmount),
+                                SingletonHolder396.ToText(ref settledAmount),
                                 ResourceStrings.GetString2(6860)
                             });
-                            amountQuery = ArgFormatter.mqu(new object[]
+                            amountQuery = ArgFormatter.Concat(new object[]
                             {
                                 amountQuery,
                                 ResourceStrings.GetString2(200525),
@@ -505,31 +505,31 @@ namespace PellaLio.Admin
                             });
                             lji = SingletonHolder347.Create(amountQuery, ljh, transaction);
                             SingletonHolder336.Execute(lji);
-                            double extraAmount = SingletonHolder407.mma(StringHelper.qqv(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(284428) }));
+                            double extraAmount = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(liw), new char[] { (char)ConstantTable.Lookup(284428) }));
                             string staffQuery = ResourceStrings.GetString2(196805);
-                            staffQuery = SingletonHolder358.mig(new string[]
+                            staffQuery = SingletonHolder358.Concat(new string[]
                             {
                                 staffQuery,
                                 ResourceStrings.GetString2(697),
                                 TextReader.GetText(txtmakh),
                                 ResourceStrings.GetString2(718),
-                                DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(24673)),
+                                DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                                 ResourceStrings.GetString2(718),
-                                SingletonHolder396.mle(ref settledAmount),
+                                SingletonHolder396.ToText(ref settledAmount),
                                 ResourceStrings.GetString2(6860)
                             });
-                            staffQuery = SingletonHolder358.mig(new string[]
+                            staffQuery = SingletonHolder358.Concat(new string[]
                             {
                                 staffQuery,
                                 ResourceStrings.GetString2(12564),
-                                DateFormatter.mrq(ref dt_server, ResourceStrings.GetString2(3765)),
+                                DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
                                 ResourceStrings.GetString2(718),
                                 TextReader.GetText(txtmanhanvienchamsoc),
                                 ResourceStrings.GetString2(727)
                             });
                             lji = SingletonHolder347.Create(staffQuery, ljh, transaction);
                             SingletonHolder336.Execute(lji);
-                            string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.mgq(NumberTrimmer.mpm(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
+                            string tableQuery = QueryBuilder.Format(ResourceStrings.GetString2(77926), SingletonHolder337.ToText(NumberTrimmer.Trim(TextReader.GetText(txtsoban))), ResourceStrings.GetString2(1087));
                             lji = SingletonHolder347.Create(tableQuery, ljh, transaction);
                             SingletonHolder336.Execute(lji);
                             string bookingQuery = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
@@ -545,7 +545,7 @@ namespace PellaLio.Admin
                     }
                     catch (Exception exception)
                     {
-                        StaticHolder049.oie(ljc, ExceptionFormatter.Get(exception), SingletonHolder337.mgq(StaticHolder088.ole(exception)));
+                        StaticHolder049.LogError(ljc, ExceptionFormatter.Get(exception), SingletonHolder337.ToText(StaticHolder088.GetDetail(exception)));
                         MessageShower.Show(ExceptionFormatter.Get(exception), ResourceStrings.GetString2(51084));
                         if (transaction.Connection != null)
                         {

@@ -14,11 +14,6 @@ namespace App.Holders
         {
             return AppDomain.CurrentDomain.BaseDirectory;
         }
-
-        internal static string mna()
-        {
-            return AppDomain.CurrentDomain.BaseDirectory;
-        }
     }
 
     // The theme setting file; its name is a hidden string, so the path may be the program folder itself.
@@ -76,7 +71,7 @@ namespace App.Holders
 
     internal static class StaticHolder379
     {
-        internal static void phr(StreamWriter writer, string text)
+        internal static void Write(StreamWriter writer, string text)
         {
             writer.Write(text);
         }
@@ -84,7 +79,7 @@ namespace App.Holders
 
     internal static class StaticHolder341
     {
-        internal static void pet(StreamWriter writer)
+        internal static void WriteLine(StreamWriter writer)
         {
             writer.WriteLine();
         }
@@ -92,7 +87,7 @@ namespace App.Holders
 
     internal static class StaticHolder303
     {
-        internal static void pbt(StreamWriter writer)
+        internal static void Flush(StreamWriter writer)
         {
             writer.Flush();
         }
@@ -100,7 +95,7 @@ namespace App.Holders
 
     internal static class StaticHolder265
     {
-        internal static void oyv(StreamWriter writer)
+        internal static void Close(StreamWriter writer)
         {
             writer.Close();
         }

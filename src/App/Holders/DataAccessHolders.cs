@@ -40,11 +40,6 @@ namespace App.Holders
         {
             return helper.GetDataTable(sql);
         }
-
-        internal static DataTable mpa(ConnectionHelper helper, string sql)
-        {
-            return helper.GetDataTable(sql);
-        }
     }
 
     internal static class QueryExecutor
@@ -55,11 +50,6 @@ namespace App.Holders
         }
 
         internal static void ExecuteQuery(ConnectionHelper helper, string sql)
-        {
-            helper.Execute(sql);
-        }
-
-        internal static void mys(ConnectionHelper helper, string sql)
         {
             helper.Execute(sql);
         }
@@ -98,11 +88,6 @@ namespace App.Holders
         {
             return helper.getMaxCode(table, column);
         }
-
-        internal static string mpu(ConnectionHelper helper, string table, string column)
-        {
-            return helper.getMaxCode(table, column);
-        }
     }
 
     // The code that follows the highest one, with the given prefix.
@@ -122,11 +107,6 @@ namespace App.Holders
         {
             return helper.autoCode(maxCode, prefix);
         }
-
-        internal static string moy(ConnectionHelper helper, string maxCode, string prefix)
-        {
-            return helper.autoCode(maxCode, prefix);
-        }
     }
 
     internal static class ErrorLogger
@@ -142,11 +122,6 @@ namespace App.Holders
         }
 
         internal static void Log(ConnectionHelper helper, string message)
-        {
-            helper.ghilog_loi(message);
-        }
-
-        internal static void mwe(ConnectionHelper helper, string message)
         {
             helper.ghilog_loi(message);
         }
@@ -248,11 +223,6 @@ namespace App.Holders
         {
             return table.Rows;
         }
-
-        internal static DataRowCollection nbh(DataTable table)
-        {
-            return table.Rows;
-        }
     }
 
     internal static class RowCounter
@@ -261,17 +231,12 @@ namespace App.Holders
         {
             return rows.Count;
         }
-
-        internal static int nag(DataRowCollection rows)
-        {
-            return rows.Count;
-        }
     }
 
     internal static class em
     {
         // Same query wrapper as SingletonHolder446.mpa, under the name frmbaocao_quay_cas_time uses.
-        internal static DataTable mpa(ConnectionHelper helper, string sql)
+        internal static DataTable GetDataTable(ConnectionHelper helper, string sql)
         {
             return helper.GetDataTable(sql);
         }

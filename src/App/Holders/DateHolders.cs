@@ -26,21 +26,11 @@ namespace App.Holders
         {
             return Convert.ToDateTime(helper.GetDataTable("SELECT GETDATE()").Rows[0][0]);
         }
-
-        internal static DateTime mxu(ConnectionHelper helper)
-        {
-            return Convert.ToDateTime(helper.GetDataTable("SELECT GETDATE()").Rows[0][0]);
-        }
     }
 
     internal static class DateFormatter
     {
         internal static string Format(ref DateTime date, string format)
-        {
-            return date.ToString(format);
-        }
-
-        internal static string mrq(ref DateTime date, string format)
         {
             return date.ToString(format);
         }
@@ -52,11 +42,6 @@ namespace App.Holders
         {
             return date.Day;
         }
-
-        internal static int msa(ref DateTime date)
-        {
-            return date.Day;
-        }
     }
 
     internal static class DateSerializer
@@ -65,21 +50,11 @@ namespace App.Holders
         {
             return date.Month;
         }
-
-        internal static int mrc(ref DateTime date)
-        {
-            return date.Month;
-        }
     }
 
     internal static class SingletonHolder450
     {
         internal static int Get(ref DateTime date)
-        {
-            return date.Year;
-        }
-
-        internal static int mpi(ref DateTime date)
         {
             return date.Year;
         }
@@ -93,11 +68,6 @@ namespace App.Holders
         }
 
         internal static DateTime ToDate(DateTimeInput input)
-        {
-            return input.Value;
-        }
-
-        internal static DateTime mqe(DateTimeInput input)
         {
             return input.Value;
         }

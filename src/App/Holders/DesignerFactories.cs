@@ -137,11 +137,6 @@ namespace App.Holders
         {
             return SystemFonts.DefaultFont;
         }
-
-        internal static Font mmk()
-        {
-            return SystemFonts.DefaultFont;
-        }
     }
 
     internal static class SingletonHolder379
@@ -152,11 +147,6 @@ namespace App.Holders
         }
 
         internal static Font Get()
-        {
-            return SystemFonts.DefaultFont;
-        }
-
-        internal static Font mjw()
         {
             return SystemFonts.DefaultFont;
         }

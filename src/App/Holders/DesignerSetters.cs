@@ -86,11 +86,6 @@ namespace App.Holders
         {
             label.Font = font;
         }
-
-        internal static void mja(LabelX label, Font font)
-        {
-            label.Font = font;
-        }
     }
 
     internal static class TextAlignmentSetter

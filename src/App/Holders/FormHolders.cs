@@ -54,21 +54,11 @@ namespace App.Holders
         {
             return combo.SelectedValue;
         }
-
-        internal static object mrs(ComboBoxEx combo)
-        {
-            return combo.SelectedValue;
-        }
     }
 
     internal static class SingletonHolder370
     {
         internal static bool IsChecked(CheckBoxX checkBox)
-        {
-            return checkBox.Checked;
-        }
-
-        internal static bool mje(CheckBoxX checkBox)
         {
             return checkBox.Checked;
         }
@@ -108,7 +98,7 @@ namespace App.Holders
 
     internal static class StaticHolder227
     {
-        internal static void ovx(TextBoxX textBox)
+        internal static void SelectAll(TextBoxX textBox)
         {
             textBox.SelectAll();
         }
@@ -116,7 +106,7 @@ namespace App.Holders
 
     internal static class StaticHolder189
     {
-        internal static void osy(TextBoxX textBox)
+        internal static void Copy(TextBoxX textBox)
         {
             textBox.Copy();
         }
@@ -157,7 +147,7 @@ namespace App.Holders
     // This cash counter's code: the computer's name.
     internal static class StaticHolder451
     {
-        internal static string pnf(Form form)
+        internal static string GetMachineName(Form form)
         {
             return System.Environment.MachineName;
         }

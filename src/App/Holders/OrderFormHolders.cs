@@ -77,11 +77,6 @@ namespace App.Holders
         {
             return PellaLio.Data.AdminLogin.UserCode;
         }
-
-        internal static string pun()
-        {
-            return PellaLio.Data.AdminLogin.UserCode;
-        }
     }
 
     internal static class UserNameProvider
@@ -92,11 +87,6 @@ namespace App.Holders
         }
 
         internal static string GetUserName()
-        {
-            return PellaLio.Data.AdminLogin.UserName;
-        }
-
-        internal static string prp()
         {
             return PellaLio.Data.AdminLogin.UserName;
         }
@@ -113,11 +103,6 @@ namespace App.Holders
         {
             return PellaLio.Data.AdminLogin.UserUnit;
         }
-
-        internal static string por()
-        {
-            return PellaLio.Data.AdminLogin.UserUnit;
-        }
     }
 
     internal static class StaticHolder049
@@ -128,11 +113,6 @@ namespace App.Holders
         }
 
         internal static void ShowError(ConnectionHelper helper, string message, string detail)
-        {
-            PellaLio.DataProvider1.Error_LOG(helper, message, detail);
-        }
-
-        internal static void oie(ConnectionHelper helper, string message, string detail)
         {
             PellaLio.DataProvider1.Error_LOG(helper, message, detail);
         }

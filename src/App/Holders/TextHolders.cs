@@ -69,21 +69,11 @@ namespace App.Holders
         {
             return string.Concat(parts);
         }
-
-        internal static string mig(string[] parts)
-        {
-            return string.Concat(parts);
-        }
     }
 
     internal static class ArgFormatter
     {
         internal static string Concat(object[] parts)
-        {
-            return string.Concat(parts);
-        }
-
-        internal static string mqu(object[] parts)
         {
             return string.Concat(parts);
         }
@@ -127,21 +117,11 @@ namespace App.Holders
         {
             return value.Trim(chars);
         }
-
-        internal static string qqv(string value, char[] chars)
-        {
-            return value.Trim(chars);
-        }
     }
 
     internal static class NumberTrimmer
     {
         internal static string Trim(string value)
-        {
-            return value.Trim();
-        }
-
-        internal static string mpm(string value)
         {
             return value.Trim();
         }
@@ -178,21 +158,11 @@ namespace App.Holders
         {
             return System.Convert.ToString(value);
         }
-
-        internal static string mgq(object value)
-        {
-            return System.Convert.ToString(value);
-        }
     }
 
     internal static class SingletonHolder407
     {
         internal static double ToDouble(string value)
-        {
-            return System.Convert.ToDouble(value);
-        }
-
-        internal static double mma(string value)
         {
             return System.Convert.ToDouble(value);
         }
@@ -209,11 +179,6 @@ namespace App.Holders
         {
             return value.ToString();
         }
-
-        internal static string mle(ref double value)
-        {
-            return value.ToString();
-        }
     }
 
     internal static class MathHelper
@@ -222,16 +187,11 @@ namespace App.Holders
         {
             return Math.Round(value, digits);
         }
-
-        internal static double prt(double value, int digits)
-        {
-            return Math.Round(value, digits);
-        }
     }
 
     internal static class Rounder
     {
-        internal static double nsy(double value)
+        internal static double Round(double value)
         {
             return Math.Round(value);
         }
@@ -239,7 +199,7 @@ namespace App.Holders
 
     internal static class SingletonHolder105
     {
-        internal static string rkq(byte[] bytes)
+        internal static string ToBase64String(byte[] bytes)
         {
             return System.Convert.ToBase64String(bytes);
         }
@@ -270,11 +230,6 @@ namespace App.Holders
         }
 
         internal static object GetStackTrace(Exception exception)
-        {
-            return exception.TargetSite;
-        }
-
-        internal static object ole(Exception exception)
         {
             return exception.TargetSite;
         }

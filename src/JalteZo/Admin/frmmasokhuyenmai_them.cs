@@ -117,7 +117,7 @@ namespace JalteZo.Admin {
             labelX1.BackColor = Color.Transparent;
             labelX1.BackgroundStyle.CornerType = (eCornerType)ConstantTable.Lookup(122204);
             labelX1.Dock = (DockStyle)ConstantTable.Lookup(122208);
-            SingletonHolder368.mja(labelX1, SingletonHolder412.mmk());
+            SingletonHolder368.Set(labelX1, SingletonHolder412.CreateFont());
             labelX1.Location = new Point(ConstantTable.Lookup(122212), ConstantTable.Lookup(122216));
             labelX1.Name = ResourceStrings.GetString2(1);
             labelX1.Size = new Size(ConstantTable.Lookup(122220), ConstantTable.Lookup(122224));
@@ -125,7 +125,7 @@ namespace JalteZo.Admin {
             labelX2.BackColor = Color.Transparent;
             labelX2.BackgroundStyle.CornerType = (eCornerType)ConstantTable.Lookup(122232);
             labelX2.Dock = (DockStyle)ConstantTable.Lookup(122236);
-            SingletonHolder368.mja(labelX2, SingletonHolder379.mjw());
+            SingletonHolder368.Set(labelX2, SingletonHolder379.CreateFont());
             labelX2.Location = new Point(ConstantTable.Lookup(122240), ConstantTable.Lookup(122244));
             labelX2.Name = ResourceStrings.GetString2(28);
             labelX2.Size = new Size(ConstantTable.Lookup(122248), ConstantTable.Lookup(122252));
@@ -347,7 +347,7 @@ namespace JalteZo.Admin {
                 // Single quotes are doubled so the code can sit inside a quoted SQL string
                 // literal.
                 string sql = ResourceStrings.GetString2(131080) + code.Replace("'", "''") + ResourceStrings.GetString2(1087);
-                DataTable table = SingletonHolder446.mpa(connection, sql);
+                DataTable table = SingletonHolder446.GetDataTable(connection, sql);
                 // Every failing code adds its own message, so one pass reports all unknown cards
                 // at once.
                 if( (table.Rows.Count > ConstantTable.Lookup(122944) ? 1 : 0) != ConstantTable.Lookup(122948) ) {
@@ -377,7 +377,7 @@ namespace JalteZo.Admin {
                         // The amount is reparsed for each code after StringHelper.qqv strips the
                         // given character. If parsing fails, the exception goes to the catch, and
                         // rows already inserted for earlier codes stay recorded.
-                        double amount = Convert.ToDouble(StringHelper.qqv(amountText, new char[] { (char)ConstantTable.Lookup(123000) }));
+                        double amount = Convert.ToDouble(StringHelper.Trim(amountText, new char[] { (char)ConstantTable.Lookup(123000) }));
                         // Dates are formatted with a fixed format string rather than the current
                         // culture, so the SQL text is independent of the machine's regional
                         // settings.
@@ -393,7 +393,7 @@ namespace JalteZo.Admin {
                             dt_denngay.Value.ToString(ResourceStrings.GetString2(24673)),
                             ResourceStrings.GetString2(727)
                         });
-                        QueryExecutor.mys(connection, sql);
+                        QueryExecutor.Execute(connection, sql);
                     }
                 }
                 // Same insert as buttonX3, but the form stays open and is cleared for the next
@@ -417,7 +417,7 @@ namespace JalteZo.Admin {
                 foreach( string code in codes ) {
                     if( (code.Length > ConstantTable.Lookup(123072) ? 1 : 0) != ConstantTable.Lookup(123076) ) {
                         string amountText = textBoxX18.Text;
-                        double amount = Convert.ToDouble(StringHelper.qqv(amountText, new char[] { (char)ConstantTable.Lookup(123088) }));
+                        double amount = Convert.ToDouble(StringHelper.Trim(amountText, new char[] { (char)ConstantTable.Lookup(123088) }));
                         string sql = string.Concat(new string[] {
                             ResourceStrings.GetString2(131241),
                             ResourceStrings.GetString2(697),
@@ -430,7 +430,7 @@ namespace JalteZo.Admin {
                             dt_denngay.Value.ToString(ResourceStrings.GetString2(24673)),
                             ResourceStrings.GetString2(727)
                         });
-                        QueryExecutor.mys(connection, sql);
+                        QueryExecutor.Execute(connection, sql);
                     }
                 }
                 // Same insert as buttonX2, but the form closes once every code is written. On an
@@ -449,7 +449,7 @@ namespace JalteZo.Admin {
             byte[] bytes = new byte[length];
             RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
             rng.GetBytes(bytes);
-            return SingletonHolder105.rkq(bytes);
+            return SingletonHolder105.ToBase64String(bytes);
         }
 
         /// <summary>
@@ -520,7 +520,7 @@ namespace JalteZo.Admin {
             if( (textBoxX8.Text == "" ? 1 : 0) != ConstantTable.Lookup(123224) ) {
                 int count;
                 try {
-                    count = Convert.ToInt32(SingletonHolder337.mgq(textBoxX8.Text));
+                    count = Convert.ToInt32(SingletonHolder337.ToText(textBoxX8.Text));
                 } catch( Exception ex ) {
                     MessageBox.Show(ExceptionFormatter.Get(ex), ResourceStrings.GetString2(36135));
                     return;
@@ -530,7 +530,7 @@ namespace JalteZo.Admin {
                     // Each code is the running sequence number followed by a random part. This
                     // keeps codes within one batch distinct even if two random parts happen to
                     // match.
-                    string code = string.Concat(number, SingletonHolder337.mgq(MaNgauNhien_So(ConstantTable.Lookup(123236))));
+                    string code = string.Concat(number, SingletonHolder337.ToText(MaNgauNhien_So(ConstantTable.Lookup(123236))));
                     List<string> generated = new List<string>();
                     generated.Add(code);
                     List<string> distinct = new List<string>();
@@ -570,7 +570,7 @@ namespace JalteZo.Admin {
                     string text = textBoxX18.Text;
                     if( (string.IsNullOrEmpty(text) ? 1 : 0) != ConstantTable.Lookup(123256) ) return;
                     string amountText = textBoxX18.Text;
-                    double amount = Convert.ToDouble(StringHelper.qqv(amountText, new char[] { (char)ConstantTable.Lookup(123288) }));
+                    double amount = Convert.ToDouble(StringHelper.Trim(amountText, new char[] { (char)ConstantTable.Lookup(123288) }));
                     // The flag must change before Text is set, or the reformatting would fire
                     // again and again.
                     hasDenomination = ConstantTable.Lookup(123292) != 0;
@@ -587,8 +587,8 @@ namespace JalteZo.Admin {
         }
 
         private void buttonX6_Click(object sender, EventArgs e) {
-            StaticHolder227.ovx(textBoxX3);
-            StaticHolder189.osy(textBoxX3);
+            StaticHolder227.SelectAll(textBoxX3);
+            StaticHolder189.Copy(textBoxX3);
         }
 
         public void TaoVoucher(string menhgia, string mathe) {
@@ -598,13 +598,13 @@ namespace JalteZo.Admin {
                 DateTime now = DateTime.Now;
                 // Each date part is read from a separate DateTime.Now. A call made exactly at
                 // midnight could therefore mix parts from two days.
-                int part = SingletonHolder450.mpi(ref now);
+                int part = SingletonHolder450.Get(ref now);
                 string lastPart = part.ToString();
                 now = DateTime.Now;
-                part = DateSerializer.mrc(ref now);
+                part = DateSerializer.Get(ref now);
                 string middlePart = part.ToString();
                 now = DateTime.Now;
-                part = DateFormatter2.msa(ref now);
+                part = DateFormatter2.Get(ref now);
                 string firstPart = part.ToString();
                 string stamp = string.Concat(new string[] {
                     firstPart,
@@ -616,22 +616,22 @@ namespace JalteZo.Admin {
                 // The file name depends only on the date parts, so every voucher written on the
                 // same day goes to one file. The boolean flag selects append or overwrite.
                 streamWriter = new StreamWriter(folder + stamp + ResourceStrings.GetString2(131638), ConstantTable.Lookup(123328) != 0);
-                StaticHolder379.phr(streamWriter, string.Concat(new string[] {
+                StaticHolder379.Write(streamWriter, string.Concat(new string[] {
                     ResourceStrings.GetString2(131647),
                     menhgia,
                     ResourceStrings.GetString2(131668),
                     mathe,
                     ResourceStrings.GetString2(131691)
                 }));
-                StaticHolder341.pet(streamWriter);
+                StaticHolder341.WriteLine(streamWriter);
             } catch( Exception ex ) {
                 MessageBox.Show(ExceptionFormatter.Get(ex));
             } finally {
                 // Flush and close run even after a write error, so buffered lines are not lost and
                 // the file handle is released.
                 if( streamWriter != null ) {
-                    StaticHolder303.pbt(streamWriter);
-                    StaticHolder265.oyv(streamWriter);
+                    StaticHolder303.Flush(streamWriter);
+                    StaticHolder265.Close(streamWriter);
                 }
             }
         }
