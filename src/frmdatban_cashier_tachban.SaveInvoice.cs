@@ -40,10 +40,10 @@ namespace PellaLio.Admin
 
                 string query = ResourceStrings.GetString2(50237);
                 query += ResourceStrings.GetString2(50447);
-                query += ResourceStrings.GetString2(50665) + invoiceCode.ToString() + ResourceStrings.GetString2(718) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + totalBeforeVat.ToString() + ResourceStrings.GetString2(718) + discountAmount.ToString() + ResourceStrings.GetString2(718) + serviceFee.ToString() + ResourceStrings.GetString2(6860);
+                query += ResourceStrings.GetString2(50665) + invoiceCode.ToString() + ResourceStrings.GetString2(718) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(718) + totalBeforeVat.ToString() + ResourceStrings.GetString2(718) + discountAmount.ToString() + ResourceStrings.GetString2(718) + serviceFee.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(12564) + totalWithVat.ToString() + ResourceStrings.GetString2(718) + discountPercent.ToString() + ResourceStrings.GetString2(718) + reduction.ToString() + ResourceStrings.GetString2(718) + discountedTotal.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(12564) + voucher.ToString() + ResourceStrings.GetString2(50688) + customerPays.ToString() + ResourceStrings.GetString2(50688) + customerPays.ToString() + ResourceStrings.GetString2(6860);
-                query += ResourceStrings.GetString2(12564) + dt_ngaylap.Value.ToString(ResourceStrings.GetString2(50707)) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + txtmanv.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(727);
+                query += ResourceStrings.GetString2(12564) + dt_ngaylap.Value.ToString(ResourceStrings.GetString2(50707)) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + EscapeSql(txtmanv.Text) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(727);
 
                 firstCommand = new SqlCommand(query, firstConnection, transaction);
                 int affected = firstCommand.ExecuteNonQuery();
@@ -51,14 +51,14 @@ namespace PellaLio.Admin
                 if (firstSplitTableCode.Text != "")
                 {
                     string splitQuery = ResourceStrings.GetString2(50740) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(6860);
-                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + firstSplitTableCode.Text.Trim().ToString().Replace("'", "''") + ResourceStrings.GetString2(1087);
+                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + EscapeSql(firstSplitTableCode.Text.Trim().ToString()) + ResourceStrings.GetString2(1087);
                     firstCommand = new SqlCommand(splitQuery, firstConnection, transaction);
                     affected = firstCommand.ExecuteNonQuery();
 
                     if (searchTextBox.Text != "")
                     {
                         string paymentQuery = ResourceStrings.GetString2(50907);
-                        paymentQuery += ResourceStrings.GetString2(51063) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + searchTextBox.Text.Replace("'", "''") + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
+                        paymentQuery += ResourceStrings.GetString2(51063) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(718) + EscapeSql(searchTextBox.Text) + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
                         paymentQuery += ResourceStrings.GetString2(12564) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + firstSplitTableCode.Text + ResourceStrings.GetString2(727);
                         firstCommand = new SqlCommand(paymentQuery, firstConnection, transaction);
                         affected = firstCommand.ExecuteNonQuery();
@@ -112,10 +112,10 @@ namespace PellaLio.Admin
 
                 string query = ResourceStrings.GetString2(50237);
                 query += ResourceStrings.GetString2(51115);
-                query += ResourceStrings.GetString2(50665) + invoiceCode.ToString() + ResourceStrings.GetString2(718) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + totalBeforeVat.ToString() + ResourceStrings.GetString2(718) + discountAmount.ToString() + ResourceStrings.GetString2(718) + serviceFee.ToString() + ResourceStrings.GetString2(6860);
+                query += ResourceStrings.GetString2(50665) + invoiceCode.ToString() + ResourceStrings.GetString2(718) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(718) + totalBeforeVat.ToString() + ResourceStrings.GetString2(718) + discountAmount.ToString() + ResourceStrings.GetString2(718) + serviceFee.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(12564) + totalWithVat.ToString() + ResourceStrings.GetString2(718) + discountPercent.ToString() + ResourceStrings.GetString2(718) + reduction.ToString() + ResourceStrings.GetString2(718) + discountedTotal.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(12564) + voucher.ToString() + ResourceStrings.GetString2(50688) + customerPays.ToString() + ResourceStrings.GetString2(50688) + customerPays.ToString() + ResourceStrings.GetString2(6860);
-                query += ResourceStrings.GetString2(12564) + dt_ngaylap.Value.ToString(ResourceStrings.GetString2(50707)) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + txtmanv.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(51357);
+                query += ResourceStrings.GetString2(12564) + dt_ngaylap.Value.ToString(ResourceStrings.GetString2(50707)) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + EscapeSql(txtmanv.Text) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(51357);
 
                 paymentCommand = new SqlCommand(query, paymentConnection, transaction);
                 int affected = paymentCommand.ExecuteNonQuery();
@@ -123,21 +123,21 @@ namespace PellaLio.Admin
                 if (firstSplitTableCode.Text != "")
                 {
                     string splitQuery = ResourceStrings.GetString2(50740) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(6860);
-                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + firstSplitTableCode.Text.Trim().ToString().Replace("'", "''") + ResourceStrings.GetString2(1087);
+                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + EscapeSql(firstSplitTableCode.Text.Trim().ToString()) + ResourceStrings.GetString2(1087);
                     paymentCommand = new SqlCommand(splitQuery, paymentConnection, transaction);
                     affected = paymentCommand.ExecuteNonQuery();
 
                     if (searchTextBox.Text != "")
                     {
                         string paymentQuery = ResourceStrings.GetString2(50907);
-                        paymentQuery += ResourceStrings.GetString2(51063) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + searchTextBox.Text.Replace("'", "''") + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
+                        paymentQuery += ResourceStrings.GetString2(51063) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(718) + EscapeSql(searchTextBox.Text) + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
                         paymentQuery += ResourceStrings.GetString2(24668) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(10446) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + firstSplitTableCode.Text + ResourceStrings.GetString2(727);
                         paymentCommand = new SqlCommand(paymentQuery, paymentConnection, transaction);
                         affected = paymentCommand.ExecuteNonQuery();
                     }
                 }
 
-                string tableQuery = ResourceStrings.GetString2(51378) + cmbban.Text.Trim().ToString().Replace("'", "''") + ResourceStrings.GetString2(1087);
+                string tableQuery = ResourceStrings.GetString2(51378) + EscapeSql(cmbban.Text.Trim().ToString()) + ResourceStrings.GetString2(1087);
 
                 paymentCommand = new SqlCommand(tableQuery, paymentConnection, transaction);
                 affected = paymentCommand.ExecuteNonQuery();
@@ -198,21 +198,21 @@ namespace PellaLio.Admin
                 string query = ResourceStrings.GetString2(51505) + totalBeforeVat.ToString() + ResourceStrings.GetString2(51596) + discountAmount.ToString() + ResourceStrings.GetString2(51621) + serviceFee.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(51652) + totalWithVat.ToString() + ResourceStrings.GetString2(51693) + discountPercent.ToString() + ResourceStrings.GetString2(51726) + reduction.ToString() + ResourceStrings.GetString2(6860);
                 query += ResourceStrings.GetString2(51759) + discountedTotal.ToString() + ResourceStrings.GetString2(51802) + voucher.ToString() + ResourceStrings.GetString2(51827) + customerPays.ToString() + ResourceStrings.GetString2(6860);
-                query += ResourceStrings.GetString2(51884) + customerPays.ToString() + ResourceStrings.GetString2(51931) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(51956) + employee.Replace("'", "''") + ResourceStrings.GetString2(51983) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(1087);
+                query += ResourceStrings.GetString2(51884) + customerPays.ToString() + ResourceStrings.GetString2(51931) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(51956) + EscapeSql(employee) + ResourceStrings.GetString2(51983) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(1087);
 
                 tableCommand = new SqlCommand(query, tableConnection, transaction);
                 int affected = tableCommand.ExecuteNonQuery();
                 if (firstSplitTableCode.Text != "")
                 {
                     string splitQuery = ResourceStrings.GetString2(50740) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(6860);
-                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + firstSplitTableCode.Text.Trim().ToString().Replace("'", "''") + ResourceStrings.GetString2(1087);
+                    splitQuery += ResourceStrings.GetString2(50853) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(50874) + EscapeSql(firstSplitTableCode.Text.Trim().ToString()) + ResourceStrings.GetString2(1087);
                     tableCommand = new SqlCommand(splitQuery, tableConnection, transaction);
                     affected = tableCommand.ExecuteNonQuery();
 
                     if (searchTextBox.Text != "")
                     {
                         string paymentQuery = ResourceStrings.GetString2(50907);
-                        paymentQuery += ResourceStrings.GetString2(51063) + txtmadatban.Text.Replace("'", "''") + ResourceStrings.GetString2(718) + searchTextBox.Text.Replace("'", "''") + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
+                        paymentQuery += ResourceStrings.GetString2(51063) + EscapeSql(txtmadatban.Text) + ResourceStrings.GetString2(718) + EscapeSql(searchTextBox.Text) + ResourceStrings.GetString2(10446) + voucher.ToString() + ResourceStrings.GetString2(6860);
                         paymentQuery += ResourceStrings.GetString2(24668) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(10446) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + firstSplitTableCode.Text + ResourceStrings.GetString2(727);
                         tableCommand = new SqlCommand(paymentQuery, tableConnection, transaction);
                         affected = tableCommand.ExecuteNonQuery();
