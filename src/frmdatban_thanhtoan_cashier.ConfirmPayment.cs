@@ -44,30 +44,30 @@ namespace PellaLio.Admin
                     {
                         if (SingletonHolder370.IsChecked(chk_baolanh1))
                         {
-                            sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                            sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                             bangDatBan = SingletonHolder446.GetTable(connectionString, sqlKiemTra);
                             if (!(RowCounter.Count(TableRows.Get(bangDatBan)) > ConstantTable.Lookup(198128)))
                             {
                                 // tạo phiếu tiếp khách
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     ResourceStrings.GetString2(200010),
-                                    ResourceStrings.GetString2(697), TextReader.GetText(txtmadatban),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(txttiepkhach),
+                                    ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmadatban)),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txttiepkhach)),
                                     ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_tientiep),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                     sqlTiepKhach,
                                     ResourceStrings.GetString2(12564), ComboSelector.GetValue(cmbloaitiepkhach),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(cm_muccapthe),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                     ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     sqlTiepKhach,
-                                    ResourceStrings.GetString2(12564), TextReader.GetText(txtthungan),
+                                    ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtthungan)),
                                     ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmahoadon)),
                                     ResourceStrings.GetString2(727) });
                                 sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                                 SingletonHolder336.Execute(sqlCommand);
@@ -75,23 +75,23 @@ namespace PellaLio.Admin
                             else
                             {
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
-                                    ResourceStrings.GetString2(200200), TextReader.GetText(txttiepkhach),
+                                    ResourceStrings.GetString2(200200), EscapeSql(TextReader.GetText(txttiepkhach)),
                                     ResourceStrings.GetString2(200277), SingletonHolder396.Format(ref sotien_tientiep),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                     sqlTiepKhach,
                                     ResourceStrings.GetString2(200300), ComboSelector.GetValue(cmbloaitiepkhach),
-                                    ResourceStrings.GetString2(200321), TextReader.GetText(cm_muccapthe),
+                                    ResourceStrings.GetString2(200321), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                     ResourceStrings.GetString2(200346), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     sqlTiepKhach,
-                                    ResourceStrings.GetString2(41165), TextReader.GetText(txtthungan),
+                                    ResourceStrings.GetString2(41165), EscapeSql(TextReader.GetText(txtthungan)),
                                     ResourceStrings.GetString2(190219), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                    ResourceStrings.GetString2(200365), TextReader.GetText(txtmahoadon),
-                                    ResourceStrings.GetString2(200388), TextReader.GetText(txtmadatban),
+                                    ResourceStrings.GetString2(200365), EscapeSql(TextReader.GetText(txtmahoadon)),
+                                    ResourceStrings.GetString2(200388), EscapeSql(TextReader.GetText(txtmadatban)),
                                     ResourceStrings.GetString2(1087) });
                                 sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                                 SingletonHolder336.Execute(sqlCommand);
@@ -104,7 +104,7 @@ namespace PellaLio.Admin
                             sqlThanhToan = ArgFormatter.Concat(new object[] {
                                 sqlThanhToan,
                                 ResourceStrings.GetString2(200525), sotien_thu,
-                                ResourceStrings.GetString2(200544), TextReader.GetText(txtmadatban),
+                                ResourceStrings.GetString2(200544), EscapeSql(TextReader.GetText(txtmadatban)),
                                 ResourceStrings.GetString2(1087) });
                             sqlCommand = SingletonHolder347.Create(sqlThanhToan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -114,20 +114,20 @@ namespace PellaLio.Admin
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
-                                ResourceStrings.GetString2(697), TextReader.GetText(txtmakh),
+                                ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)),
                                 ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_thu),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(24673)),
                                 ResourceStrings.GetString2(6860) });
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
                                 ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtthungan),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmanv_baolanh),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtthungan)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh)),
                                 ResourceStrings.GetString2(6860) });
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
-                                ResourceStrings.GetString2(12564), TextReader.GetText(txtmahoadon),
-                                ResourceStrings.GetString2(143692), TextReader.GetText(txtmaphieudangky),
+                                ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtmahoadon)),
+                                ResourceStrings.GetString2(143692), EscapeSql(TextReader.GetText(txtmaphieudangky)),
                                 ResourceStrings.GetString2(727) });
                             sqlCommand = SingletonHolder347.Create(sqlCongNo, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -135,14 +135,14 @@ namespace PellaLio.Admin
                             sotien_them = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(nm_sotienthem), new char[] { (char)ConstantTable.Lookup(198504) }));
                             sqlChamSoc = SingletonHolder358.Concat(new string[] {
                                 ResourceStrings.GetString2(196805),
-                                ResourceStrings.GetString2(697), TextReader.GetText(txtmakh),
+                                ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                                 ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_kyquy),
                                 ResourceStrings.GetString2(6860) });
                             sqlChamSoc = SingletonHolder358.Concat(new string[] {
                                 sqlChamSoc,
                                 ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmanhanvienchamsoc),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanhanvienchamsoc)),
                                 ResourceStrings.GetString2(727) });
                             sqlCommand = SingletonHolder347.Create(sqlChamSoc, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -151,7 +151,7 @@ namespace PellaLio.Admin
                             sqlCommand = SingletonHolder347.Create(sqlBan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
 
-                            sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                            sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                             sqlCommand = SingletonHolder347.Create(sqlDatBan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
 
@@ -165,30 +165,30 @@ namespace PellaLio.Admin
                         }
                         else if (SingletonHolder370.IsChecked(chk_baolanh2))
                         {
-                            sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                            sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                             bangDatBan = SingletonHolder446.GetTable(connectionString, sqlKiemTra);
                             if (!(RowCounter.Count(TableRows.Get(bangDatBan)) > ConstantTable.Lookup(198584)))
                             {
                                 // tạo phiếu tiếp khách
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     ResourceStrings.GetString2(200010),
-                                    ResourceStrings.GetString2(697), TextReader.GetText(txtmadatban),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(txttiepkhach),
+                                    ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmadatban)),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txttiepkhach)),
                                     ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_tientiep),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                     sqlTiepKhach,
                                     ResourceStrings.GetString2(12564), ComboSelector.GetValue(cmbloaitiepkhach),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(cm_muccapthe),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                     ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     sqlTiepKhach,
-                                    ResourceStrings.GetString2(12564), TextReader.GetText(txtthungan),
+                                    ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtthungan)),
                                     ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                    ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon),
+                                    ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmahoadon)),
                                     ResourceStrings.GetString2(727) });
                                 sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                                 SingletonHolder336.Execute(sqlCommand);
@@ -196,23 +196,23 @@ namespace PellaLio.Admin
                             else
                             {
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
-                                    ResourceStrings.GetString2(200200), TextReader.GetText(txttiepkhach),
+                                    ResourceStrings.GetString2(200200), EscapeSql(TextReader.GetText(txttiepkhach)),
                                     ResourceStrings.GetString2(200277), SingletonHolder396.Format(ref sotien_tientiep),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                     sqlTiepKhach,
                                     ResourceStrings.GetString2(200300), ComboSelector.GetValue(cmbloaitiepkhach),
-                                    ResourceStrings.GetString2(200321), TextReader.GetText(cm_muccapthe),
+                                    ResourceStrings.GetString2(200321), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                     ResourceStrings.GetString2(200346), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                     ResourceStrings.GetString2(6860) });
                                 ngayghino = DateConverter.GetValue(dt_ngayghino);
                                 sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                     sqlTiepKhach,
-                                    ResourceStrings.GetString2(41165), TextReader.GetText(txtthungan),
+                                    ResourceStrings.GetString2(41165), EscapeSql(TextReader.GetText(txtthungan)),
                                     ResourceStrings.GetString2(190219), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                    ResourceStrings.GetString2(200365), TextReader.GetText(txtmahoadon),
-                                    ResourceStrings.GetString2(200388), TextReader.GetText(txtmadatban),
+                                    ResourceStrings.GetString2(200365), EscapeSql(TextReader.GetText(txtmahoadon)),
+                                    ResourceStrings.GetString2(200388), EscapeSql(TextReader.GetText(txtmadatban)),
                                     ResourceStrings.GetString2(1087) });
                                 sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                                 SingletonHolder336.Execute(sqlCommand);
@@ -225,7 +225,7 @@ namespace PellaLio.Admin
                             sqlThanhToan = ArgFormatter.Concat(new object[] {
                                 sqlThanhToan,
                                 ResourceStrings.GetString2(200525), sotien_thu,
-                                ResourceStrings.GetString2(200544), TextReader.GetText(txtmadatban),
+                                ResourceStrings.GetString2(200544), EscapeSql(TextReader.GetText(txtmadatban)),
                                 ResourceStrings.GetString2(1087) });
                             sqlCommand = SingletonHolder347.Create(sqlThanhToan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -235,23 +235,23 @@ namespace PellaLio.Admin
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
-                                ResourceStrings.GetString2(697), TextReader.GetText(txtmakh),
+                                ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)),
                                 ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_thu),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(24673)),
                                 ResourceStrings.GetString2(6860) });
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
                                 ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtthungan),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtthungan)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmahoadon)),
                                 ResourceStrings.GetString2(6860) });
                             sqlCongNo = SingletonHolder358.Concat(new string[] {
                                 sqlCongNo,
-                                ResourceStrings.GetString2(197609), TextReader.GetText(txtbaolanh_1),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtbaolanh_2),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtbaolanh_3),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtbaolanh_4),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmanv_baolanh_kh),
+                                ResourceStrings.GetString2(197609), EscapeSql(TextReader.GetText(txtbaolanh_1)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtbaolanh_2)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtbaolanh_3)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtbaolanh_4)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanv_baolanh_kh)),
                                 ResourceStrings.GetString2(727) });
                             sqlCommand = SingletonHolder347.Create(sqlCongNo, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -259,14 +259,14 @@ namespace PellaLio.Admin
                             sotien_them = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(nm_sotienthem), new char[] { (char)ConstantTable.Lookup(198984) }));
                             sqlChamSoc = SingletonHolder358.Concat(new string[] {
                                 ResourceStrings.GetString2(196805),
-                                ResourceStrings.GetString2(697), TextReader.GetText(txtmakh),
+                                ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                                 ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_kyquy),
                                 ResourceStrings.GetString2(6860) });
                             sqlChamSoc = SingletonHolder358.Concat(new string[] {
                                 sqlChamSoc,
                                 ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmanhanvienchamsoc),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanhanvienchamsoc)),
                                 ResourceStrings.GetString2(727) });
                             sqlCommand = SingletonHolder347.Create(sqlChamSoc, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -275,7 +275,7 @@ namespace PellaLio.Admin
                             sqlCommand = SingletonHolder347.Create(sqlBan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
 
-                            sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                            sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                             sqlCommand = SingletonHolder347.Create(sqlDatBan, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
 
@@ -290,30 +290,30 @@ namespace PellaLio.Admin
                     }
                     else
                     {
-                        sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                        sqlKiemTra = QueryBuilder.Format(ResourceStrings.GetString2(199923), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                         bangDatBan = SingletonHolder446.GetTable(connectionString, sqlKiemTra);
                         if (!(RowCounter.Count(TableRows.Get(bangDatBan)) > ConstantTable.Lookup(199060)))
                         {
                             // tạo phiếu tiếp khách
                             sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                 ResourceStrings.GetString2(200010),
-                                ResourceStrings.GetString2(697), TextReader.GetText(txtmadatban),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txttiepkhach),
+                                ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmadatban)),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txttiepkhach)),
                                 ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_tientiep),
                                 ResourceStrings.GetString2(6860) });
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                 sqlTiepKhach,
                                 ResourceStrings.GetString2(12564), ComboSelector.GetValue(cmbloaitiepkhach),
-                                ResourceStrings.GetString2(718), TextReader.GetText(cm_muccapthe),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                 ResourceStrings.GetString2(6860) });
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                 sqlTiepKhach,
-                                ResourceStrings.GetString2(12564), TextReader.GetText(txtthungan),
+                                ResourceStrings.GetString2(12564), EscapeSql(TextReader.GetText(txtthungan)),
                                 ResourceStrings.GetString2(718), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(718), TextReader.GetText(txtmahoadon),
+                                ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmahoadon)),
                                 ResourceStrings.GetString2(727) });
                             sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -321,23 +321,23 @@ namespace PellaLio.Admin
                         else
                         {
                             sqlTiepKhach = SingletonHolder358.Concat(new string[] {
-                                ResourceStrings.GetString2(200200), TextReader.GetText(txttiepkhach),
+                                ResourceStrings.GetString2(200200), EscapeSql(TextReader.GetText(txttiepkhach)),
                                 ResourceStrings.GetString2(200277), SingletonHolder396.Format(ref sotien_tientiep),
                                 ResourceStrings.GetString2(6860) });
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlTiepKhach = ArgFormatter.Concat(new object[] {
                                 sqlTiepKhach,
                                 ResourceStrings.GetString2(200300), ComboSelector.GetValue(cmbloaitiepkhach),
-                                ResourceStrings.GetString2(200321), TextReader.GetText(cm_muccapthe),
+                                ResourceStrings.GetString2(200321), EscapeSql(TextReader.GetText(cm_muccapthe)),
                                 ResourceStrings.GetString2(200346), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(50707)),
                                 ResourceStrings.GetString2(6860) });
                             ngayghino = DateConverter.GetValue(dt_ngayghino);
                             sqlTiepKhach = SingletonHolder358.Concat(new string[] {
                                 sqlTiepKhach,
-                                ResourceStrings.GetString2(41165), TextReader.GetText(txtthungan),
+                                ResourceStrings.GetString2(41165), EscapeSql(TextReader.GetText(txtthungan)),
                                 ResourceStrings.GetString2(190219), DateFormatter.Format(ref ngayghino, ResourceStrings.GetString2(3765)),
-                                ResourceStrings.GetString2(200365), TextReader.GetText(txtmahoadon),
-                                ResourceStrings.GetString2(200388), TextReader.GetText(txtmadatban),
+                                ResourceStrings.GetString2(200365), EscapeSql(TextReader.GetText(txtmahoadon)),
+                                ResourceStrings.GetString2(200388), EscapeSql(TextReader.GetText(txtmadatban)),
                                 ResourceStrings.GetString2(1087) });
                             sqlCommand = SingletonHolder347.Create(sqlTiepKhach, sqlConnection, transaction);
                             SingletonHolder336.Execute(sqlCommand);
@@ -350,7 +350,7 @@ namespace PellaLio.Admin
                         sqlThanhToan = ArgFormatter.Concat(new object[] {
                             sqlThanhToan,
                             ResourceStrings.GetString2(200525), sotien_thu,
-                            ResourceStrings.GetString2(200544), TextReader.GetText(txtmadatban),
+                            ResourceStrings.GetString2(200544), EscapeSql(TextReader.GetText(txtmadatban)),
                             ResourceStrings.GetString2(1087) });
                         sqlCommand = SingletonHolder347.Create(sqlThanhToan, sqlConnection, transaction);
                         SingletonHolder336.Execute(sqlCommand);
@@ -358,14 +358,14 @@ namespace PellaLio.Admin
                         sotien_them = SingletonHolder407.ToDouble(StringHelper.Trim(TextReader.GetText(nm_sotienthem), new char[] { (char)ConstantTable.Lookup(199336) }));
                         sqlChamSoc = SingletonHolder358.Concat(new string[] {
                             ResourceStrings.GetString2(196805),
-                            ResourceStrings.GetString2(697), TextReader.GetText(txtmakh),
+                            ResourceStrings.GetString2(697), EscapeSql(TextReader.GetText(txtmakh)),
                             ResourceStrings.GetString2(718), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(24673)),
                             ResourceStrings.GetString2(718), SingletonHolder396.Format(ref sotien_kyquy),
                             ResourceStrings.GetString2(6860) });
                         sqlChamSoc = SingletonHolder358.Concat(new string[] {
                             sqlChamSoc,
                             ResourceStrings.GetString2(12564), DateFormatter.Format(ref dt_server, ResourceStrings.GetString2(3765)),
-                            ResourceStrings.GetString2(718), TextReader.GetText(txtmanhanvienchamsoc),
+                            ResourceStrings.GetString2(718), EscapeSql(TextReader.GetText(txtmanhanvienchamsoc)),
                             ResourceStrings.GetString2(727) });
                         sqlCommand = SingletonHolder347.Create(sqlChamSoc, sqlConnection, transaction);
                         SingletonHolder336.Execute(sqlCommand);
@@ -374,7 +374,7 @@ namespace PellaLio.Admin
                         sqlCommand = SingletonHolder347.Create(sqlBan, sqlConnection, transaction);
                         SingletonHolder336.Execute(sqlCommand);
 
-                        sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), TextReader.GetText(txtmadatban), ResourceStrings.GetString2(1087));
+                        sqlDatBan = QueryBuilder.Format(ResourceStrings.GetString2(197166), EscapeSql(TextReader.GetText(txtmadatban)), ResourceStrings.GetString2(1087));
                         sqlCommand = SingletonHolder347.Create(sqlDatBan, sqlConnection, transaction);
                         SingletonHolder336.Execute(sqlCommand);
 
