@@ -83,7 +83,7 @@ namespace PellaLio.Admin
                     string sql = "insert into dm_nguoidung( TenDangnhap, MatKhau, ThoiGian, MaTaiKhoan)";
                     sql = sql + "values(@TenDangNhap, @MatKhau, @ThoiGian, @MaSo)";
                     Cmd = new SqlCommand(sql, MyCon, sqlTran);
-                    Cmd.Parameters.AddWithValue("@MatKhau", TBMKTaiKhoan.Text);
+                    Cmd.Parameters.AddWithValue("@MatKhau", clsKetCautRuc.store_value(f1, global_var.convert_string(global_var.EncryptStringAES(TBMKTaiKhoan.Text))));
                     Cmd.Parameters.AddWithValue("@TenDangNhap", TBTaiKhoan.Text);
                     Cmd.Parameters.AddWithValue("@ThoiGian", System.DateTime.Now.ToString("dd/MM/yyyy"));
                     Cmd.Parameters.AddWithValue("@MaSo", num.ToString());

@@ -152,7 +152,7 @@ namespace PellaLio.Admin
 
                    cmdThem = new SqlCommand(sqlQuery, cnThem, transLogin);
                    cmdThem.Parameters.AddWithValue("@MANV", txtmanv.Text);
-                   cmdThem.Parameters.AddWithValue("@MATKHAU", txtpass.Text);
+                   cmdThem.Parameters.AddWithValue("@MATKHAU", clsKetCautRuc.store_value(kn, global_var.convert_string(global_var.EncryptStringAES(txtpass.Text))));
                    cmdThem.Parameters.AddWithValue("@NGAYSINH", dtngaysinh.Value);
                    cmdThem.Parameters.AddWithValue("@TINHTRANG", Tinhtrang);
                    cmdThem.Parameters.AddWithValue("@SDT", SDT);
@@ -211,7 +211,7 @@ namespace PellaLio.Admin
                    String sqlQuery = "INSERT INTO NHANVIEN VALUES (@MANV, @MATKHAU, @NGAYSINH, @TINHTRANG, @SDT, @TENDANGNHAP, @CMND, @MADX, @TINHTRANGBH)";
                    cmdSua = new SqlCommand(sqlQuery, cnSua, transLogin);
                    cmdSua.Parameters.AddWithValue("@MANV", txtmanv.Text);
-                   cmdSua.Parameters.AddWithValue("@MATKHAU", txtpass.Text);
+                   cmdSua.Parameters.AddWithValue("@MATKHAU", clsKetCautRuc.store_value(kn, global_var.convert_string(global_var.EncryptStringAES(txtpass.Text))));
                    cmdSua.Parameters.AddWithValue("@NGAYSINH", dtngaysinh.Value);
                    cmdSua.Parameters.AddWithValue("@TINHTRANG", Tinhtrang);
                    cmdSua.Parameters.AddWithValue("@SDT", SDT);

@@ -53,6 +53,7 @@ namespace PellaLio.Tests
                 Field<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtngaysinh").Value = new DateTime(1990, 5, 1);
                 Assert.Empty(Click(f, "btnthem"));
                 Assert.Equal("0901234567", db.Scalar("select SDT from NHANVIEN where MANV = N'" + code + "' and TENDANGNHAP = N'nv_an'"));
+                Assert.Equal(global_var.EncryptStringAES("mk01"), db.Scalar("select MATKHAU from NHANVIEN where MANV = N'" + code + "'"));
                 Assert.NotEqual(code, Field<Control>(f, "txtmanv").Text);
             }
         }
@@ -93,7 +94,8 @@ namespace PellaLio.Tests
                 Type(f, "TBMKNguoiDung", "12");
                 Assert.Equal("0000000012", Field<Control>(f, "TBMKNguoiDung").Text);
                 Assert.Empty(Click(f, "BtnLuutl"));
-                Assert.Equal("matkhau1", db.Scalar("select MatKhau from dm_nguoidung where TenDangnhap = N'thungan1' and MaTaiKhoan = N'12'"));
+                // The password is kept in the form the login compares (tbltaikhoan), not as typed.
+                Assert.Equal(global_var.EncryptStringAES("matkhau1"), db.Scalar("select MatKhau from dm_nguoidung where TenDangnhap = N'thungan1' and MaTaiKhoan = N'12'"));
             }
         }
 
