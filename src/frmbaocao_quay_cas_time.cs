@@ -75,6 +75,11 @@ namespace PellaLio.Admin
             return Convert.ToDouble(text.Trim(','));
         }
 
+        private static string EscapeSql(string text)
+        {
+            return text == null ? text : text.Replace("'", "''");
+        }
+
         private void Promt_group_Report()
         {
             try
@@ -420,7 +425,7 @@ namespace PellaLio.Admin
                     string donVi = UserUnitProvider.GetUserUnit();
 
                     string insertSql = string.Concat(ResourceStrings.GetString2(301283), ResourceStrings.GetString2(301481));
-                    insertSql = string.Concat(insertSql, ResourceStrings.GetString2(697), txtquaycas.Text, ResourceStrings.GetString2(718), doanhthupk.ToString(), ResourceStrings.GetString2(718), doanhthudv.ToString(), ResourceStrings.GetString2(6860));
+                    insertSql = string.Concat(insertSql, ResourceStrings.GetString2(697), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(718), doanhthupk.ToString(), ResourceStrings.GetString2(718), doanhthudv.ToString(), ResourceStrings.GetString2(6860));
                     insertSql = string.Concat(insertSql, ResourceStrings.GetString2(12564), tienmat.ToString(), ResourceStrings.GetString2(718), tienthe.ToString(), ResourceStrings.GetString2(718), tiengiudo.ToString(), ResourceStrings.GetString2(718), ruttietkiem.ToString(), ResourceStrings.GetString2(6860));
                     insertSql = string.Concat(insertSql, ResourceStrings.GetString2(12564), tiengiuxe.ToString(), ResourceStrings.GetString2(718), worldpc.ToString(), ResourceStrings.GetString2(718), tienthu.ToString(), ResourceStrings.GetString2(718), napquy.ToString(), ResourceStrings.GetString2(6860));
                     insertSql = string.Concat(insertSql, ResourceStrings.GetString2(12564), tienchi.ToString(), ResourceStrings.GetString2(718), tongcong.ToString(), ResourceStrings.GetString2(718), doanhthuthuc.ToString(), ResourceStrings.GetString2(718), phainop.ToString(), ResourceStrings.GetString2(6860));
@@ -440,7 +445,7 @@ namespace PellaLio.Admin
                             string thue = Convert.ToString(row[ResourceStrings.GetString2(301726)]);
                             string tygia = Convert.ToString(row[ResourceStrings.GetString2(225907)]);
                             string slhuy = Convert.ToString(row[ResourceStrings.GetString2(225918)]);
-                            string ins_ng = string.Concat(ResourceStrings.GetString2(24474), ResourceStrings.GetString2(697), txtquaycas.Text, ResourceStrings.GetString2(10446), madv, ResourceStrings.GetString2(10446), tendv, ResourceStrings.GetString2(10446), thue, ResourceStrings.GetString2(6860));
+                            string ins_ng = string.Concat(ResourceStrings.GetString2(24474), ResourceStrings.GetString2(697), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(10446), madv, ResourceStrings.GetString2(10446), tendv, ResourceStrings.GetString2(10446), thue, ResourceStrings.GetString2(6860));
                             ins_ng = string.Concat(ins_ng, ResourceStrings.GetString2(24668), tygia, ResourceStrings.GetString2(10446), slhuy, ResourceStrings.GetString2(10446), dateTimeInput1.Value.ToString(ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(10446), time_run.ToString(ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(727));
                             cmd = new SqlCommand(ins_ng, cn, tr);
                             int kqq = cmd.ExecuteNonQuery();
@@ -448,7 +453,7 @@ namespace PellaLio.Admin
                     }
                     else
                     {
-                        string ins_ng_tien = string.Concat(ResourceStrings.GetString2(24474), ResourceStrings.GetString2(697), txtquaycas.Text, ResourceStrings.GetString2(24694), dateTimeInput1.Value.ToString(ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(10446), time_run.ToString(ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(727));
+                        string ins_ng_tien = string.Concat(ResourceStrings.GetString2(24474), ResourceStrings.GetString2(697), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(24694), dateTimeInput1.Value.ToString(ResourceStrings.GetString2(24673)), ResourceStrings.GetString2(10446), time_run.ToString(ResourceStrings.GetString2(3765)), ResourceStrings.GetString2(727));
                         cmd = new SqlCommand(ins_ng_tien, cn, tr);
                         int kqqq = cmd.ExecuteNonQuery();
                     }
@@ -483,10 +488,10 @@ namespace PellaLio.Admin
 
         private void PrintShiftSummary()
         {
-            string sql_phongban = string.Concat(ResourceStrings.GetString2(301757), txtquaycas.Text, ResourceStrings.GetString2(1087));
+            string sql_phongban = string.Concat(ResourceStrings.GetString2(301757), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(1087));
             DataTable dt_phongban = QueryTable(sql_phongban);
             string sql_count_pb = string.Concat(ResourceStrings.GetString2(301913), ResourceStrings.GetString2(302063));
-            sql_count_pb = string.Concat(sql_count_pb, ResourceStrings.GetString2(302299), txtquaycas.Text, ResourceStrings.GetString2(1087));
+            sql_count_pb = string.Concat(sql_count_pb, ResourceStrings.GetString2(302299), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(1087));
             DataTable dt_count_pb = QueryTable(sql_count_pb);
             string sql_ngoaite = string.Concat(ResourceStrings.GetString2(23459), ResourceStrings.GetString2(23625));
             sql_ngoaite = string.Concat(sql_ngoaite, ResourceStrings.GetString2(302495), dateTimeInput1.Value, ResourceStrings.GetString2(60323), dateTimeInput2.Value, ResourceStrings.GetString2(1087));
@@ -527,7 +532,7 @@ namespace PellaLio.Admin
 
         private void PrintFee()
         {
-            string fee = string.Concat(ResourceStrings.GetString2(22685), ResourceStrings.GetString2(22883), txtquaycas.Text, ResourceStrings.GetString2(1087));
+            string fee = string.Concat(ResourceStrings.GetString2(22685), ResourceStrings.GetString2(22883), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(1087));
             DataTable dt_fee = QueryTable(fee);
             if (dt_fee.Rows.Count > 0)
             {
@@ -544,7 +549,7 @@ namespace PellaLio.Admin
 
         private bool IsFeePrintEnabled()
         {
-            string fee = string.Concat(ResourceStrings.GetString2(22685), ResourceStrings.GetString2(303083), txtquaycas.Text, ResourceStrings.GetString2(1087));
+            string fee = string.Concat(ResourceStrings.GetString2(22685), ResourceStrings.GetString2(303083), EscapeSql(txtquaycas.Text), ResourceStrings.GetString2(1087));
             DataTable dt_fee = QueryTable(fee);
             return dt_fee.Rows.Count > 0;
         }
