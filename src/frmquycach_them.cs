@@ -67,7 +67,7 @@ namespace PellaLio.Admin
             btnthoat.Style = eDotNetBarStyle.StyleManagerControlled;
             btnthoat.TabIndex = 24;
             btnthoat.Text = "Thoát";
-            btnthoat.Click += btnthoat_Click;
+            btnthoat.Click += (s, e) => Close();
             tmrResize.Enabled = true;
             labelX8.BackgroundStyle.CornerType = eCornerType.Square;
             labelX8.Location = new System.Drawing.Point(23, 53);
@@ -206,7 +206,7 @@ namespace PellaLio.Admin
 
         private void btnthoat_Click(object sender, EventArgs e)
         {
-            // This button saves and then clears the fields for the next entry.
+            // Not wired ("Thoát" closes the form): saves and then clears the fields for the next entry.
             string str = this.ValidateInput();
             if (str != "")
             {

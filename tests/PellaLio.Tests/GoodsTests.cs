@@ -98,6 +98,15 @@ namespace PellaLio.Tests
         {
             int id = AddPackingSpecThroughForm(db, "Thùng 24 lon", "bia");
             Assert.Equal("bia", db.Scalar("select ghichu from [THONGTINCHUNG].[dbo].[tb_quycach] where Id = " + id));
+            // "Thoát" closes the form and saves nothing.
+            using (frmquycach_them f = new frmquycach_them())
+            {
+                f.Show();
+                f.txttenquycach.Text = "Không lưu";
+                Assert.Empty(Click(f, "btnthoat"));
+                Assert.True(f.IsDisposed || !f.Visible);
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from QuyCachDongGoi where Name = N'Không lưu'")));
+            }
         }
 
         [Fact]
