@@ -600,6 +600,8 @@ namespace PellaLio.Admin
 
         private static string SqlLiteral(object value)
         {
+            // Dates go in the ISO 8601 form, which the server reads the same under every language and date format.
+            if (value is DateTime) return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return Convert.ToString(value).Replace("'", "''");
         }
 

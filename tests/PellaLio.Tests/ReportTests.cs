@@ -50,8 +50,18 @@ namespace PellaLio.Tests
                 Assert.Equal(new[] { 5.0, 1.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongSoLuong"].Value)));
                 Assert.Equal(new[] { 250000.0, 40000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
 
+                // On a machine whose culture writes day/month/year the range is read the same.
                 Get<DateTimeInput>(f, "dataTimerEnd").Value = new DateTime(2031, 3, 13);
-                Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick));
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+                try
+                {
+                    Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
                 rows = Get<SuperGridControl>(f, "superGridControl1").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
                 Assert.Equal(new[] { "Phở bò", "Cơm gà", "Bún chả" }, rows.Select(r => Convert.ToString(r.Cells["MonAn"].Value)));
                 Assert.Equal(new[] { 250000.0, 40000.0, 180000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
