@@ -284,7 +284,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
             btnchuyenban.Enabled = false;
             btnthutien.Enabled = false;
             btngopban.Enabled = false;
-            BKKiemTra_ban.RunWorkerAsync();
+            if (BKKiemTra_ban.IsBusy != true) BKKiemTra_ban.RunWorkerAsync();
         }
 
         private void btngopban_Click(object sender, EventArgs e)
@@ -295,7 +295,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
             btngopban.Enabled = false;
             btnchuyenban.Enabled = false;
             btnthutien.Enabled = false;
-            BKKiemTra_ban.RunWorkerAsync();
+            if (BKKiemTra_ban.IsBusy != true) BKKiemTra_ban.RunWorkerAsync();
         }
 
         private void btninlai_Click(object sender, EventArgs e)
@@ -338,7 +338,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
                         btnchuyenban.Enabled = false;
                         btnthutien.Enabled = false;
                         btngopban.Enabled = false;
-                        BKKiemTra_ban.RunWorkerAsync();
+                        if (BKKiemTra_ban.IsBusy != true) BKKiemTra_ban.RunWorkerAsync();
                     }
                 }
                 catch (Exception ex)
@@ -358,7 +358,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
                         btnchuyenban.Enabled = false;
                         btnthutien.Enabled = false;
                         btngopban.Enabled = false;
-                        BKKiemTra_ban.RunWorkerAsync();
+                        if (BKKiemTra_ban.IsBusy != true) BKKiemTra_ban.RunWorkerAsync();
                     }
                 }
                 catch (Exception ex)

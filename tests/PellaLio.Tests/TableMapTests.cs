@@ -93,6 +93,22 @@ namespace PellaLio.Tests
                 Assert.Equal(Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dmban")), pnban.Controls.OfType<Button>().Count());
                 Assert.Equal(Color.Yellow.ToArgb(), pnban.Controls["T2"].BackColor.ToArgb());
                 Assert.Equal(Color.White.ToArgb(), pnban.Controls["T1"].BackColor.ToArgb());
+
+                // The timer starts a refresh while the transfer dialog is open; closing the dialog while it runs
+                // leaves the map working, and the buttons come back when the refresh ends.
+                Get<Control>(map, "txtthoigian").Text = "60000";
+                Button transfer = Get<Button>(map, "btnchuyenban");
+                Assert.Empty(UiDriver.Through(transfer.PerformClick, dialog =>
+                {
+                    Reflect.Call(map, "timerban_Tick", map, EventArgs.Empty);
+                    dialog.Close();
+                }));
+                for (int i = 0; i < 600 && !transfer.Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(transfer.Enabled);
             }
         }
 
