@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -321,14 +322,14 @@ namespace PellaLio.Admin
 
                         string userName = UserNameProvider.Get();
                         string unit = UserUnitProvider.Get();
-                        string update = ResourceStrings.GetString2(109628) + price
+                        string update = ResourceStrings.GetString2(109628) + price.ToString(CultureInfo.InvariantCulture)
                             + ResourceStrings.GetString2(109697) + SqlText(note)
-                            + ResourceStrings.GetString2(109714) + fee + ResourceStrings.GetString2(6860)
-                            + ResourceStrings.GetString2(109739) + surcharge
-                            + ResourceStrings.GetString2(109760) + amount
-                            + ResourceStrings.GetString2(109803) + total + ResourceStrings.GetString2(6860)
-                            + ResourceStrings.GetString2(109838) + quantity
-                            + ResourceStrings.GetString2(109863) + amount + ResourceStrings.GetString2(6860)
+                            + ResourceStrings.GetString2(109714) + fee.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860)
+                            + ResourceStrings.GetString2(109739) + surcharge.ToString(CultureInfo.InvariantCulture)
+                            + ResourceStrings.GetString2(109760) + amount.ToString(CultureInfo.InvariantCulture)
+                            + ResourceStrings.GetString2(109803) + total.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860)
+                            + ResourceStrings.GetString2(109838) + quantity.ToString(CultureInfo.InvariantCulture)
+                            + ResourceStrings.GetString2(109863) + amount.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860)
                             + ResourceStrings.GetString2(109892) + SqlText(userName)
                             + ResourceStrings.GetString2(109919) + SqlText(unit)
                             + ResourceStrings.GetString2(109966) + dt_server.ToString(ResourceStrings.GetString2(3765))

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using App.Holders;
 using CauHinhSerVer_version2;
 
@@ -140,11 +141,11 @@ namespace PellaLio.Admin
                 }
                 string sql = ResourceStrings.GetString2(55624);
                 sql = sql + ResourceStrings.GetString2(109324);
-                sql = sql + ResourceStrings.GetString2(697) + EscapeSql(madatban) + ResourceStrings.GetString2(718) + EscapeSql(txtmamonan.Text) + ResourceStrings.GetString2(718) + sl_mon.ToString() + ResourceStrings.GetString2(718) + gia_mon.ToString() + ResourceStrings.GetString2(56036);
-                sql = sql + ResourceStrings.GetString2(12564) + phan_tram_thue.ToString() + ResourceStrings.GetString2(718) + tien_thue.ToString() + ResourceStrings.GetString2(718) + phan_tram_phuc_vu.ToString() + ResourceStrings.GetString2(6860);
-                sql = sql + ResourceStrings.GetString2(12564) + phi_pv.ToString() + ResourceStrings.GetString2(718) + thanh_tien.ToString() + ResourceStrings.GetString2(718) + thanh_tien_chuan.ToString() + ResourceStrings.GetString2(6860);
+                sql = sql + ResourceStrings.GetString2(697) + EscapeSql(madatban) + ResourceStrings.GetString2(718) + EscapeSql(txtmamonan.Text) + ResourceStrings.GetString2(718) + sl_mon.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + gia_mon.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(56036);
+                sql = sql + ResourceStrings.GetString2(12564) + phan_tram_thue.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + tien_thue.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + phan_tram_phuc_vu.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860);
+                sql = sql + ResourceStrings.GetString2(12564) + phi_pv.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + thanh_tien.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + thanh_tien_chuan.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860);
                 sql = sql + ResourceStrings.GetString2(12564) + EscapeSql(ma_nhan_vien) + ResourceStrings.GetString2(718) + EscapeSql(ten_nhan_vien) + ResourceStrings.GetString2(718) + EscapeSql(don_vi) + ResourceStrings.GetString2(718) + dt_server.ToString(ResourceStrings.GetString2(24673)) + ResourceStrings.GetString2(6860);
-                sql = sql + ResourceStrings.GetString2(12564) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + col_huy_mon + ResourceStrings.GetString2(109546) + EscapeSql(txtNote.Text) + ResourceStrings.GetString2(718) + gia_mon.ToString() + ResourceStrings.GetString2(718) + thanh_tien.ToString() + ResourceStrings.GetString2(727);
+                sql = sql + ResourceStrings.GetString2(12564) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(718) + col_huy_mon + ResourceStrings.GetString2(109546) + EscapeSql(txtNote.Text) + ResourceStrings.GetString2(718) + gia_mon.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(718) + thanh_tien.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(727);
                 command = new SqlCommand(sql, connection, tra);
                 int done = command.ExecuteNonQuery();
                 tra.Commit();
@@ -240,9 +241,9 @@ namespace PellaLio.Admin
                     string ten_nhan_vien = UserNameProvider.GetUserName();
                     string don_vi = UserUnitProvider.GetUserUnit();
                     string sqlkq;
-                    sqlkq = ResourceStrings.GetString2(109628) + sl_mon.ToString() + ResourceStrings.GetString2(109697) + EscapeSql(huy_mon) + ResourceStrings.GetString2(109714) + tien_thue.ToString() + ResourceStrings.GetString2(6860);
-                    sqlkq = sqlkq + ResourceStrings.GetString2(109739) + phi_phuc_vu.ToString() + ResourceStrings.GetString2(109760) + thanh_tien.ToString() + ResourceStrings.GetString2(109803) + thanh_tien_chuan.ToString() + ResourceStrings.GetString2(6860);
-                    sqlkq = sqlkq + ResourceStrings.GetString2(109838) + gia_mon.ToString() + ResourceStrings.GetString2(109863) + thanh_tien.ToString() + ResourceStrings.GetString2(6860);
+                    sqlkq = ResourceStrings.GetString2(109628) + sl_mon.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(109697) + EscapeSql(huy_mon) + ResourceStrings.GetString2(109714) + tien_thue.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860);
+                    sqlkq = sqlkq + ResourceStrings.GetString2(109739) + phi_phuc_vu.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(109760) + thanh_tien.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(109803) + thanh_tien_chuan.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860);
+                    sqlkq = sqlkq + ResourceStrings.GetString2(109838) + gia_mon.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(109863) + thanh_tien.ToString(CultureInfo.InvariantCulture) + ResourceStrings.GetString2(6860);
                     sqlkq = sqlkq + ResourceStrings.GetString2(109892) + EscapeSql(ten_nhan_vien) + ResourceStrings.GetString2(109919) + EscapeSql(don_vi) + ResourceStrings.GetString2(109966) + dt_server.ToString(ResourceStrings.GetString2(3765)) + ResourceStrings.GetString2(109995) + EscapeSql(ma_dong) + ResourceStrings.GetString2(1087);
 
                     QueryExecutor.ExecuteQuery(kn, sqlkq);
