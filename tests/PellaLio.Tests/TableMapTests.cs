@@ -79,15 +79,16 @@ namespace PellaLio.Tests
             using (frmdanhsachban_telrizo map = new frmdanhsachban_telrizo())
             {
                 map.Show();
-                var messages = UiDriver.Run(() =>
+                Button transfer = Get<Button>(map, "btnchuyenban");
+                void WaitForRefresh()
                 {
-                    Button ready = Get<Button>(map, "btnchuyenban");
-                    for (int i = 0; i < 600 && !ready.Enabled; i++)
+                    for (int i = 0; i < 600 && !transfer.Enabled; i++)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(20);
                     }
-                });
+                }
+                var messages = UiDriver.Run(WaitForRefresh);
                 Assert.Empty(messages);
                 Control pnban = map.Controls.Find("pnban", true)[0];
                 Assert.Equal(Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dmban")), pnban.Controls.OfType<Button>().Count());
@@ -97,17 +98,12 @@ namespace PellaLio.Tests
                 // The timer starts a refresh while the transfer dialog is open; closing the dialog while it runs
                 // leaves the map working, and the buttons come back when the refresh ends.
                 Get<Control>(map, "txtthoigian").Text = "60000";
-                Button transfer = Get<Button>(map, "btnchuyenban");
                 Assert.Empty(UiDriver.Through(transfer.PerformClick, dialog =>
                 {
                     Reflect.Call(map, "timerban_Tick", map, EventArgs.Empty);
                     dialog.Close();
                 }));
-                for (int i = 0; i < 600 && !transfer.Enabled; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                WaitForRefresh();
                 Assert.True(transfer.Enabled);
             }
         }
