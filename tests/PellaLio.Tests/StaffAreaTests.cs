@@ -212,6 +212,13 @@ namespace PellaLio.Tests
             {
                 f.Show();
                 Field<ComboBox>(f, "cbbdanhsachthietbiden").SelectedValue = "CC-P1";
+                // Backspace passes in each time box, with no message.
+                foreach (string box in new[] { "txtgiovao", "txtgiovao2", "txtgiora", "txtgiora2" })
+                {
+                    KeyPressEventArgs key = new KeyPressEventArgs('\b');
+                    Assert.Empty(UiDriver.Run(() => Reflect.Call(Field<Control>(f, box), "OnKeyPress", key)));
+                    Assert.False(key.Handled);
+                }
                 Type(f, "dtpgiovao", "08:00:00");
                 Type(f, "dtpgiora", "17:00:00");
                 Type(f, "txtgiovao", "07:30");

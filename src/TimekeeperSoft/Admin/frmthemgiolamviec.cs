@@ -346,9 +346,9 @@ namespace TimekeeperSoft.Admin
         private void KeyPressGiovao(object e, KeyPressEventArgs s)
         {
             char ch = ':';
-            // Digits and letters always pass. Any other key, including control keys, is rejected
-            // with a message unless it is the separator and the box has no separator yet.
-            if (!char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
+            // Digits, letters and control keys such as Backspace always pass. Any other key is
+            // rejected with a message unless it is the separator and the box has no separator yet.
+            if (!char.IsControl(s.KeyChar) && !char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
             {
                 if ((s.KeyChar != ch) || (this.txtgiovao.Text.IndexOf(ch.ToString()) != -1))
                 {
@@ -362,7 +362,7 @@ namespace TimekeeperSoft.Admin
         {
             char ch = ':';
             // Same rule as the check-in box, applied to txtgiovao2's own text.
-            if (!char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
+            if (!char.IsControl(s.KeyChar) && !char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
             {
                 if ((s.KeyChar != ch) || (this.txtgiovao2.Text.IndexOf(ch.ToString()) != -1))
                 {
@@ -376,7 +376,7 @@ namespace TimekeeperSoft.Admin
         {
             char ch = ':';
             // Same rule, applied to txtgiora's own text.
-            if (!char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
+            if (!char.IsControl(s.KeyChar) && !char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
             {
                 if ((s.KeyChar != ch) || (this.txtgiora.Text.IndexOf(ch.ToString()) != -1))
                 {
@@ -390,7 +390,7 @@ namespace TimekeeperSoft.Admin
         {
             // Same rule, applied to txtgiora2's own text.
             char ch = ':';
-            if (!char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
+            if (!char.IsControl(s.KeyChar) && !char.IsDigit(s.KeyChar) && !char.IsLetter(s.KeyChar))
             {
                 if ((s.KeyChar != ch) || (this.txtgiora2.Text.IndexOf(ch.ToString()) != -1))
                 {
