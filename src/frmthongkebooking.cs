@@ -91,7 +91,7 @@ namespace PellaLio.Admin
                 lenh = lenh + " from print_bill inner join booking_home on print_bill.ma=booking_home.mahoadon";
                 lenh = lenh + " inner join booking_room_online on booking_home.mabooking=booking_room_online.mabooking";
                 lenh = lenh + " inner join booking_customer on booking_room_online.mabooking=booking_customer.mabooking";
-                lenh = lenh + " where Cast(booking_room_online.ngay as date)>='" + datetungay.Value + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value + "' and booking_customer.trangthai='" + Convert.ToString(cboguong.SelectedValue).Replace("'", "''") + "'";
+                lenh = lenh + " where Cast(booking_room_online.ngay as date)>='" + datetungay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' and booking_customer.trangthai='" + Convert.ToString(cboguong.SelectedValue).Replace("'", "''") + "'";
                 lenh = lenh + " order by booking_home.ngaytao asc";
                 DataTable dt = m_clsKetNoi.ReturnDataTable(lenh);
                 if (dt.Rows.Count > 0)
@@ -151,9 +151,9 @@ namespace PellaLio.Admin
             {
                 string lenh = "select booking_room_online.tenphong,booking_room_online.tenpro,booking_customer.trangthai";
                 lenh = lenh + " from booking_room_online inner join booking_customer on booking_room_online.mabooking=booking_customer.mabooking";
-                lenh = lenh + " where Cast(booking_room_online.ngay as date)>='" + datetungay.Value + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value + "' and booking_customer.trangthai='" + Convert.ToString(cboguong.SelectedValue).Replace("'", "''") + "' union";
+                lenh = lenh + " where Cast(booking_room_online.ngay as date)>='" + datetungay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' and booking_customer.trangthai='" + Convert.ToString(cboguong.SelectedValue).Replace("'", "''") + "' union";
                 lenh = lenh + " select booking_room_online.tenphong,booking_room_online.tenpro,booking_customer.trangthai from booking_room_online left join booking_customer on booking_room_online.mabooking=booking_customer.mabooking";
-                lenh = lenh + " where booking_customer.mabooking is null and Cast(booking_room_online.ngay as date)>='" + datetungay.Value + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value + "'";
+                lenh = lenh + " where booking_customer.mabooking is null and Cast(booking_room_online.ngay as date)>='" + datetungay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' and Cast(booking_room_online.ngay as date)<='" + datedenngay.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                 lenh = lenh + " order by tenphong asc";
                 DataTable dt = m_clsKetNoi.ReturnDataTable(lenh);
                 if (dt.Rows.Count > 0)

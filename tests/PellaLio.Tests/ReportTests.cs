@@ -95,11 +95,24 @@ namespace PellaLio.Tests
                 Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
                 Assert.Equal(new[] { "2", "1", "1" }, new[] { f.txttong.Text, f.txtdaden.Text, f.txtchuaden.Text });
 
+                // The range is read the same on a machine whose culture writes day/month/year, for both kinds.
                 Get<CheckBox>(f, "cbotiendo").Checked = true;
                 Get<DateTimeInput>(f, "datetungay").Value = new DateTime(2031, 5, 20);
                 Get<DateTimeInput>(f, "datedenngay").Value = new DateTime(2031, 5, 21);
-                Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
-                Assert.Equal(new[] { "3", "2", "1" }, new[] { f.txttong.Text, f.txtdaden.Text, f.txtchuaden.Text });
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+                try
+                {
+                    Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
+                    Assert.Equal(new[] { "3", "2", "1" }, new[] { f.txttong.Text, f.txtdaden.Text, f.txtchuaden.Text });
+                    Get<CheckBox>(f, "chbnhin").Checked = true;
+                    Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
+                    Assert.Equal(new[] { "Phòng 1", "Phòng 2", "Phòng 4" }, Get<DataGridView>(f, "grcleaningstatus").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
     }
