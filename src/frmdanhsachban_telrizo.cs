@@ -136,7 +136,7 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
             BKKiemTra_ban.WorkerReportsProgress = true;
             BKKiemTra_ban.WorkerSupportsCancellation = true;
             // The first refresh starts here; the timer repeats it only once txtthoigian holds a
-            // value.
+            // whole number above zero.
             laytrangthai(sender, e);
         }
         /// <summary>
@@ -249,11 +249,12 @@ new DoWorkEventHandler(BKKiemTra_ban_DoWork);
         }
         private void timerban_Tick(object x, EventArgs e)
         {
-            // The refresh interval comes from txtthoigian in milliseconds. An empty box means no
-            // refresh. A value that is not an integer throws in Convert.ToInt32.
-            if (txtthoigian.Text != "")
+            // The refresh interval comes from txtthoigian in milliseconds. An empty box, or one
+            // that holds no whole number above zero, means no refresh.
+            int interval;
+            if (int.TryParse(txtthoigian.Text, out interval) && interval > 0)
             {
-                timerban.Interval = Convert.ToInt32(txtthoigian.Text.ToString());
+                timerban.Interval = interval;
                 laytrangthai(x, e);
             }
         }

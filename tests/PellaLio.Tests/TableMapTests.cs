@@ -105,6 +105,14 @@ namespace PellaLio.Tests
                 }));
                 WaitForRefresh();
                 Assert.True(transfer.Enabled);
+
+                // An interval that is no whole number above zero starts no refresh, as an empty box.
+                foreach (string interval in new[] { "1.5", "0" })
+                {
+                    Get<Control>(map, "txtthoigian").Text = interval;
+                    Reflect.Call(map, "timerban_Tick", map, EventArgs.Empty);
+                    Assert.True(transfer.Enabled);
+                }
             }
         }
 
