@@ -545,11 +545,13 @@ namespace PellaLio.Admin
                     sqlb += " WHERE";
                     sqlb += " BanHangChiTiet.NgayGio";
                     sqlb = sqlb + " >= '" + SqlLiteral(row["NgayGioBan"]) + "' AND BanHangChiTiet.NgayGio BETWEEN '" + SqlLiteral(dataTimerBegin.Value) + "' AND '" + SqlLiteral(dataTimerEnd.Value) + "'";
+                    sqlb = sqlb + " AND BanHangChiTiet.IDBanHang = '" + SqlLiteral(row["IDBanHang"]) + "'";
                     DataTable dt2 = kn.Exec_Datatable(sqlb);
                     if (dt2.Rows.Count > 0)
                     {
                         // Only the first row the query returns is used, and the query has no ORDER
-                        // BY, so which DonGia is taken depends on the database's row order.
+                        // BY, so which of this sale's rows gives DonGia depends on the database's
+                        // row order.
                         string giaVon = Convert.ToString(dt2.Rows[0]["DonGia"]);
                         if (!string.IsNullOrEmpty(giaVon))
                         {

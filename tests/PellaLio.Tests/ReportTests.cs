@@ -65,6 +65,15 @@ namespace PellaLio.Tests
                 rows = Get<SuperGridControl>(f, "superGridControl1").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
                 Assert.Equal(new[] { "Phở bò", "Cơm gà", "Bún chả" }, rows.Select(r => Convert.ToString(r.Cells["MonAn"].Value)));
                 Assert.Equal(new[] { 250000.0, 40000.0, 180000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
+
+                // Each detail row takes its price from its own sale, even where another sale's row comes first.
+                Sale("Trà", 10000, "2031-03-14 20:00", 1);
+                Sale("Cà phê", 30000, "2031-03-14 08:00", 2);
+                Get<DateTimeInput>(f, "dataTimerBegin").Value = new DateTime(2031, 3, 14);
+                Get<DateTimeInput>(f, "dataTimerEnd").Value = new DateTime(2031, 3, 15);
+                Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick));
+                rows = Get<SuperGridControl>(f, "superGridControl1").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
+                Assert.Equal(new[] { 10000.0, 30000.0 }, rows.Select(r => Convert.ToDouble(((GridPanel)r.Rows[0]).Rows.OfType<GridRow>().Single().Cells["DonGia"].Value)));
             }
         }
 
