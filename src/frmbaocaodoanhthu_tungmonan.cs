@@ -659,8 +659,10 @@ namespace PellaLio.Admin
             }
             catch (Exception ex)
             {
-                // This message box opens from the worker thread, not the UI thread.
+                // This message box opens from the worker thread, not the UI thread. The error then
+                // ends the worker, so RunWorkerCompleted does not report success.
                 DialogResult r = MessageBoxEx.Show(ex.Message);
+                throw;
             }
         }
 
@@ -679,8 +681,13 @@ namespace PellaLio.Admin
 
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // On error or cancel, the panel, export button and spinner are not restored, so the
-            // form stays disabled.
+            // The panel, export button and spinner are restored whatever the outcome. An error was
+            // already shown by DoWork's catch, so only success is reported here.
+            groupPanel1.Enabled = true;
+            btnExport.Enabled = true;
+            circularProgress1.Visible = false;
+            circularProgress1.IsRunning = false;
+            labelX_TenTaBleAccess.Text = "";
             if (e.Error != null)
             {
             }
@@ -692,11 +699,6 @@ namespace PellaLio.Admin
                 }
                 else
                 {
-                    groupPanel1.Enabled = true;
-                    btnExport.Enabled = true;
-                    circularProgress1.Visible = false;
-                    circularProgress1.IsRunning = false;
-                    labelX_TenTaBleAccess.Text = "";
                     DialogResult r = MessageBoxEx.Show("Xuất Excel Thành Công !");
                 }
             }
