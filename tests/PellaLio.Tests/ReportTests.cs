@@ -25,6 +25,21 @@ namespace PellaLio.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>Runs the steps on this thread under vi-VN, a culture that writes dates day/month/year.</summary>
+        private static void InDayFirstCulture(Action steps)
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         private void Sale(string dish, decimal price, string when, params double[] quantities)
         {
             db.Exec("INSERT INTO BanHang (TenMatHang, HienThi, GiaBan, NgayGioBan) VALUES (N'" + dish + "', N'1', " + price + ", '" + when + "')");
@@ -52,16 +67,7 @@ namespace PellaLio.Tests
 
                 // On a machine whose culture writes day/month/year the range is read the same.
                 Get<DateTimeInput>(f, "dataTimerEnd").Value = new DateTime(2031, 3, 13);
-                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-                try
-                {
-                    Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick));
-                }
-                finally
-                {
-                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-                }
+                InDayFirstCulture(() => Assert.Empty(UiDriver.Run(Get<Button>(f, "rdo_Cong_Thu").PerformClick)));
                 rows = Get<SuperGridControl>(f, "superGridControl1").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
                 Assert.Equal(new[] { "Phở bò", "Cơm gà", "Bún chả" }, rows.Select(r => Convert.ToString(r.Cells["MonAn"].Value)));
                 Assert.Equal(new[] { 250000.0, 40000.0, 180000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["TongThanhTien"].Value)));
@@ -108,20 +114,14 @@ namespace PellaLio.Tests
                 Get<CheckBox>(f, "cbotiendo").Checked = true;
                 Get<DateTimeInput>(f, "datetungay").Value = new DateTime(2031, 5, 20);
                 Get<DateTimeInput>(f, "datedenngay").Value = new DateTime(2031, 5, 21);
-                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-                try
+                InDayFirstCulture(() =>
                 {
                     Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
                     Assert.Equal(new[] { "3", "2", "1" }, new[] { f.txttong.Text, f.txtdaden.Text, f.txtchuaden.Text });
                     Get<CheckBox>(f, "chbnhin").Checked = true;
                     Assert.Empty(UiDriver.Run(Get<Button>(f, "btnlocdulieu").PerformClick));
                     Assert.Equal(new[] { "Phòng 1", "Phòng 2", "Phòng 4" }, Get<DataGridView>(f, "grcleaningstatus").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
-                }
-                finally
-                {
-                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-                }
+                });
             }
         }
     }
